@@ -1,0 +1,69 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+
+namespace DockSample
+{
+    /// <summary>
+    /// Supplies a drop-down for properties marked with ListIndexPano2. Exclusive means only listed
+    /// values can be picked.
+    /// </summary>
+    class MyIndexConverter2 : ExpandableObjectConverter
+    {
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            //获取该属性描述器附加的特性
+            ListIndexPano2 indexSource = (ListIndexPano2)context.PropertyDescriptor.Attributes[typeof(ListIndexPano2)];
+            //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
+            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
+            return temp;
+        }
+        /// <summary>
+        /// Reports conversion to any destination type as possible.
+        /// </summary>
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+
+    }
+
+    /// <summary>
+    /// Same drop-down behaviour as above, but the values come from a ListAttribute1 attribute.
+    /// </summary>
+    class MyConverter1 : ExpandableObjectConverter
+    {
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            //获取该属性描述器附加的特性
+            ListAttribute1 indexSource = (ListAttribute1)context.PropertyDescriptor.Attributes[typeof(ListAttribute1)];
+            //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
+            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
+            return temp;
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+    }
+}
