@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WeifenLuo.WinFormsUI.Docking;
-using ShockwaveFlashObjects;
-using AxSWFScout;
-using SWFScout;
 using System.Media;
 namespace DockSample
 {

@@ -35,6 +35,15 @@ namespace DockSample
             // NewCtrl runs outside the try, so an exception from it is not swallowed by the empty
             // catch below.
             NewCtrl(sender, e);
+            CtrlProperty(cur_c);
+        }
+
+        /// <summary>
+        /// Shows the settings of an item in the property window and records it as ProBase.CurCtrl.
+        /// The placing code calls it for a new item; the mouse handlers are not hooked here.
+        /// </summary>
+        public void CtrlProperty(Control cur_c)
+        {
             // Everything below runs under an empty catch. A suffix that is not a whole number, an
             // index past the end of the matching array, or a null cur_c ends the handler with no
             // message. When that happens, the panel keeps whatever it was showing.

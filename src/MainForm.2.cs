@@ -15,7 +15,6 @@ using SWFScout;
 using System.Web.Security;
 using System.Resources;
 using System.Net.NetworkInformation;
-using GlassButton;
 
 namespace DockSample
 {
@@ -44,6 +43,29 @@ namespace DockSample
             ProBase.MapXml = "";
             ProBase.SaveMapImages.Clear();
 
+        }
+        public static string SoundStatus { get { return ProBase.SoundStatus.ToString(); } }//放置的声音
+
+        /// <summary>
+        /// 拼音频接口XML字符串：放置了声音时为 Sound.mp3 及其位置、大小、透明度，否则为空。
+        /// </summary>
+        private void MovieFun()
+        {
+            if (ProBase.SoundStatus == 1 && ProSound.声音文件 != null && ProSound.声音文件 != "")
+            {
+                ProBase.Movie = CommonFunction.StrToHex("<imgList><img u='mirarex/Sound.mp3' x='" + CommonFunction.strLength(ProSound.X轴.ToString(), 5) + "' y='" + CommonFunction.strLength(ProSound.Y轴.ToString(), 5) + "' width='" + CommonFunction.strLength(ProSound.宽.ToString(), 5) + "' height='" + CommonFunction.strLength(ProSound.高.ToString(), 5) + "' alpha='" + CommonFunction.strLength(ProSound.不透明度.ToString(), 3) + "'/></imgList>");
+            }
+        }
+
+        /// <summary>
+        /// 拼地图XML字符串：主界面放置了地图时由 ProMap 的位置、大小、滚动条与透明度拼成。
+        /// </summary>
+        private void MapFun()
+        {
+            if (ProBase.MapStatus == 1)
+            {
+                ProBase.MapXml = CommonFunction.StrToHex("<imgList><img mapx='" + CommonFunction.strLength(ProMap.X轴.ToString(), 5) + "' mapy='" + CommonFunction.strLength(ProMap.Y轴.ToString(), 5) + "' width='" + CommonFunction.strLength(ProMap.宽.ToString(), 5) + "' Scroll='" + (ProMap.显示滚动条 ? "1" : "0") + "' height='" + CommonFunction.strLength(ProMap.高.ToString(), 5) + "' mapalpha='" + CommonFunction.strLength(ProMap.不透明度.ToString(), 3) + "'/></imgList>");
+            }
         }
         #region 生成XML文件
         /// <summary>

@@ -22,6 +22,11 @@ namespace DockSample
         }
 
 
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ProBase.setWhile();
+        }
+
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmAboutUs aa = new FrmAboutUs();
@@ -155,7 +160,7 @@ namespace DockSample
 
         private void MenuCopy_Click(object sender, EventArgs e)
         {
-            dummyDoc.menuItemPaste_Click(sender, e);
+            dummyDoc.menuItemCopy_Click(sender, e);
         }
 
         private void MenuCut_Click(object sender, EventArgs e)

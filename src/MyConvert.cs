@@ -66,4 +66,120 @@ namespace DockSample
             return true;
         }
     }
+
+    /// <summary>
+    /// Drop-down of the project's panoramas, from a ListIndexPano attribute.
+    /// </summary>
+    class MyIndexConverter : ExpandableObjectConverter
+    {
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            //获取该属性描述器附加的特性
+            ListIndexPano indexSource = (ListIndexPano)context.PropertyDescriptor.Attributes[typeof(ListIndexPano)];
+            //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
+            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
+            return temp;
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Drop-down of the preset hotspot pictures, from a ListIndexPano3 attribute.
+    /// </summary>
+    class MyIndexConverter3 : ExpandableObjectConverter
+    {
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            //获取该属性描述器附加的特性
+            ListIndexPano3 indexSource = (ListIndexPano3)context.PropertyDescriptor.Attributes[typeof(ListIndexPano3)];
+            //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
+            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
+            return temp;
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Drop-down of the hotspot link types, from a ListAttribute2 attribute.
+    /// </summary>
+    class MyConverter2 : ExpandableObjectConverter
+    {
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            //获取该属性描述器附加的特性
+            ListAttribute2 indexSource = (ListAttribute2)context.PropertyDescriptor.Attributes[typeof(ListAttribute2)];
+            //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
+            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
+            return temp;
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// Drop-down of the link open targets, from a ListAttribute3 attribute.
+    /// </summary>
+    class MyConverter3 : ExpandableObjectConverter
+    {
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            //获取该属性描述器附加的特性
+            ListAttribute3 indexSource = (ListAttribute3)context.PropertyDescriptor.Attributes[typeof(ListAttribute3)];
+            //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
+            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
+            return temp;
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+    }
 }

@@ -8,7 +8,7 @@ namespace DockSample
     /// the process ends or another assignment replaces them. List&lt;T&gt; and StringBuilder are
     /// not synchronized, so use from more than one thread needs outside locking.
     /// </summary>
-    public abstract class ProBase
+    public abstract partial class ProBase
     {
         #region 
         /// <summary>

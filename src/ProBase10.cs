@@ -9,5 +9,13 @@ namespace DockSample
         /// XML.
         /// </summary>
         public static StringBuilder strXml = new StringBuilder(128);
+
+        /// <summary>
+        /// 拼 XML2SWF 的 XML 字符串（播放器10）
+        /// </summary>
+        public static void Xml()
+        {
+            ProBase.Xml(strXml);
+        }
     }
 }

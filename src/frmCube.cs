@@ -243,11 +243,13 @@ namespace DockSample
                         MainForm.ProCube[ProBase.CurPanoIndex].Front = this.txtFront.Text;
                         MainForm.ProCube[ProBase.CurPanoIndex].Back = this.txtBack.Text;
 
+                        // Like the add path, each face Name is its path plus "|" and the index of
+                        // the panorama it belongs to, here the edited one (CurPanoIndex), not p.
                         TreeNode treeNode2 = new TreeNode();
                         int pos = this.txtUP.Text.LastIndexOf("\\");
                         String FileName = this.txtUP.Text.Remove(0, pos + 1);
                         treeNode2.Text = "上-" + FileName;
-                        treeNode2.Name = this.txtUP.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                        treeNode2.Name = this.txtUP.Text + "|" + ProBase.CurPanoIndex.ToString();
                         treeNode2.ImageIndex = 15;
                         treeNode2.SelectedImageIndex = 15;
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode2);
@@ -256,7 +258,7 @@ namespace DockSample
                         pos = this.txtBottom.Text.LastIndexOf("\\");
                         FileName = this.txtBottom.Text.Remove(0, pos + 1);
                         treeNode3.Text = "下-" + FileName;
-                        treeNode3.Name = this.txtBottom.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                        treeNode3.Name = this.txtBottom.Text + "|" + ProBase.CurPanoIndex.ToString();
                         treeNode3.ImageIndex = 15;
                         treeNode3.SelectedImageIndex = 15;
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode3);
@@ -265,7 +267,7 @@ namespace DockSample
                         pos = this.txtLeft.Text.LastIndexOf("\\");
                         FileName = this.txtLeft.Text.Remove(0, pos + 1);
                         treeNode4.Text = "左-" + FileName;
-                        treeNode4.Name = this.txtLeft.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                        treeNode4.Name = this.txtLeft.Text + "|" + ProBase.CurPanoIndex.ToString();
                         treeNode4.ImageIndex = 15;
                         treeNode4.SelectedImageIndex = 15;
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode4);
@@ -274,7 +276,7 @@ namespace DockSample
                         pos = this.txtRight.Text.LastIndexOf("\\");
                         FileName = this.txtRight.Text.Remove(0, pos + 1);
                         treeNode5.Text = "右-" + FileName;
-                        treeNode5.Name = this.txtRight.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                        treeNode5.Name = this.txtRight.Text + "|" + ProBase.CurPanoIndex.ToString();
                         treeNode5.ImageIndex = 15;
                         treeNode5.SelectedImageIndex = 15;
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode5);
@@ -284,7 +286,7 @@ namespace DockSample
                         pos = this.txtFront.Text.LastIndexOf("\\");
                         FileName = this.txtFront.Text.Remove(0, pos + 1);
                         treeNode6.Text = "前-" + FileName;
-                        treeNode6.Name = this.txtFront.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                        treeNode6.Name = this.txtFront.Text + "|" + ProBase.CurPanoIndex.ToString();
                         treeNode6.ImageIndex = 15;
                         treeNode6.SelectedImageIndex = 15;
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode6);
@@ -293,7 +295,7 @@ namespace DockSample
                         pos = this.txtBack.Text.LastIndexOf("\\");
                         FileName = this.txtBack.Text.Remove(0, pos + 1);
                         treeNode7.Text = "后-" + FileName;
-                        treeNode7.Name = this.txtBack.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                        treeNode7.Name = this.txtBack.Text + "|" + ProBase.CurPanoIndex.ToString();
                         treeNode7.ImageIndex = 15;
                         treeNode7.SelectedImageIndex = 15;
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode7);

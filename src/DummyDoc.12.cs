@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace DockSample
+{
+    public partial class DummyDoc : DockContent
+    {
+        /// <summary>
+        /// 删除选中的控件：从画布、ProBase 列表和项目树中移除。声音、地图、缩略图只隐藏并复位状态，
+        /// 以便工具箱可以再次放置。m_seletedCtrl 保留，剪切后仍可粘贴。
+        /// </summary>
+        public void Delete()
+        {
+            try
+            {
+                string name = m_seletedCtrl.Name;
+                if (name == "Sound")
+                {
+                    MainForm.Sound.Visible = false;
+                    ProBase.SoundStatus = 0;
+                }
+                else if (name == "PicMap")
+                {
+                    MainForm.PicMap.Visible = false;
+                    ProBase.MapStatus = 0;
+                }
+                else if (name == "ctrThum" || name.IndexOf("ctrThumImage") == 0)
+                {
+                    MainForm.ctrThum.Visible = false;
+                    ProBase.ThumStatus = 0;
+                }
+                else if (name != "picView" && name != "panel2")
+                {
+                    string[] prefix = { "PicT", "FlashF", "Video", "PDirect", "PHotspot", "ShiPingQiang", "PicWall", "RTextBox", "Ulabel", "BButton" };
+                    List<string>[] lists = { ProBase.PicImages, ProBase.SwfFiles, ProBase.VideoFiles, ProBase.RDirectImages, ProBase.HotspotImages, ProBase.ShiPingQiangImages, ProBase.PicWallImages, ProBase.RTextBox, ProBase.Ulabels, ProBase.BButton };
+                    for (int i = 0; i < prefix.Length; i++)
+                    {
+                        if (name.IndexOf(prefix[i]) == 0)
+                        {
+                            lists[i].Remove(name.Replace(prefix[i], ""));
+                            m_seletedCtrl.Parent.Controls.Remove(m_seletedCtrl);
+                            MainForm.m_solutionExplorer.treeNode4.Nodes.RemoveByKey(name);
+                            MainForm.m_solutionExplorer.treeNode5.Nodes.RemoveByKey(name);
+                            MainForm.m_solutionExplorer.treeNode6.Nodes.RemoveByKey(name);
+                            break;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void menuItemDelete_Click(object sender, EventArgs e)
+        {
+            Delete();
+        }
+
+        private void DummyDoc_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete)
+            {
+                Delete();
+            }
+        }
+
+        //右键菜单：设计器建好的菜单项在弹出时加入
+        private void contextMenu_Popup(object sender, EventArgs e)
+        {
+            if (contextMenu.MenuItems.Count == 0)
+            {
+                contextMenu.MenuItems.AddRange(new MenuItem[] { menuItemUndo1, menuItemRedo1, menuItem11, menuItemCut1, menuItemCopy1, menuItemPaste1, menuItemDelete1 });
+            }
+        }
+
+        private void panel2_MouseHover(object sender, EventArgs e)
+        {
+            DummyDoc_MouseHover(sender, e);
+        }
+
+        //双击地图：转到地图视角设计
+        private void PicMap_DoubleClick(object sender, EventArgs e)
+        {
+            MainForm.dummyDoc2.Activate();
+            ProBase.CurCtrl = "PicMap";
+            MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProMap);
+        }
+
+        private void ctrThum_DoubleClick(object sender, EventArgs e)
+        {
+            m_seletedCtrl = MainForm.ctrThum;
+            CtrlProperty(MainForm.ctrThum);
+        }
+
+        private void PDirect_DoubleClick(object sender, EventArgs e)
+        {
+            m_seletedCtrl = (Control)sender;
+            CtrlProperty(m_seletedCtrl);
+        }
+    }
+
+    /// <summary>
+    /// 复制控件：把控件名称放到剪贴板。粘贴按当前选中的控件复制（menuItemPaste_Click）。
+    /// </summary>
+    public abstract class ControlFactory
+    {
+        public static void CopyCtrl2ClipBoard(Control ctrl)
+        {
+            Clipboard.SetDataObject(ctrl.Name);
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Design;
+
+namespace DockSample
+{
+    /// <summary>
+    /// The link settings of a hotspot, kept beside its ProHotspot: position as fractions, the
+    /// link target, and the background of the window a linked picture, video or Flash opens in.
+    /// Same members as ProButton1.
+    /// </summary>
+    public class ProHotspot1
+    {
+        private int backHeight;
+        private int backwidth;
+        /// <summary>
+        /// Not initialised, so a new hotspot starts with Color.Empty, not a real color.
+        /// </summary>
+        private Color backColor;
+        private string image;
+        private string linkPanoImages;
+        private string linkType;
+        private string panoDirect;
+        private int panoIndex;
+        private double x1;
+        private double y1;
+        private string target;
+
+        [Description("X"), Category("坐标"), ReadOnly(true)]
+        public double X
+        {
+            get
+            {
+                return this.x1;
+            }
+            set
+            {
+                this.x1 = value;
+            }
+        }
+
+        [ReadOnly(true), Description("X"), Category("坐标")]
+        public string Target
+        {
+            get
+            {
+                return this.target;
+            }
+            set
+            {
+                this.target = value;
+            }
+        }
+
+        [ReadOnly(true), Category("坐标"), Description("Y")]
+        public double Y
+        {
+            get
+            {
+                return this.y1;
+            }
+            set
+            {
+                this.y1 = value;
+            }
+        }
+
+        [ReadOnly(true), Description("Y"), Category("坐标")]
+        public int Backwidth
+        {
+            get
+            {
+                return this.backwidth;
+            }
+            set
+            {
+                this.backwidth = value;
+            }
+        }
+
+        [ReadOnly(true), Category("坐标"), Description("Y")]
+        public int BackHeight
+        {
+            get
+            {
+                return this.backHeight;
+            }
+            set
+            {
+                this.backHeight = value;
+            }
+        }
+
+        /// <summary>
+        /// LinkType and LinkPanoImages both go through ProOpenWindLink, so editing either one opens
+        /// the hotspot link dialog.
+        /// </summary>
+        [Editor(typeof(ProOpenWindLink), typeof(UITypeEditor)), Description("进行设置链接目标"), Category("链接目标")]
+        public string LinkType
+        {
+            get
+            {
+                return this.linkType;
+            }
+            set
+            {
+                this.linkType = value;
+            }
+        }
+
+        [Category("链接目标"), Editor(typeof(ProOpenWindLink), typeof(UITypeEditor)), Description("进行设置链接目标")]
+        public string LinkPanoImages
+        {
+            get
+            {
+                return this.linkPanoImages;
+            }
+            set
+            {
+                this.linkPanoImages = value;
+            }
+        }
+
+        [ReadOnly(true), Description("全景图顺序"), Category("坐标")]
+        public string Image
+        {
+            get
+            {
+                return this.image;
+            }
+            set
+            {
+                this.image = value;
+            }
+        }
+
+        [Description("全景图顺序"), ReadOnly(true), Category("坐标")]
+        public int PanoIndex
+        {
+            get
+            {
+                return this.panoIndex;
+            }
+            set
+            {
+                this.panoIndex = value;
+            }
+        }
+
+        [Category("全景图方向"), Description("全景图方向"), ReadOnly(true)]
+        public string PanoDirect
+        {
+            get
+            {
+                return this.panoDirect;
+            }
+            set
+            {
+                this.panoDirect = value;
+            }
+        }
+
+        /// <summary>
+        /// The only property here the grid lets the user change directly. Apart from LinkType and
+        /// LinkPanoImages, which go through ProOpenWindLink, the rest are ReadOnly.
+        /// </summary>
+        [Category("背景"), Description("背景颜色")]
+        public Color BackColor
+        {
+            get
+            {
+                return this.backColor;
+            }
+            set
+            {
+                this.backColor = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.Drawing.Design;
+
+namespace DockSample
+{
+    /// <summary>
+    /// Modal editor that picks a picture file path.
+    /// </summary>
+    public class PropertyGridFileItem : UITypeEditor
+    {
+        /// <summary>
+        /// Modal makes the grid show a "..." button that calls EditValue.
+        /// </summary>
+        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return UITypeEditorEditStyle.Modal;
+        }
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+
+            // With no editor service, no dialog is shown and the old value is returned.
+            if (edit != null)
+            {
+                OpenFileDialog ptd = new OpenFileDialog();
+                ptd.AddExtension = false;
+                ptd.Filter = "添加图片(*.jpg;*.png;*.gif;*.bmp)|*.jpg;*.png;*.gif;*.bmp";
+
+                // On Cancel or close, the previous value is returned unchanged.
+                if (ptd.ShowDialog().Equals(DialogResult.OK))
+                {
+                    value = ptd.FileName;
+                }
+            }
+
+            return value;
+        }
+    }
+
+    /// <summary>
+    /// Modal editor that picks the picture a link opens.
+    /// </summary>
+    public class PropertyGridFileItem1 : UITypeEditor
+    {
+        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return UITypeEditorEditStyle.Modal;
+        }
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+
+            if (edit != null)
+            {
+                OpenFileDialog ptd = new OpenFileDialog();
+                ptd.AddExtension = false;
+                ptd.Filter = "添加图片(*.jpg;*.png;*.gif;*.bmp)|*.jpg;*.png;*.gif;*.bmp";
+
+                if (ptd.ShowDialog().Equals(DialogResult.OK))
+                {
+                    value = ptd.FileName;
+                }
+            }
+
+            return value;
+        }
+    }
+
+    /// <summary>
+    /// Modal editor that picks a .swf file path.
+    /// </summary>
+    public class PropertyGridFileItem3 : UITypeEditor
+    {
+        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return UITypeEditorEditStyle.Modal;
+        }
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+
+            if (edit != null)
+            {
+                OpenFileDialog ptd = new OpenFileDialog();
+                ptd.AddExtension = false;
+                ptd.Filter = "Flash文件(*.swf)|*.swf";
+
+                if (ptd.ShowDialog().Equals(DialogResult.OK))
+                {
+                    value = ptd.FileName;
+                }
+            }
+
+            return value;
+        }
+    }
+
+    /// <summary>
+    /// Modal editor that picks the video a link opens.
+    /// </summary>
+    public class PropertyGridFileItem4 : UITypeEditor
+    {
+        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return UITypeEditorEditStyle.Modal;
+        }
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+
+            if (edit != null)
+            {
+                OpenFileDialog ptd = new OpenFileDialog();
+                ptd.AddExtension = false;
+                ptd.Filter = "添加视频(*.flv; *.3gp; *.mp4;*.mov)|*.flv; *.3gp;*.mp4;*.mov";
+
+                if (ptd.ShowDialog().Equals(DialogResult.OK))
+                {
+                    value = ptd.FileName;
+                }
+            }
+
+            return value;
+        }
+    }
+}

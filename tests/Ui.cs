@@ -1,0 +1,95 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using DockSample;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DockSample.Tests
+{
+    /// <summary>
+    /// Starts MainForm once, as Program.Main does, on its own message-loop thread; tests run their
+    /// steps on that thread through Run. The program keeps its state in statics, so every test
+    /// shares this one window.
+    /// </summary>
+    public static class Ui
+    {
+        static MainForm form;
+        static readonly object gate = new object();
+
+        public static MainForm Form
+        {
+            get
+            {
+                lock (gate)
+                {
+                    if (form == null)
+                    {
+                        var ready = new ManualResetEvent(false);
+                        Exception failed = null;
+                        var t = new Thread(() =>
+                        {
+                            try
+                            {
+                                form = new MainForm();
+                                form.Shown += (s, e) => ready.Set();
+                                Application.Run(form);
+                            }
+                            catch (Exception ex) { failed = ex; ready.Set(); }
+                        });
+                        t.SetApartmentState(ApartmentState.STA);
+                        t.IsBackground = true;
+                        t.Start();
+                        ready.WaitOne(TimeSpan.FromSeconds(60));
+                        if (failed != null) throw failed;
+                    }
+                    return form;
+                }
+            }
+        }
+
+        public static void Run(Action step)
+        {
+            Exception failed = null;
+            Form.Invoke((MethodInvoker)(() => { try { step(); } catch (Exception ex) { failed = ex; } }));
+            if (failed != null) throw failed;
+        }
+
+        public static T Run<T>(Func<T> step)
+        {
+            T result = default(T);
+            Run(() => { result = step(); });
+            return result;
+        }
+
+        /// <summary>Closes the next modal window (message box or dialog) that opens, after act.</summary>
+        public static void CloseNextModal(Func<Form, bool> act)
+        {
+            var known = Run(() => Application.OpenForms.Count);
+            var t = new Thread(() =>
+            {
+                for (int i = 0; i < 200; i++)
+                {
+                    Thread.Sleep(100);
+                    bool done = false;
+                    try
+                    {
+                        Form.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            foreach (Form f in Application.OpenForms)
+                            {
+                                if (f != form && f.Modal && act(f)) { done = true; break; }
+                            }
+                        }));
+                    }
+                    catch { }
+                    Thread.Sleep(100);
+                    if (done) return;
+                }
+            });
+            t.IsBackground = true;
+            t.Start();
+        }
+    }
+}
