@@ -26,6 +26,7 @@ namespace DockSample.Tests
                 {
                     if (form == null)
                     {
+                        InstallBesideHost();
                         var ready = new ManualResetEvent(false);
                         Exception failed = null;
                         var t = new Thread(() =>
@@ -46,6 +47,22 @@ namespace DockSample.Tests
                     }
                     return form;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The program reads its files from Application.StartupPath, which under the test host is
+        /// the host's folder: put the files the build copies beside DockSample.exe there too.
+        /// </summary>
+        static void InstallBesideHost()
+        {
+            string from = System.IO.Path.GetDirectoryName(new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath);
+            if (from == Application.StartupPath) return;
+            foreach (string file in System.IO.Directory.GetFiles(from))
+            {
+                string name = System.IO.Path.GetFileName(file);
+                if (name == "Radar.xml" || name == "Hotspot.xml" || name == "fullscreenbar.swf" || name.StartsWith("preset_"))
+                    System.IO.File.Copy(file, System.IO.Path.Combine(Application.StartupPath, name), true);
             }
         }
 
