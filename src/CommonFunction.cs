@@ -901,7 +901,8 @@ namespace DockSample
             // Changes the private isReadOnly field of the ReadOnlyAttribute instance shared by the
             // type's descriptors, so the change applies to every object of that type. It is null
             // if the property has no ReadOnlyAttribute, and then the call throws.
-            FieldInfo fieldInfo = type.GetField("isReadOnly", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.CreateInstance);
+            FieldInfo fieldInfo = type.GetField("isReadOnly", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.CreateInstance)
+                ?? type.GetField("<IsReadOnly>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);//Mono
             //改变ReadOnly  
             fieldInfo.SetValue(attributeCollection[type], readOnly);
         }
@@ -917,9 +918,10 @@ namespace DockSample
             Type type = typeof(BrowsableAttribute);
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
             AttributeCollection attributeCollection = properties[propertyName].Attributes;
-            // The private browsable field is changed the same way and is shared across all
-            // instances of the type.
-            FieldInfo fieldInfo = type.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+            // The private browsable field (an auto-property's backing field on Mono) is changed the
+            // same way and is shared across all instances of the type.
+            FieldInfo fieldInfo = type.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance)
+                ?? type.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);//Mono
             fieldInfo.SetValue(attributeCollection[type], visible);
         }
 

@@ -16,12 +16,13 @@ namespace DockSample
         /// 下一个全景图的序号。它是 PanoImages 记录（球形 "路径|p"，立方体 "p"）、ProPanoImage[p]、
         /// ProCube[p] 和节点名称共用的序号，只在添加成功后加一。
         /// </summary>
-        public int p = 0;
+        public int p { get; set; }
 
         /// <summary>
-        /// 立方体的每个面在“设计热点”中显示的边长（像素）。面的大小固定，放在面上的控件的位置才不会因重新打开而变。
+        /// 立方体的每个面在“设计热点”中显示的边长（像素）。四个面一行共 640 宽，与球形“自动”缩到的 643 宽相当；
+        /// 面的大小固定，放在面上的控件的位置才不会因重新打开而变。
         /// </summary>
-        private const int FaceSize = 300;
+        private const int FaceSize = 160;
 
         public DummySolutionExplorer()
         {

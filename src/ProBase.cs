@@ -17,6 +17,18 @@ namespace DockSample
 			MainForm.m_solutionExplorer.treeNode4.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode5.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode6.Nodes.Clear();
+			MainForm.m_solutionExplorer.p=0;
+			MainForm.m_solutionExplorer.MenuAdd.Visible=true;
+			MainForm.m_solutionExplorer.MenuAddCube.Visible=true;
+			CurPanoType=0;
+			CurPanoIndex=0;
+			CurPano="";
+			MainForm.ProPano.图片名称="";
+			MainForm.dummyDoc1.panel2.BackgroundImage=null;
+			MainForm.dummyDoc2.panel2.BackgroundImage=null;
+			for(int i=0; i<6; i++) {
+				if(MainForm.PPanel[i]!=null) MainForm.PPanel[i].Visible=false;
+			}
 			
 			MainForm.dummyDoc.panel2.Size=new Size(643,596);
 			MainForm.dummyDoc.panel2.BackgroundImage=null;
@@ -73,6 +85,14 @@ namespace DockSample
 				MainForm.Swf[int.Parse(SwfFiles[i])].Visible=false;
 			}
 			SwfFiles.Clear();
+			for(int i=0; i<ShiPingQiangImages.Count; i++) {
+				MainForm.ShiPingQiang[int.Parse(ShiPingQiangImages[i])].Visible=false;
+			}
+			ShiPingQiangImages.Clear();
+			for(int i=0; i<PicWallImages.Count; i++) {
+				MainForm.PicWall[int.Parse(PicWallImages[i])].Visible=false;
+			}
+			PicWallImages.Clear();
 		}
 	}
 }
