@@ -175,6 +175,25 @@ namespace DockSample.Tests
         }
 
         [Fact]
+        public void NewProjectEmptiesTreeListsAndCanvas()
+        {
+            var ex = MainForm.m_solutionExplorer;
+            string a = Picture("new_project", 400, 200);
+            Ui.Run(() =>
+            {
+                ProBase.setWhile();
+                ex.AddPano(a);
+                ex.SelectNode(ex.treeNode1.Nodes[0]);
+                Invoke(Ui.Form, "newToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Empty(ex.treeNode1.Nodes);
+                Assert.Empty(ProBase.PanoImages);
+                Assert.Equal(0, ex.p);
+                Assert.Null(MainForm.dummyDoc1.panel2.BackgroundImage);
+                Assert.True(ex.MenuAddCube.Visible);
+            });
+        }
+
+        [Fact]
         public void ProcessBarHidesWhenFullAndShowsAgain()
         {
             Ui.Run(() =>
