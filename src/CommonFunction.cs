@@ -919,7 +919,8 @@ namespace DockSample
             AttributeCollection attributeCollection = properties[propertyName].Attributes;
             // The private browsable field is changed the same way and is shared across all
             // instances of the type.
-            FieldInfo fieldInfo = type.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Mono 的 BrowsableAttribute 把这个字段叫 <Browsable>k__BackingField
+            FieldInfo fieldInfo = type.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance) ?? type.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fieldInfo.SetValue(attributeCollection[type], visible);
         }
 
