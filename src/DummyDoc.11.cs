@@ -19,6 +19,11 @@ namespace DockSample
 		{
             int i;
             double xx;
+            // A locked element (锁) stays where it is, as it does under the mouse.
+            if (CtrlLock(m_seletedCtrl))
+            {
+                return;
+            }
             // The key is matched by its enum name, so only the plain Left, Right, Up and Down keys
             // act. A held key auto-repeats and moves the element one pixel per repeat.
             if (e.KeyCode.ToString() == "Left")
@@ -350,8 +355,8 @@ namespace DockSample
                     MainForm.ProHotspot[i].Y轴 = MainForm.ProHotspot[i].Y轴 - 1;
                     MainForm.PHotspot[i].Top = MainForm.ProHotspot[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
-                    xx = (double.Parse(MainForm.ProHotspot[i].Y轴.ToString()) + MainForm.ProHotspot[i].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
-                    MainForm.ProHotspot1[i].X = xx;
+                    xx = (double.Parse(MainForm.ProHotspot[i].Y轴.ToString()) + MainForm.ProHotspot[i].高 / 2) / MainForm.dummyDoc1.panel2.Height;
+                    MainForm.ProHotspot1[i].Y = xx;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
                 }
                 else if (m_seletedCtrl.Name.IndexOf("RTextBox") == 0)
@@ -465,8 +470,8 @@ namespace DockSample
                     MainForm.ProHotspot[i].Y轴 = MainForm.ProHotspot[i].Y轴 + 1;
                     MainForm.PHotspot[i].Top = MainForm.ProHotspot[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
-                    xx = (double.Parse(MainForm.ProHotspot[i].Y轴.ToString()) + MainForm.ProHotspot[i].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
-                    MainForm.ProHotspot1[i].X = xx;
+                    xx = (double.Parse(MainForm.ProHotspot[i].Y轴.ToString()) + MainForm.ProHotspot[i].高 / 2) / MainForm.dummyDoc1.panel2.Height;
+                    MainForm.ProHotspot1[i].Y = xx;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
                 }
                 else if (m_seletedCtrl.Name.IndexOf("RTextBox") == 0)

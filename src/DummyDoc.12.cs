@@ -54,14 +54,28 @@ namespace DockSample
             }
         }
 
+        /// <summary>
+        /// 激活文档并让它得到焦点，方向键（DummyDoc_PreviewKeyDown）和 Delete 键才会到这里。
+        /// DockPanelSuite 在 Windows 下激活时就给焦点，在 Mono 下不给（DockContentHandler.Activate）。
+        /// </summary>
+        public new void Activate()
+        {
+            base.Activate();
+            if (!ContainsFocus)
+            {
+                Focus();
+            }
+        }
+
         private void menuItemDelete_Click(object sender, EventArgs e)
         {
             Delete();
         }
 
+        //正在文字框里打字时，Delete 键删的是字，不是文字框
         private void DummyDoc_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && !(ActiveControl is TextBoxBase))
             {
                 Delete();
             }
@@ -110,6 +124,14 @@ namespace DockSample
         public static void CopyCtrl2ClipBoard(Control ctrl)
         {
             Clipboard.SetDataObject(ctrl.Name);
+        }
+
+        /// <summary>
+        /// 粘贴出的控件要有自己的一份设置：复制设置对象的各个字段，不与原控件共用一个对象。
+        /// </summary>
+        public static T CopyPro<T>(T pro)
+        {
+            return (T)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pro, null);
         }
     }
 }

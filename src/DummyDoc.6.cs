@@ -12,16 +12,12 @@ namespace DockSample
     /// </summary>
     public partial class DummyDoc : DockContent
     {
-        //鼠标拖动画布事件
-        public void MyMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        /// <summary>
+        /// Whether the element's property object is locked (锁). Locked elements move neither with
+        /// the mouse (MyMouseMove) nor with the arrow keys (DummyDoc_PreviewKeyDown).
+        /// </summary>
+        private bool CtrlLock(Control ctrl)
         {
-            // The handler is shared by panel2 and by every design element on the canvas. With the
-            // left button down, it moves or resizes sender according to the zone picked while
-            // hovering, then syncs the element's property object. Without the button, it picks
-            // that zone and the cursor. The document is activated first so it becomes the active
-            // content for whatever follows.
-            this.Activate();
-            Control ctrl = sender as Control;
             bool isLock = false;
             // Any exception while reading a lock flag is swallowed, such as a name suffix that is
             // not a number or an index past the end of a property list. isLock then stays false,
@@ -163,6 +159,20 @@ namespace DockSample
 
             }
             catch { }
+            return isLock;
+        }
+
+        //鼠标拖动画布事件
+        public void MyMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The handler is shared by panel2 and by every design element on the canvas. With the
+            // left button down, it moves or resizes sender according to the zone picked while
+            // hovering, then syncs the element's property object. Without the button, it picks
+            // that zone and the cursor. The document is activated first so it becomes the active
+            // content for whatever follows.
+            this.Activate();
+            Control ctrl = sender as Control;
+            bool isLock = CtrlLock(ctrl);
 
             // A locked element skips everything below: it is not moved or resized, its property
             // object is not updated, and the cursor is not changed.
@@ -778,8 +788,8 @@ namespace DockSample
                                 {
                                     Y = 0d;
                                 }
-                                MainForm.ProLabel[MainForm.LabID].X = X;
-                                MainForm.ProLabel[MainForm.LabID].Y = Y;
+                                MainForm.ProLabel[id].X = X;
+                                MainForm.ProLabel[id].Y = Y;
                             }
                             if (MainForm.ProLabel[id].PanoDirect == "Right")
                             {
@@ -800,8 +810,8 @@ namespace DockSample
                                 {
                                     Y = 0d;
                                 }
-                                MainForm.ProLabel[MainForm.LabID].X = X;
-                                MainForm.ProLabel[MainForm.LabID].Y = Y;
+                                MainForm.ProLabel[id].X = X;
+                                MainForm.ProLabel[id].Y = Y;
                             }
                             if (MainForm.ProLabel[id].PanoDirect == "UP")
                             {
@@ -822,8 +832,8 @@ namespace DockSample
                                 {
                                     Y = 0d;
                                 }
-                                MainForm.ProLabel[MainForm.LabID].X = X;
-                                MainForm.ProLabel[MainForm.LabID].Y = Y;
+                                MainForm.ProLabel[id].X = X;
+                                MainForm.ProLabel[id].Y = Y;
                             }
                             if (MainForm.ProLabel[id].PanoDirect == "Bootom")
                             {
@@ -844,8 +854,8 @@ namespace DockSample
                                 {
                                     Y = 0d;
                                 }
-                                MainForm.ProLabel[MainForm.LabID].X = X;
-                                MainForm.ProLabel[MainForm.LabID].Y = Y;
+                                MainForm.ProLabel[id].X = X;
+                                MainForm.ProLabel[id].Y = Y;
                             }
                             if (MainForm.ProLabel[id].PanoDirect == "Front")
                             {
@@ -866,8 +876,8 @@ namespace DockSample
                                 {
                                     Y = 0d;
                                 }
-                                MainForm.ProLabel[MainForm.LabID].X = X;
-                                MainForm.ProLabel[MainForm.LabID].Y = Y;
+                                MainForm.ProLabel[id].X = X;
+                                MainForm.ProLabel[id].Y = Y;
                             }
                             if (MainForm.ProLabel[id].PanoDirect == "Back")
                             {
@@ -888,8 +898,8 @@ namespace DockSample
                                 {
                                     Y = 0d;
                                 }
-                                MainForm.ProLabel[MainForm.LabID].X = X;
-                                MainForm.ProLabel[MainForm.LabID].Y = Y;
+                                MainForm.ProLabel[id].X = X;
+                                MainForm.ProLabel[id].Y = Y;
                             }
                         }
                         MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[id]);

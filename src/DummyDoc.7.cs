@@ -320,8 +320,8 @@ namespace DockSample
 
                         MainForm.ProHotspot[MainForm.HotID] = new ProHotspot();
                         MainForm.ProHotspot1[MainForm.HotID] = new ProHotspot1();
-                        MainForm.ProHotspot[MainForm.HotID] = MainForm.ProHotspot[index];
-                        MainForm.ProHotspot1[MainForm.HotID] = MainForm.ProHotspot1[index];
+                        MainForm.ProHotspot[MainForm.HotID] = ControlFactory.CopyPro(MainForm.ProHotspot[index]);
+                        MainForm.ProHotspot1[MainForm.HotID] = ControlFactory.CopyPro(MainForm.ProHotspot1[index]);
                         // The name shown in the property grid carries the new slot number,
                         // matching the tree node text.
                         MainForm.ProHotspot[MainForm.HotID].名称 = "热点" + MainForm.HotID.ToString();
@@ -493,8 +493,7 @@ namespace DockSample
 
 
                         MainForm.ProShiPingQiang[MainForm.QiangID] = new ProShiPingQiang();
-                        MainForm.ProShiPingQiang[MainForm.QiangID] = MainForm.ProShiPingQiang[index];
-                        MainForm.ProShiPingQiang[MainForm.QiangID] = MainForm.ProShiPingQiang[index];
+                        MainForm.ProShiPingQiang[MainForm.QiangID] = ControlFactory.CopyPro(MainForm.ProShiPingQiang[index]);
                         MainForm.ProShiPingQiang[MainForm.QiangID].名称 = "视频墙" + MainForm.QiangID.ToString();
                         MainForm.ProShiPingQiang[MainForm.QiangID].X轴 = MainForm.ShiPingQiang[MainForm.QiangID].Left;
                         MainForm.ProShiPingQiang[MainForm.QiangID].Y轴 = MainForm.ShiPingQiang[MainForm.QiangID].Top;
@@ -551,8 +550,7 @@ namespace DockSample
 
 
                         MainForm.ProPicWall[MainForm.PicWallID] = new ProPicWall();
-                        MainForm.ProPicWall[MainForm.PicWallID] = MainForm.ProPicWall[index];
-                        MainForm.ProPicWall[MainForm.PicWallID] = MainForm.ProPicWall[index];
+                        MainForm.ProPicWall[MainForm.PicWallID] = ControlFactory.CopyPro(MainForm.ProPicWall[index]);
                         MainForm.ProPicWall[MainForm.PicWallID].名称 = "视频墙" + MainForm.PicWallID.ToString();
                         MainForm.ProPicWall[MainForm.PicWallID].X轴 = MainForm.PicWall[MainForm.PicWallID].Left;
                         MainForm.ProPicWall[MainForm.PicWallID].Y轴 = MainForm.PicWall[MainForm.PicWallID].Top;
@@ -625,15 +623,14 @@ namespace DockSample
                         MainForm.m_solutionExplorer.treeNode6.Nodes.Add(node);
                         MainForm.m_solutionExplorer.treeNode6.ExpandAll();
 
-                        double x = double.Parse(MainForm.ProLabel[MainForm.LabID].X轴.ToString()) + 12 / MainForm.dummyDoc1.panel2.Width;
-                        double y = double.Parse(MainForm.ProLabel[MainForm.LabID].Y轴.ToString()) + 12 / MainForm.dummyDoc1.panel2.Height;
+                        double x = (double.Parse(MainForm.ProLabel[MainForm.LabID].X轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                        double y = (double.Parse(MainForm.ProLabel[MainForm.LabID].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
                         MainForm.ProLabel[MainForm.LabID].X = x;
                         MainForm.ProLabel[MainForm.LabID].Y = y;
 
                         this.Cursor = Cursors.Default;
                         MainForm.m_toolbox.Cursor = Cursors.Default;
-                        // The toolbox label button's background is reset to black, both here and
-                        // in the command-button branch.
+                        // The toolbox label button's background is reset to black.
                         MainForm.m_toolbox.btLabel.BackColor = System.Drawing.Color.Black;
                         ProBase.intCursor = 0;
                         ProBase.CurCtrl = "Ulabel" + MainForm.LabID.ToString();
@@ -670,7 +667,7 @@ namespace DockSample
 
                         MainForm.ProButton[MainForm.ButID] = new ProButton();
                         MainForm.ProButton1[MainForm.ButID] = new ProButton1();
-                        MainForm.ProButton[MainForm.ButID] = MainForm.ProButton[index];
+                        MainForm.ProButton[MainForm.ButID] = ControlFactory.CopyPro(MainForm.ProButton[index]);
                         MainForm.ProButton[MainForm.ButID].名称 = "命令按钮 " + MainForm.ButID.ToString();
                         MainForm.ProButton[MainForm.ButID].X轴 = MainForm.BButton[MainForm.ButID].Left;
                         MainForm.ProButton[MainForm.ButID].Y轴 = MainForm.BButton[MainForm.ButID].Top;
@@ -687,7 +684,7 @@ namespace DockSample
 
                         this.Cursor = Cursors.Default;
                         MainForm.m_toolbox.Cursor = Cursors.Default;
-                        MainForm.m_toolbox.btLabel.BackColor = System.Drawing.Color.Black;
+                        MainForm.m_toolbox.btButton.BackColor = System.Drawing.Color.Black;
                         ProBase.intCursor = 0;
                         ProBase.CurCtrl = "BButton" + MainForm.ButID.ToString();
                         // 选择全景图 is hidden first. Of the branches below, only 链接全景图 shows it again.

@@ -45,13 +45,13 @@ namespace DockSample
                     // CurCtrl always equals the Name given to the control above. Keep the two
                     // strings identical if either one changes.
                     ProBase.CurCtrl = "Sound";
-                    CtrlProperty(MainForm.Sound);
                     //赋值
                     MainForm.ProSound.X轴 = e.X;
                     MainForm.ProSound.Y轴 = e.Y;
                     MainForm.ProSound.名称 = "声音";
                     MainForm.ProSound.宽 = 60;
                     MainForm.ProSound.高 = 30;
+                    CtrlProperty(MainForm.Sound);
                     this.Cursor = Cursors.Default;
                     // Resetting to 0 ends placement mode. The next click selects instead of
                     // placing another item.
@@ -89,13 +89,13 @@ namespace DockSample
                     MainForm.PicMap.BringToFront();
                     MainForm.m_toolbox.btMap.BackColor = Color.Black;
                     ProBase.CurCtrl = "PicMap";
-                    CtrlProperty(MainForm.PicMap);
                     //赋值
                     MainForm.ProMap.X轴 = e.X;
                     MainForm.ProMap.Y轴 = e.Y;
                     MainForm.ProMap.名称 = "地图";
                     MainForm.ProMap.宽 = 222;
                     MainForm.ProMap.高 = 185;
+                    CtrlProperty(MainForm.PicMap);
                     this.Cursor = Cursors.Default;
                     ProBase.intCursor = 0;
                     MainForm.m_toolbox.btMap.Enabled = false;
@@ -333,6 +333,7 @@ namespace DockSample
                     MainForm.ProText[MainForm.RTextID].文字内容 = "文字";
                     this.Cursor = Cursors.Default;
                     MainForm.m_toolbox.Cursor = Cursors.Default;
+                    MainForm.m_toolbox.btText.BackColor = Color.Black;
                     ProBase.intCursor = 0;
                     ProBase.CurCtrl = "RTextBox" + MainForm.RTextID.ToString();
                     CtrlProperty(MainForm.RTextBox[MainForm.RTextID]);
@@ -584,7 +585,7 @@ namespace DockSample
                     MainForm.ProButton[MainForm.ButID].Y轴 = e.Y;
                     this.Cursor = Cursors.Default;
                     MainForm.m_toolbox.Cursor = Cursors.Default;
-                    MainForm.m_toolbox.btLabel.BackColor = Color.Black;
+                    MainForm.m_toolbox.btButton.BackColor = Color.Black;
                     ProBase.intCursor = 0;
                     ProBase.CurCtrl = "BButton" + MainForm.ButID.ToString();
 

@@ -38,12 +38,12 @@ namespace DockSample
                     // CurCtrl holds the new control's Name. Every branch sets it before calling
                     // CtrlProperty.
                     ProBase.CurCtrl = "Sound";
-                    CtrlProperty(MainForm.Sound);
                     MainForm.ProSound.X轴 = e.X;
                     MainForm.ProSound.Y轴 = e.Y;
                     MainForm.ProSound.名称 = "声音";
                     MainForm.ProSound.宽 = 60;
                     MainForm.ProSound.高 = 30;
+                    CtrlProperty(MainForm.Sound);
                     this.Cursor = Cursors.Default;
                     // Resetting intCursor to 0 makes the next click match no branch, so each
                     // toolbox choice places exactly one element.
@@ -75,12 +75,12 @@ namespace DockSample
                     MainForm.PicMap.BringToFront();
                     MainForm.m_toolbox.btMap.BackColor = Color.Black;
                     ProBase.CurCtrl = "PicMap";
-                    CtrlProperty(MainForm.PicMap);
                     MainForm.ProMap.X轴 = e.X;
                     MainForm.ProMap.Y轴 = e.Y;
                     MainForm.ProMap.名称 = "地图";
                     MainForm.ProMap.宽 = 222;
                     MainForm.ProMap.高 = 185;
+                    CtrlProperty(MainForm.PicMap);
                     this.Cursor = Cursors.Default;
                     ProBase.intCursor = 0;
                     // PicMap is one shared control like Sound. btMap is disabled after placement,
@@ -290,6 +290,7 @@ namespace DockSample
                     MainForm.ProText[MainForm.RTextID].文字内容 = "文字";
                     this.Cursor = Cursors.Default;
                     MainForm.m_toolbox.Cursor = Cursors.Default;
+                    MainForm.m_toolbox.btText.BackColor = Color.Black;
                     ProBase.intCursor = 0;
                     ProBase.CurCtrl = "RTextBox" + MainForm.RTextID.ToString();
                     CtrlProperty(MainForm.RTextBox[MainForm.RTextID]);
@@ -507,7 +508,7 @@ namespace DockSample
                     MainForm.ProButton[MainForm.ButID].命令方式 = "无";
                     this.Cursor = Cursors.Default;
                     MainForm.m_toolbox.Cursor = Cursors.Default;
-                    MainForm.m_toolbox.btLabel.BackColor = Color.Black;
+                    MainForm.m_toolbox.btButton.BackColor = Color.Black;
                     ProBase.intCursor = 0;
                     ProBase.CurCtrl = "BButton" + MainForm.ButID.ToString();
                     // With the command mode set to "无", every link-target property here is hidden.

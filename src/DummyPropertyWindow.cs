@@ -399,7 +399,7 @@ namespace DockSample
                             int startp = MainForm.ProMap.地图文件.LastIndexOf("\\");
                             string name = MainForm.ProMap.地图文件.Remove(0, startp + 1);
                             node.Text = name;
-                            ProBase.Map = MainForm.ProMap.地图文件;
+                            ProBase.CurMap = MainForm.ProMap.地图文件;
 
                             // The map is loaded a second time for the map design document. That
                             // panel is sized to the picture's own pixel size.
@@ -2669,6 +2669,8 @@ namespace DockSample
         public void SetSelectedObject(Object obj)
         {
             propertyGrid.SelectedObject = obj;
+            // Mono 对同一个对象不重读，Refresh 让属性栏显示新的值
+            propertyGrid.Refresh();
         }
     }
 }

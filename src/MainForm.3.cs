@@ -147,12 +147,12 @@ namespace DockSample
 
         private void menuDelete_Click(object sender, EventArgs e)
         {
-            dummyDoc.Delete();
+            ((DummyDoc)dockPanel.ActiveDocumentPane.ActiveContent).Delete();
         }
 
         private void MenuPaste_Click(object sender, EventArgs e)
         {
-            dummyDoc.menuItemPaste_Click(sender, e);
+            ((DummyDoc)dockPanel.ActiveDocumentPane.ActiveContent).menuItemPaste_Click(sender, e);
         }
 
 
@@ -160,12 +160,12 @@ namespace DockSample
 
         private void MenuCopy_Click(object sender, EventArgs e)
         {
-            dummyDoc.menuItemCopy_Click(sender, e);
+            ((DummyDoc)dockPanel.ActiveDocumentPane.ActiveContent).menuItemCopy_Click(sender, e);
         }
 
         private void MenuCut_Click(object sender, EventArgs e)
         {
-            dummyDoc.menuItemCut_Click(sender, e);
+            ((DummyDoc)dockPanel.ActiveDocumentPane.ActiveContent).menuItemCut_Click(sender, e);
         }
 
         /// <summary>
