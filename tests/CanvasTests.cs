@@ -209,7 +209,7 @@ namespace DockSample.Tests
                 doc.MyMouseMove(label, At(24, 14));
                 Assert.Equal(110, label.Left);
                 Assert.Equal(110, pro.X轴);
-                Assert.Equal(135 + 124 * 90.0 / 300, pro.X, 3);
+                Assert.Equal(135 + 124 * 90.0 / MainForm.PPanel[4].Width, pro.X, 3);
             });
         }
 
