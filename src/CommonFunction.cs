@@ -443,7 +443,7 @@ namespace DockSample
                 bitmapNew = new Bitmap(bitmapOld, intWidth, intHeight);
 
                 // 保存 Bitmap到指定路径   
-                bitmapNew.Save(strNewPic);
+                bitmapNew.Save(strNewPic.Replace('\\', Path.DirectorySeparatorChar));
 
             }
             catch
@@ -468,7 +468,7 @@ namespace DockSample
                 bitmapNew = new Bitmap(bitmapOld, intWidth, intHeight);
 
                 // 保存 Bitmap到指定路径   
-                bitmapNew.Save(strNewPic, ImageFormat.Gif);
+                bitmapNew.Save(strNewPic.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Gif);
 
             }
             catch
@@ -565,7 +565,7 @@ namespace DockSample
             }
 
             Bitmap bitmapNew = new Bitmap(bm1, ImgNew_width, ImgNew_height);
-            bitmapNew.Save(SavePath, ImageFormat.Jpeg);
+            bitmapNew.Save(SavePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 
 
         }
@@ -595,7 +595,7 @@ namespace DockSample
             }
 
             Bitmap bitmapNew = new Bitmap(bm1, ImgNew_width, ImgNew_height);
-            bitmapNew.Save(SavePath, ImageFormat.Jpeg);
+            bitmapNew.Save(SavePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 
 
         }
@@ -659,7 +659,7 @@ namespace DockSample
                 bitg.DrawImage(DockSample.Properties.Resources._15, new Rectangle(4, 6, 7, 16), new Rectangle(0, 0, 7, 16), GraphicsUnit.Pixel);
 
                 bitg.Dispose();
-                outBitmap.Save(FilePath, ImageFormat.Jpeg);
+                outBitmap.Save(FilePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
             }
             catch (Exception ex)
             {
@@ -690,7 +690,7 @@ namespace DockSample
                 bitg.DrawImage(DockSample.Properties.Resources.Down, new Rectangle(0, 0, 15, 15), new Rectangle(0, 0, 15, 15), GraphicsUnit.Pixel);
             }
             bitg.Dispose();
-            outBitmap.Save(FilePath, ImageFormat.Jpeg);
+            outBitmap.Save(FilePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 
         }
 
@@ -726,7 +726,7 @@ namespace DockSample
 
 
                 bitg.Dispose();
-                outBitmap.Save(FilePath, ImageFormat.Jpeg);
+                outBitmap.Save(FilePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
 
             }
             catch (Exception ex)
@@ -919,7 +919,8 @@ namespace DockSample
             AttributeCollection attributeCollection = properties[propertyName].Attributes;
             // The private browsable field is changed the same way and is shared across all
             // instances of the type.
-            FieldInfo fieldInfo = type.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Mono keeps the value in the Browsable property's backing field.
+            FieldInfo fieldInfo = type.GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance) ?? type.GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
             fieldInfo.SetValue(attributeCollection[type], visible);
         }
 

@@ -187,10 +187,9 @@ namespace DockSample
                         // SaveFile is set before ThreadFun runs, so the error message below can
                         // name the chosen path.
                         ProBase.SaveFile = sd1.FileName;
-                        // The directory is everything before the last backslash. For example,
-                        // "C:\tours\a.swf" gives "C:\tours". With no backslash, index is -1,
-                        // Substring throws, and the catch below handles it.
-                        int index = sd1.FileName.LastIndexOf("\\");
+                        // The directory is everything before the last separator (a backslash
+                        // on Windows, "/" on Linux). For example, "C:\tours\a.swf" gives "C:\tours".
+                        int index = sd1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                         ProBase.SaveFileDirectory = sd1.FileName.Substring(0, index);
                         ProBase.FlashPlayer = 9;
                         // Any exception from ThreadFun produces the same "file in use" message,
@@ -315,9 +314,9 @@ namespace DockSample
                     try
                     {
                         ProBase.SaveFile = sd1.FileName;
-                        // For example, "D:\out\tour.swf" gives SaveFileDirectory "D:\out". A name
-                        // with no backslash throws here and is reported by the catch.
-                        int index = sd1.FileName.LastIndexOf("\\");
+                        // For example, "D:\out\tour.swf" gives SaveFileDirectory "D:\out" (the
+                        // separator is "/" on Linux).
+                        int index = sd1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                         ProBase.SaveFileDirectory = sd1.FileName.Substring(0, index);
                         ProBase.FlashPlayer = 10;
                         ThreadFun();

@@ -44,6 +44,9 @@ namespace DockSample
             string fileEx = "";
 
             string path = ProBase.SaveFileDirectory + "\\mirarex";
+            // Paths below are joined with a backslash. Mono maps that for File and Directory
+            // calls only, so the images saved through System.Drawing turn it into the platform's
+            // separator (no change on Windows).
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
@@ -597,7 +600,7 @@ namespace DockSample
                                         }
                                         else if (havegif == 0)
                                         {
-                                            DockSample.Properties.Resources.r3_11.Save(path + "\\Radar" + z.ToString() + ".gif");
+                                            DockSample.Properties.Resources.r3_11.Save((path + "\\Radar" + z.ToString() + ".gif").Replace('\\', Path.DirectorySeparatorChar));
                                             // fileEx is set so the path built below points at the
                                             // GIF just written.
                                             fileEx = ".gif";
@@ -716,7 +719,7 @@ namespace DockSample
                                         // absent.
                                         if (!File.Exists(path + "\\r.gif"))
                                         {
-                                            DockSample.Properties.Resources.r3_11.Save(path + "\\r.gif");
+                                            DockSample.Properties.Resources.r3_11.Save((path + "\\r.gif").Replace('\\', Path.DirectorySeparatorChar));
                                         }
                                         yunradar1_yun_filename = "mirarex/r.gif";
                                     }
@@ -832,7 +835,7 @@ namespace DockSample
                                         }
                                         else if (havegif == 0)
                                         {
-                                            DockSample.Properties.Resources.r3_11.Save(path + "\\Radar" + z.ToString() + ".gif");
+                                            DockSample.Properties.Resources.r3_11.Save((path + "\\Radar" + z.ToString() + ".gif").Replace('\\', Path.DirectorySeparatorChar));
                                             fileEx = ".gif";
                                             filetypeRadar = "mirarex/Radar" + z.ToString() + ".gif";
                                         }
@@ -915,7 +918,7 @@ namespace DockSample
                                     {
                                         if (!File.Exists(path + "\\r.gif"))
                                         {
-                                            DockSample.Properties.Resources.r3_11.Save(path + "\\r.gif");
+                                            DockSample.Properties.Resources.r3_11.Save((path + "\\r.gif").Replace('\\', Path.DirectorySeparatorChar));
                                         }
                                         yunradar1_yun_filename = "mirarex/r.gif";
                                     }
@@ -1027,7 +1030,9 @@ namespace DockSample
                 if (ProBase.ShiPingQiangImages.Count > 0)
                 {
                     //创建视频墙的XML文件
-                    ProBase.ShiPingQiangXML.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?><imgList>");
+                    // Every panorama pass rewrites Video.xml with the walls of all passes so far:
+                    // the header goes in once, the closing tag only into the file.
+                    if (ProBase.ShiPingQiangXML.Length == 0) ProBase.ShiPingQiangXML.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?><imgList>");
                     for (int iSPQ = 0; iSPQ < ProBase.ShiPingQiangImages.Count; iSPQ++)
                     {
                         if (ProShiPingQiang[int.Parse(ProBase.ShiPingQiangImages[iSPQ])].所属全景图 == shunxu)
@@ -1093,7 +1098,6 @@ namespace DockSample
                             }
                         }
                     }
-                    ProBase.ShiPingQiangXML.Append("</imgList>");
                     if (File.Exists(path + "\\Video.xml"))
                     {
                         try
@@ -1105,14 +1109,16 @@ namespace DockSample
                             MessageBox.Show("Video.xml文件被其他程序占用，无法重新写入！");
                         }
                     }
-                    CreateFile(path + "\\Video.xml", ProBase.ShiPingQiangXML.ToString());
+                    CreateFile(path + "\\Video.xml", ProBase.ShiPingQiangXML.ToString() + "</imgList>");
                     //创建视频墙的XML文件
                 }
 
                 if (ProBase.PicWallImages.Count > 0)
                 {
                     //创建图片墙的XML文件
-                    ProBase.PicWallXML.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?><imgList>");
+                    // Every panorama pass rewrites Pic.xml with the walls of all passes so far:
+                    // the header goes in once, the closing tag only into the file.
+                    if (ProBase.PicWallXML.Length == 0) ProBase.PicWallXML.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?><imgList>");
                     for (int iPicWall = 0; iPicWall < ProBase.PicWallImages.Count; iPicWall++)
                     {
                         // Picture walls follow the video-wall rules but keep the source extension:
@@ -1173,7 +1179,6 @@ namespace DockSample
                             }
                         }
                     }
-                    ProBase.PicWallXML.Append("</imgList>");
                     if (File.Exists(path + "\\Pic.xml"))
                     {
                         try
@@ -1185,7 +1190,7 @@ namespace DockSample
                             MessageBox.Show("Pic.xml文件被其他程序占用，无法重新写入！");
                         }
                     }
-                    CreateFile(path + "\\Pic.xml", ProBase.PicWallXML.ToString());
+                    CreateFile(path + "\\Pic.xml", ProBase.PicWallXML.ToString() + "</imgList>");
                     //创建图片墙的XML文件        
                 }
 
@@ -1245,7 +1250,7 @@ namespace DockSample
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
-                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save(path + "\\Hotspot.png");
+                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
                                         haveButton = 1;
                                         fileTypeButton_u = "mirarex/Hotspot.png";
                                     }
@@ -1356,7 +1361,7 @@ namespace DockSample
                                         else if (havePic == 0)
                                         {
                                             havePic = 1;
-                                            PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save(path + "\\Hotspot.png");
+                                            PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
                                             haveButton = 1;
                                             fileTypeButton_u = "mirarex/Hotspot.png";
                                         }
@@ -1459,7 +1464,7 @@ namespace DockSample
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
-                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save(path + "\\Hotspot.png");
+                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
                                         haveButton = 1;
                                         fileTypeButton_u = "mirarex/Hotspot.png";
                                     }
@@ -1529,7 +1534,7 @@ namespace DockSample
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
-                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save(path + "\\Hotspot.png");
+                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
                                         haveButton = 1;
                                         fileTypeButton_u = "mirarex/Hotspot.png";
                                     }
@@ -1617,7 +1622,7 @@ namespace DockSample
                                         else if (havePic == 0)
                                         {
                                             havePic = 1;
-                                            PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save(path + "\\Hotspot.png");
+                                            PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
                                             haveButton = 1;
                                             fileTypeButton_u = "mirarex/Hotspot.png";
                                         }
@@ -1719,7 +1724,7 @@ namespace DockSample
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
-                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save(path + "\\Hotspot.png");
+                                        PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
                                         haveButton = 1;
                                         fileTypeButton_u = "mirarex/Hotspot.png";
                                     }
@@ -1977,7 +1982,7 @@ namespace DockSample
                                 }
                             }
 
-                            float yEmA1 = ProHotspot[int.Parse(ProBase.HotspotImages[j])].不透明度 / 100;
+                            float yEmA1 = ProHotspot[int.Parse(ProBase.HotspotImages[j])].不透明度 / 100f;
 
                             // index carries the export position i, t the pitch and p the pan
                             // computed above. The fragments are joined as plain strings and
@@ -2228,7 +2233,7 @@ namespace DockSample
                 {
                     string myBackColor = CommonFunction.ConvertColorFormat0x(ProText[int.Parse(ProBase.RTextBox[i])].背景颜色);
                     string myFontColor = CommonFunction.ConvertColorFormat0x(ProText[int.Parse(ProBase.RTextBox[i])].文字颜色);
-                    float yEmA1 = ProText[int.Parse(ProBase.RTextBox[i])].不透明度 / 100;
+                    float yEmA1 = ProText[int.Parse(ProBase.RTextBox[i])].不透明度 / 100f;
                     // k carries X轴, g carries Y轴 and x the text itself. i is fixed at 0.
                     ProBase.TxtXml.Append("<txt alpha=\"" + yEmA1 + "\" back=\"" + myBackColor + "\" font=\"" + myFontColor + "\" fontname=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Name + "\" fontSize=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Size + "\" x=\"" + ProText[int.Parse(ProBase.RTextBox[i])].文字内容 + "\" k=\"" + ProText[int.Parse(ProBase.RTextBox[i])].X轴 + "\" g=\"" + ProText[int.Parse(ProBase.RTextBox[i])].Y轴 + "\"  width=\"" + ProText[int.Parse(ProBase.RTextBox[i])].宽 + "\" height=\"" + ProText[int.Parse(ProBase.RTextBox[i])].高 + "\" i=\"0\"/>");
                 }
@@ -2335,7 +2340,7 @@ namespace DockSample
                             File.Delete(path + "\\Sound.mp3");
                         }
 
-                        float yEmA1 = ProSound.不透明度 / 100;
+                        float yEmA1 = ProSound.不透明度 / 100f;
                         // The sound is always saved as Sound.mp3 whatever the source extension.
                         // The copy has no try, so a missing sound file ends the export.
                         File.Copy(ProSound.声音文件, path + "\\Sound.mp3");
@@ -2593,7 +2598,7 @@ namespace DockSample
                             {
                                 if (ProButton[int.Parse(ProBase.BButton[i])].选择全景图 == ProBase.PanoImages[iLinkPano])
                                 {
-                                    rightMenuLinkPano = "link=\"" + iLinkPano + "\"";
+                                    rightMenuLinkPano = "link=\"" + iLinkPano + "\" ";
                                     break;
                                 }
                             }
@@ -2801,7 +2806,7 @@ namespace DockSample
                     }
 
 
-                    float yEmA1 = ProButton[int.Parse(ProBase.BButton[i])].不透明度 / 100;
+                    float yEmA1 = ProButton[int.Parse(ProBase.BButton[i])].不透明度 / 100f;
                     // Button attributes: u, u1 and u2 are the three state images, k and g carry X轴
                     // and Y轴, x the 表述 text and At is fixed at 2.
                     ProBase.ButtonXML.Append("<img backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + myButtonBackwidth + "\" backheight=\"" + myButtonBackheight + "\" Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + myfile2 + "\" u1=\"" + myfile4 + "\"  u2=\"" + myfile6 + "\" alpha=\"" + yEmA1 + "\" x=\"" + ProButton[int.Parse(ProBase.BButton[i])].表述 + "\" k=\"" + ProButton[int.Parse(ProBase.BButton[i])].X轴 + "\" g=\"" + ProButton[int.Parse(ProBase.BButton[i])].Y轴 + "\" width=\"" + ProButton[int.Parse(ProBase.BButton[i])].宽度 + "\" height=\"" + ProButton[int.Parse(ProBase.BButton[i])].高度 + "\" Type=\"" + myButtonType1 + "\" i=\"" + myButtonType + "\" At=\"2\" " + rightMenuLinkPano + "pic=\"" + myButtonI + "\"/>");
@@ -2815,7 +2820,7 @@ namespace DockSample
                         start = ProPic[int.Parse(ProBase.PicImages[i])].图片文件.LastIndexOf(".");
                         fileEx = ProPic[int.Parse(ProBase.PicImages[i])].图片文件.Remove(0, start);
 
-                        float yEmA3 = ProPic[int.Parse(ProBase.PicImages[i])].不透明度 / 100;
+                        float yEmA3 = ProPic[int.Parse(ProBase.PicImages[i])].不透明度 / 100f;
                         if (File.Exists(path + "\\Pic" + i + fileEx))
                         {
                             File.Delete(path + "\\Pic" + i + fileEx);
@@ -2846,7 +2851,7 @@ namespace DockSample
                 {
                     if (ProSwf[int.Parse(ProBase.SwfFiles[i])].Flash文件 != "" && ProSwf[int.Parse(ProBase.SwfFiles[i])].Flash文件 != null)
                     {
-                        float yEmA3 = ProSwf[int.Parse(ProBase.SwfFiles[i])].不透明度 / 100;
+                        float yEmA3 = ProSwf[int.Parse(ProBase.SwfFiles[i])].不透明度 / 100f;
                         if (File.Exists(path + "\\Flash" + i + ".swf"))
                         {
                             File.Delete(path + "\\Flash" + i + ".swf");
@@ -2866,7 +2871,7 @@ namespace DockSample
                     {
                         start = ProVideo[int.Parse(ProBase.VideoFiles[i])].视频文件.LastIndexOf(".");
                         fileEx = ProVideo[int.Parse(ProBase.VideoFiles[i])].视频文件.Remove(0, start);
-                        float yEmA3 = ProVideo[int.Parse(ProBase.VideoFiles[i])].不透明度 / 100;
+                        float yEmA3 = ProVideo[int.Parse(ProBase.VideoFiles[i])].不透明度 / 100f;
                         if (File.Exists(path + "\\Video" + i + fileEx))
                         {
                             File.Delete(path + "\\Video" + i + fileEx);
