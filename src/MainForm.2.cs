@@ -146,8 +146,12 @@ namespace DockSample
             myProcessBar.Increase(10);
             myProcessBar.Increase(10);
             myProcessBar.Increase(10);
-            // Opens the output folder in the shell, whether or not the save worked.
-            System.Diagnostics.Process.Start(ProBase.SaveFileDirectory);
+            // Opens the output folder in the shell, whether or not the save worked. Mono does not
+            // hand a folder to the desktop's handler itself, so there xdg-open is started with it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", ProBase.SaveFileDirectory);
+            else
+                System.Diagnostics.Process.Start(ProBase.SaveFileDirectory);
         }
     }
 }

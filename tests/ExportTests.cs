@@ -61,7 +61,7 @@ namespace DockSample.Tests
 
         /// <summary>
         /// Clicks the export button, types dir/out/tour.swf into the save dialog and returns the
-        /// messages shown (ThreadFun's Process.Start of the folder fails on this Mono).
+        /// messages shown (none after a good export).
         /// </summary>
         static List<string> Export(string dir, string button)
         {
@@ -130,7 +130,7 @@ namespace DockSample.Tests
                 MainForm.ProButton[MainForm.ButID - 1].命令方式 = "链接全景图";
                 MainForm.ProButton[MainForm.ButID - 1].选择全景图 = ProBase.PanoImages[1];
             });
-            Export(dir, "toolSwf_Click");
+            Assert.Empty(Export(dir, "toolSwf_Click"));
             return dir;
         });
 
