@@ -103,8 +103,34 @@ namespace DockSample
             MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProMap);
         }
 
+        //双击缩略图：载入各全景图的图片（立方体取前面）作缩略图，ThumImages 每项为 "图片|全景图序号"
         private void ctrThum_DoubleClick(object sender, EventArgs e)
         {
+            ProBase.ThumImages.Clear();
+            for (int i = 0; i < ProBase.PanoImages.Count; i++)
+            {
+                int bar = ProBase.PanoImages[i].IndexOf("|");
+                int n = int.Parse(ProBase.PanoImages[i].Remove(0, bar + 1));
+                string image = bar < 0 ? MainForm.ProCube[n].Front : ProBase.PanoImages[i].Substring(0, bar);
+                ProBase.ThumImages.Add(image + "|" + n);
+                if (MainForm.ctrThumImage[i] == null)
+                {
+                    MainForm.ctrThumImage[i] = new PictureBox();
+                    MainForm.ctrThumImage[i].Size = new System.Drawing.Size(MainForm.ProThum.图片宽度, MainForm.ProThum.图片高度);
+                    MainForm.ctrThumImage[i].BorderStyle = BorderStyle.FixedSingle;
+                    MainForm.ctrThumImage[i].Name = "ctrThumImage" + i.ToString();
+                    MainForm.ctrThumImage[i].SizeMode = PictureBoxSizeMode.StretchImage;
+                    MainForm.ctrThumImage[i].MouseDown += new MouseEventHandler(MyMouseDown);
+                    MainForm.ctrThumImage[i].MouseLeave += new EventHandler(MyMouseLeave);
+                    MainForm.ctrThumImage[i].MouseMove += new MouseEventHandler(MyThumMouseMove);
+                    MainForm.ctrThumImage[i].DoubleClick += new EventHandler(ctrThum_DoubleClick);
+                    int perRow = MainForm.ProThum.每行数量 > 0 ? MainForm.ProThum.每行数量 : i + 1;//0 为单行
+                    MainForm.ctrThumImage[i].Location = new System.Drawing.Point(i % perRow * MainForm.ProThum.图片宽度 + 1, i / perRow * MainForm.ProThum.图片高度 + 1);
+                    MainForm.ctrThum.Controls.Add(MainForm.ctrThumImage[i]);
+                    MainForm.thuminageID = i;
+                }
+                MainForm.ctrThumImage[i].Image = System.Drawing.Image.FromFile(image);
+            }
             m_seletedCtrl = MainForm.ctrThum;
             CtrlProperty(MainForm.ctrThum);
         }

@@ -325,20 +325,22 @@ namespace DockSample.Tests
         }
 
         [Fact]
-        public void GridEditsLayTheThumbnailsOutInRows()
+        public void ThumbnailStripLoadsThePanoramasAndGridEditsLayThemOut()
         {
             Ui.Run(() =>
             {
-                ProBase.ThumStatus = 0;
+                ProBase.setWhile();
+                for (int i = 0; i < 5; i++) MainForm.m_solutionExplorer.AddPano(Picture(40 + i, 20));
                 Place(MainForm.dummyDoc, MainForm.m_toolbox.btThum, 10, 10);
-                ProBase.ThumImages.Clear();
-                for (int i = 0; i < 4; i++) ProBase.ThumImages.Add("a.jpg|" + i);
+                Call(MainForm.dummyDoc, "ctrThum_DoubleClick", MainForm.ctrThum, EventArgs.Empty);
+                Assert.Equal(Picture(44, 20) + "|4", ProBase.ThumImages[4]);
+                Assert.NotNull(MainForm.ctrThumImage[4].Image);
                 Edit("每行数量", 2);
                 Assert.Equal(new Point(69, 52), MainForm.ctrThumImage[3].Location);
                 Edit("图片宽度", 40);
                 Assert.Equal(new Point(41, 52), MainForm.ctrThumImage[3].Location);
                 Assert.Equal(40, MainForm.ctrThumImage[0].Width);
-                ProBase.ThumImages.Clear();
+                ProBase.setWhile();
             });
         }
 
