@@ -1,0 +1,210 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using Xunit;
+
+namespace DockSample.Tests
+{
+    /// <summary>
+    /// Answers modal windows for the link and tools tests. Mono's message box keeps its text in
+    /// msgbox_text; its file dialog is a form with a file-name combo box and Open / Cancel buttons.
+    /// </summary>
+    static class Dialogs
+    {
+        /// <summary>
+        /// Answers the modal windows that open next, one after another, each by its step. A step acts
+        /// once: CloseNextModal may call it again while the UI thread is still busy with the first call.
+        /// </summary>
+        public static void Answer(params Func<Form, bool>[] steps)
+        {
+            bool used = false;
+            if (steps.Length > 0)
+                Ui.CloseNextModal(f =>
+                {
+                    if (used || !steps[0](f)) return used;
+                    used = true;
+                    Answer(steps.Skip(1).ToArray());
+                    return true;
+                });
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static string Message(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? null : (string)text.GetValue(f);
+        }
+
+        /// <summary>
+        /// Chooses file in the next open-file dialog, or cancels it when file is null. It waits a
+        /// second first: for a moment after opening, Mono's file view makes thumbnails of the pictures
+        /// in the folder, and closing the dialog meanwhile deadlocks.
+        /// </summary>
+        public static Func<Form, bool> PickFile(string file)
+        {
+            DateTime? seen = null;
+            return f =>
+            {
+                if (f.GetType().Name != "DialogForm") return false;
+                seen = seen ?? DateTime.Now;
+                if (DateTime.Now - seen < TimeSpan.FromSeconds(1)) return false;
+                var controls = f.Controls.Cast<Control>().ToList();
+                if (file != null)
+                    controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                controls.OfType<Button>().First(b => b.Text == (file != null ? "Open" : "Cancel")).PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>The build's output folder, where the program and the files it ships are.</summary>
+        public static string ProgramFolder { get { return Path.GetDirectoryName(new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath); } }
+
+        /// <summary>Runs a menu handler of MainForm as its menu item's Click does.</summary>
+        public static void Menu(string handler)
+        {
+            Ui.Run(() => typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Form, new object[] { null, EventArgs.Empty }));
+        }
+    }
+
+    /// <summary>The grid's service that lets a modal editor show its dialog.</summary>
+    class EditorService : IServiceProvider, IWindowsFormsEditorService
+    {
+        public object GetService(Type t) { return t == typeof(IWindowsFormsEditorService) ? this : null; }
+        public void CloseDropDown() { }
+        public void DropDownControl(Control control) { }
+        public DialogResult ShowDialog(Form dialog) { return dialog.ShowDialog(); }
+    }
+
+    public class LinkTests
+    {
+        static string Picture { get { return Ui.Run(() => Path.Combine(Application.StartupPath, "preset_hotspot.png")); } }
+
+        static object Edit(System.Drawing.Design.UITypeEditor editor, object value)
+        {
+            return Ui.Run(() => editor.EditValue(null, new EditorService(), value));
+        }
+
+        /// <summary>Clicks OK in dialog, after setting its colour when one is given.</summary>
+        static bool Ok(Form f, Type dialog, Color? colour = null)
+        {
+            if (f.GetType() != dialog) return false;
+            if (colour != null) Dialogs.Field<Panel>(f, "pnlColor").BackColor = colour.Value;
+            Dialogs.Field<Button>(f, "cmdOK").PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void FilePickerFillsThePathAndCancelKeepsTheOldOne()
+        {
+            string file = Picture;
+            Dialogs.Answer(Dialogs.PickFile(file));
+            Assert.Equal(file, Edit(new PropertyGridFileItem1(), "old.png"));
+            Dialogs.Answer(Dialogs.PickFile(null));
+            Assert.Equal("old.png", Edit(new PropertyGridFileItem1(), "old.png"));
+        }
+
+        [Fact]
+        public void HotspotPictureLinkDialogSetsTheWindowFromThePictureAndKeepsItOnReopen()
+        {
+            const int n = 980;
+            string file = Picture;
+            Ui.Run(() =>
+            {
+                MainForm.ProHotspot[n] = new ProHotspot { 链接图片文件 = file };
+                MainForm.ProHotspot1[n] = new ProHotspot1();
+                ProBase.CurCtrl = "PHotspot" + n;
+            });
+            Dialogs.Answer(f => Ok(f, typeof(frmLinkImage)));
+            Assert.Equal("", Edit(new ProOpenWindLink(), null));
+            ProHotspot1 link = MainForm.ProHotspot1[n];
+            // 32×32 picture, plus the window's 25-pixel title bar; no colour chosen yet gives white.
+            Assert.Equal(new object[] { 32, 57, Color.White, "链接图片", file },
+                new object[] { link.Backwidth, link.BackHeight, link.BackColor, link.LinkType, link.Image });
+
+            link.Backwidth = 400;
+            Dialogs.Answer(f => Ok(f, typeof(frmLinkImage), Color.Red));
+            Edit(new ProOpenWindLink(), null);
+            Assert.Equal(new object[] { 400, 57, Color.Red }, new object[] { link.Backwidth, link.BackHeight, link.BackColor });
+        }
+
+        [Fact]
+        public void VideoAndFlashLinkDialogsSetTheWindowOfAHotspotAndAButton()
+        {
+            const int h = 981, b = 982;
+            Ui.Run(() =>
+            {
+                MainForm.ProHotspot[h] = new ProHotspot { 链接视频文件 = "clip.mp4" };
+                MainForm.ProHotspot1[h] = new ProHotspot1();
+                MainForm.ProButton[b] = new ProButton { 设置Flash文件 = "movie.swf" };
+                MainForm.ProButton1[b] = new ProButton1 { Backwidth = 400, BackHeight = 300 };
+            });
+            Ui.Run(() => ProBase.CurCtrl = "PHotspot" + h);
+            Dialogs.Answer(f => Ok(f, typeof(frmVideo), Color.Red));
+            Edit(new ProOpenWindLink1(), null);
+            ProHotspot1 video = MainForm.ProHotspot1[h];
+            // Nothing set before: a 320×240 player and its title bar.
+            Assert.Equal(new object[] { 320, 265, Color.Red, "链接视频", "clip.mp4" },
+                new object[] { video.Backwidth, video.BackHeight, video.BackColor, video.LinkType, video.Image });
+
+            Ui.Run(() => ProBase.CurCtrl = "BButton" + b);
+            Dialogs.Answer(f => Ok(f, typeof(frmFlash)));
+            Edit(new ProOpenWindLink4(), null);
+            ProButton1 flash = MainForm.ProButton1[b];
+            Assert.Equal(new object[] { 400, 300, Color.White }, new object[] { flash.Backwidth, flash.BackHeight, flash.BackColor });
+        }
+
+        [Fact]
+        public void LinkEditorSaysSoWhenNoFileIsChosen()
+        {
+            const int n = 983;
+            string said = null;
+            Ui.Run(() => { MainForm.ProButton[n] = new ProButton(); ProBase.CurCtrl = "BButton" + n; });
+            Dialogs.Answer(f => { said = Dialogs.Message(f) ?? f.GetType().Name; f.Close(); return true; });
+            Assert.Equal("", Edit(new ProOpenWindLink3(), "x"));
+            Assert.Equal("请先选择链接图片的文件！", said);
+        }
+
+        [Fact]
+        public void PresetListsStartWithNotUsedAndTheShippedPresetsHaveTheirPictures()
+        {
+            Ui.Run(() => typeof(MainForm).GetMethod("LoadDefaultImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Form, null));
+            Assert.Equal(new[] { "不使用", "预设视角1" }, ProBase.DefaultDirectImage);
+            Assert.Equal(new[] { "不使用", "预设热点1" }, ProBase.DefaultHotspotImage);
+
+            string folder = Dialogs.ProgramFolder;
+            foreach (string file in new[] { "Radar.xml:radar0:u,u1,u2,u3", "Hotspot.xml:Hotpot0:u,u1,u2" })
+            {
+                string[] part = file.Split(':');
+                var ds = new DataSet();
+                ds.ReadXml(Path.Combine(folder, part[0]));
+                foreach (string column in part[2].Split(','))
+                    Assert.True(File.Exists(Path.Combine(folder, ds.Tables[part[1]].Rows[0][column].ToString())), part[1] + "." + column);
+            }
+        }
+
+        [Fact]
+        public void DefaultPresetEditorGivesTheHotspotTheFirstPreset()
+        {
+            const int n = 984;
+            Ui.Run(() =>
+            {
+                MainForm.PHotspot[n] = new PictureBox();
+                MainForm.ProHotspot[n] = new ProHotspot();
+                ProBase.CurCtrl = "PHotspot" + n;
+            });
+            Edit(new ProOpenWindLink7(), null);
+            ProHotspot hotspot = MainForm.ProHotspot[n];
+            Assert.Equal(new object[] { "预设热点1", 32, 32, new Size(32, 32), true },
+                new object[] { hotspot.使用预设图片, hotspot.宽, hotspot.高, MainForm.PHotspot[n].Size, MainForm.PHotspot[n].Image != null });
+        }
+    }
+}
