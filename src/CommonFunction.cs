@@ -131,7 +131,7 @@ namespace DockSample
             {
                 // A path counts as absolute only if it contains a drive letter, colon and
                 // backslash at a word boundary, such as "c:\pics". Anything else is joined to
-                // FilePath with a backslash.
+                // FilePath with the system's separator (a backslash on Windows).
                 string regEx = @"\b[a-z]:\\.*";
 
                 MatchCollection matchCollection = Regex.Matches(Path, regEx, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -139,7 +139,7 @@ namespace DockSample
                 if (matchCollection.Count > 0)
                     return Path;
                 else
-                    return FilePath + "\\" + Path;
+                    return System.IO.Path.Combine(FilePath, Path);
             }
             else
             {

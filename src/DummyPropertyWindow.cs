@@ -2668,9 +2668,9 @@ namespace DockSample
         /// </summary>
         public void SetSelectedObject(Object obj)
         {
+            // Mono 对同一个对象不重读：先清空，属性栏才显示新的值和可见性
+            propertyGrid.SelectedObject = null;
             propertyGrid.SelectedObject = obj;
-            // Mono 对同一个对象不重读，Refresh 让属性栏显示新的值
-            propertyGrid.Refresh();
         }
     }
 }
