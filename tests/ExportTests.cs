@@ -19,19 +19,7 @@ namespace DockSample.Tests
             return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
         }
 
-        static string Said(Form f)
-        {
-            return (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        /// <summary>Ui.CloseNextModal may run act again from a queued poll: act only until it is done.</summary>
-        static void Answer(Func<Form, bool> act)
-        {
-            bool done = false;
-            Ui.CloseNextModal(f => done || (done = act(f)));
-        }
-
-        /// <summary>File, New, in a fresh folder; returns the folder. New leaves the walls' lists.</summary>
+        /// <summary>File, New, in a fresh folder; returns the folder.</summary>
         static string NewTour(string name)
         {
             string dir = Path.Combine(Path.GetTempPath(), "ExportTests", name);
@@ -40,8 +28,6 @@ namespace DockSample.Tests
             Ui.Run(() =>
             {
                 Call(Ui.Form, "newToolStripMenuItem_Click", null, EventArgs.Empty);
-                ProBase.ShiPingQiangImages.Clear();
-                ProBase.PicWallImages.Clear();
             });
             return dir;
         }
@@ -67,17 +53,17 @@ namespace DockSample.Tests
         {
             var said = new List<string>();
             bool finished = false;
-            Answer(f =>
+            Ui.CloseNextModal(f =>
             {
                 if (f.Text != "Save As") return false;
                 f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(dir, "out", "tour.swf");
                 f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 return true;
             });
-            Answer(f =>
+            Ui.CloseNextModal(f =>
             {
                 if (finished || f.GetType().Name != "MessageBoxForm") return finished;
-                said.Add(Said(f));
+                said.Add(Ui.Said(f));
                 f.Close();
                 return true;
             });
@@ -98,7 +84,7 @@ namespace DockSample.Tests
             foreach (string button in new[] { "toolSwf_Click", "toolFlash_Click" })
             {
                 string said = null;
-                Answer(f => { said = Said(f); f.Close(); return true; });
+                Ui.CloseNextModal(f => { said = Ui.Said(f); f.Close(); return true; });
                 Ui.Run(() => Call(Ui.Form, button, null, EventArgs.Empty));
                 Assert.Contains("没有全景图", said);
             }
@@ -197,7 +183,7 @@ namespace DockSample.Tests
             string face = Picture(dir, "face.jpg");
             for (int k = 0; k < 2; k++)
             {
-                Answer(f =>
+                Ui.CloseNextModal(f =>
                 {
                     foreach (var t in f.Controls.OfType<TextBox>()) t.Text = face;
                     f.Controls.OfType<Button>().First(b => b.Text == "确 定").PerformClick();

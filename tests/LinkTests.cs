@@ -16,18 +16,13 @@ namespace DockSample.Tests
     /// </summary>
     static class Dialogs
     {
-        /// <summary>
-        /// Answers the modal windows that open next, one after another, each by its step. A step acts
-        /// once: CloseNextModal may call it again while the UI thread is still busy with the first call.
-        /// </summary>
+        /// <summary>Answers the modal windows that open next, one after another, each by its step.</summary>
         public static void Answer(params Func<Form, bool>[] steps)
         {
-            bool used = false;
             if (steps.Length > 0)
                 Ui.CloseNextModal(f =>
                 {
-                    if (used || !steps[0](f)) return used;
-                    used = true;
+                    if (!steps[0](f)) return false;
                     Answer(steps.Skip(1).ToArray());
                     return true;
                 });
@@ -36,12 +31,6 @@ namespace DockSample.Tests
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        public static string Message(Form f)
-        {
-            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return text == null ? null : (string)text.GetValue(f);
         }
 
         /// <summary>
@@ -168,7 +157,7 @@ namespace DockSample.Tests
             const int n = 983;
             string said = null;
             Ui.Run(() => { MainForm.ProButton[n] = new ProButton(); ProBase.CurCtrl = "BButton" + n; });
-            Dialogs.Answer(f => { said = Dialogs.Message(f) ?? f.GetType().Name; f.Close(); return true; });
+            Dialogs.Answer(f => { said = Ui.Said(f) ?? f.GetType().Name; f.Close(); return true; });
             Assert.Equal("", Edit(new ProOpenWindLink3(), "x"));
             Assert.Equal("请先选择链接图片的文件！", said);
         }

@@ -24,7 +24,7 @@ namespace DockSample.Tests
                     f.BeginInvoke((MethodInvoker)(() => { Dialogs.Field<Button>(f, "cmdOK").PerformClick(); f.Close(); }));
                     return true;
                 },
-                f => { if (f is FrmRegister) return false; said = Dialogs.Message(f) ?? f.GetType().Name; f.Close(); return true; });
+                f => { if (f is FrmRegister) return false; said = Ui.Said(f) ?? f.GetType().Name; f.Close(); return true; });
             try
             {
                 Dialogs.Menu("indexToolStripMenuItem_Click");
@@ -77,7 +77,7 @@ namespace DockSample.Tests
             Func<Form, bool> say = f =>
             {
                 if (f is frmSphere2Cube || f is frmCube2Sphere) return false;
-                said.Add(Dialogs.Message(f) ?? f.GetType().Name);
+                said.Add(Ui.Said(f) ?? f.GetType().Name);
                 f.Close();
                 return true;
             };

@@ -80,33 +80,41 @@ namespace DockSample.Tests
             return result;
         }
 
-        /// <summary>Closes the next modal window (message box or dialog) that opens, after act.</summary>
+        /// <summary>
+        /// Answers the next modal window (message box or dialog) that opens: act gets each open
+        /// modal window until it returns true, once.
+        /// </summary>
         public static void CloseNextModal(Func<Form, bool> act)
         {
-            var known = Run(() => Application.OpenForms.Count);
+            bool done = false;
             var t = new Thread(() =>
             {
-                for (int i = 0; i < 200; i++)
+                for (int i = 0; i < 200 && !done; i++)
                 {
-                    Thread.Sleep(100);
-                    bool done = false;
+                    Thread.Sleep(200);
                     try
                     {
                         Form.BeginInvoke((MethodInvoker)(() =>
                         {
                             foreach (Form f in Application.OpenForms)
                             {
-                                if (f != form && f.Modal && act(f)) { done = true; break; }
+                                if (done) return;
+                                if (f != form && f.Modal && act(f)) done = true;
                             }
                         }));
                     }
                     catch { }
-                    Thread.Sleep(100);
-                    if (done) return;
                 }
             });
             t.IsBackground = true;
             t.Start();
+        }
+
+        /// <summary>The text of a Mono message box, null for another window.</summary>
+        public static string Said(Form f)
+        {
+            var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return text == null ? null : (string)text.GetValue(f);
         }
     }
 }
