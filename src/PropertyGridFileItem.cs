@@ -7,10 +7,19 @@ using System.Drawing.Design;
 namespace DockSample
 {
     /// <summary>
-    /// Modal editor that picks a picture file path.
+    /// Modal editor that picks a picture file path. The other file editors below only change the
+    /// dialog's filter.
     /// </summary>
     public class PropertyGridFileItem : UITypeEditor
     {
+        /// <summary>
+        /// The open-file dialog's filter.
+        /// </summary>
+        protected virtual string Filter
+        {
+            get { return "添加图片(*.jpg;*.png;*.gif;*.bmp)|*.jpg;*.png;*.gif;*.bmp"; }
+        }
+
         /// <summary>
         /// Modal makes the grid show a "..." button that calls EditValue.
         /// </summary>
@@ -27,7 +36,7 @@ namespace DockSample
             {
                 OpenFileDialog ptd = new OpenFileDialog();
                 ptd.AddExtension = false;
-                ptd.Filter = "添加图片(*.jpg;*.png;*.gif;*.bmp)|*.jpg;*.png;*.gif;*.bmp";
+                ptd.Filter = Filter;
 
                 // On Cancel or close, the previous value is returned unchanged.
                 if (ptd.ShowDialog().Equals(DialogResult.OK))
@@ -43,87 +52,29 @@ namespace DockSample
     /// <summary>
     /// Modal editor that picks the picture a link opens.
     /// </summary>
-    public class PropertyGridFileItem1 : UITypeEditor
+    public class PropertyGridFileItem1 : PropertyGridFileItem
     {
-        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
-        {
-            return UITypeEditorEditStyle.Modal;
-        }
-        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
-        {
-            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-
-            if (edit != null)
-            {
-                OpenFileDialog ptd = new OpenFileDialog();
-                ptd.AddExtension = false;
-                ptd.Filter = "添加图片(*.jpg;*.png;*.gif;*.bmp)|*.jpg;*.png;*.gif;*.bmp";
-
-                if (ptd.ShowDialog().Equals(DialogResult.OK))
-                {
-                    value = ptd.FileName;
-                }
-            }
-
-            return value;
-        }
     }
 
     /// <summary>
     /// Modal editor that picks a .swf file path.
     /// </summary>
-    public class PropertyGridFileItem3 : UITypeEditor
+    public class PropertyGridFileItem3 : PropertyGridFileItem
     {
-        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        protected override string Filter
         {
-            return UITypeEditorEditStyle.Modal;
-        }
-        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
-        {
-            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-
-            if (edit != null)
-            {
-                OpenFileDialog ptd = new OpenFileDialog();
-                ptd.AddExtension = false;
-                ptd.Filter = "Flash文件(*.swf)|*.swf";
-
-                if (ptd.ShowDialog().Equals(DialogResult.OK))
-                {
-                    value = ptd.FileName;
-                }
-            }
-
-            return value;
+            get { return "Flash文件(*.swf)|*.swf"; }
         }
     }
 
     /// <summary>
     /// Modal editor that picks the video a link opens.
     /// </summary>
-    public class PropertyGridFileItem4 : UITypeEditor
+    public class PropertyGridFileItem4 : PropertyGridFileItem
     {
-        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        protected override string Filter
         {
-            return UITypeEditorEditStyle.Modal;
-        }
-        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
-        {
-            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-
-            if (edit != null)
-            {
-                OpenFileDialog ptd = new OpenFileDialog();
-                ptd.AddExtension = false;
-                ptd.Filter = "添加视频(*.flv; *.3gp; *.mp4;*.mov)|*.flv; *.3gp;*.mp4;*.mov";
-
-                if (ptd.ShowDialog().Equals(DialogResult.OK))
-                {
-                    value = ptd.FileName;
-                }
-            }
-
-            return value;
+            get { return "添加视频(*.flv; *.3gp; *.mp4;*.mov)|*.flv; *.3gp;*.mp4;*.mov"; }
         }
     }
 }
