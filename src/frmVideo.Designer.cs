@@ -183,7 +183,7 @@ namespace DockSample
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtFile;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.NumericUpDown numWidth;

@@ -15,11 +15,29 @@ namespace DockSample
         /// <summary>
         /// 链接的视频文件
         /// </summary>
-        private string fileVideo = "";
+        protected string fileVideo = "";
 
         public frmVideo()
         {
             this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// The linked file: a hotspot's 链接视频文件 or a button's 选择视频文件; frmUrlLink hands a newly
+        /// picked file over in CurVideo.
+        /// </summary>
+        protected virtual string LinkedFile()
+        {
+            string file = ProBase.CurHotspotButton == 0 ? MainForm.ProHotspot[ProBase.CurHotspot].链接视频文件 : MainForm.ProButton[ProBase.CurButton].选择视频文件;
+            return file == null || file == "" ? ProBase.CurVideo : file;
+        }
+
+        /// <summary>
+        /// 0 when the file has just been chosen, 1 when the window is set again.
+        /// </summary>
+        protected virtual int LinkWindowType
+        {
+            get { return ProBase.frmLinkVideoType; }
         }
 
         private void frmVideo_Load(object sender, EventArgs e)
@@ -27,30 +45,24 @@ namespace DockSample
             int width;
             int height;
             Color color;
+            fileVideo = LinkedFile();
             if (ProBase.CurHotspotButton == 0)
             {
-                fileVideo = MainForm.ProHotspot[ProBase.CurHotspot].链接视频文件;
                 width = MainForm.ProHotspot1[ProBase.CurHotspot].Backwidth;
                 height = MainForm.ProHotspot1[ProBase.CurHotspot].BackHeight;
                 color = MainForm.ProHotspot1[ProBase.CurHotspot].BackColor;
             }
             else
             {
-                fileVideo = MainForm.ProButton[ProBase.CurButton].选择视频文件;
                 width = MainForm.ProButton1[ProBase.CurButton].Backwidth;
                 height = MainForm.ProButton1[ProBase.CurButton].BackHeight;
                 color = MainForm.ProButton1[ProBase.CurButton].BackColor;
-            }
-            // frmUrlLink hands a newly picked file over in CurVideo.
-            if (fileVideo == null || fileVideo == "")
-            {
-                fileVideo = ProBase.CurVideo;
             }
             txtFile.Text = fileVideo;
 
             // Type 0: the file has just been chosen, so the window starts at a 320×240 player
             // plus the 25-pixel title bar. Type 1 keeps what was set before.
-            if (ProBase.frmLinkVideoType == 0 || width == 0)
+            if (LinkWindowType == 0 || width == 0)
             {
                 width = 320;
                 height = 240 + 25;
@@ -76,6 +88,12 @@ namespace DockSample
         /// <summary>
         /// LinkType and Image are what frmUrlLink shows for a hotspot's video link.
         /// </summary>
+        protected virtual void StoreHotspotLink()
+        {
+            MainForm.ProHotspot1[ProBase.CurHotspot].LinkType = "链接视频";
+            MainForm.ProHotspot1[ProBase.CurHotspot].Image = fileVideo;
+        }
+
         private void cmdOK_Click(object sender, EventArgs e)
         {
             if (ProBase.CurHotspotButton == 0)
@@ -83,8 +101,7 @@ namespace DockSample
                 MainForm.ProHotspot1[ProBase.CurHotspot].Backwidth = (int)numWidth.Value;
                 MainForm.ProHotspot1[ProBase.CurHotspot].BackHeight = (int)numHeight.Value;
                 MainForm.ProHotspot1[ProBase.CurHotspot].BackColor = pnlColor.BackColor;
-                MainForm.ProHotspot1[ProBase.CurHotspot].LinkType = "链接视频";
-                MainForm.ProHotspot1[ProBase.CurHotspot].Image = fileVideo;
+                StoreHotspotLink();
             }
             else
             {

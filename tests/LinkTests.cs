@@ -30,7 +30,9 @@ namespace DockSample.Tests
 
         public static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) t = t.BaseType;
+            return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>
