@@ -27,6 +27,9 @@ namespace DockSample.Tests
                     if (form == null)
                     {
                         InstallBesideHost();
+                        // Mono's file dialog reopens the folder it last showed (kept in
+                        // ~/.mono/mwf_config) and refuses a typed path while that folder is gone.
+                        System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
                         var ready = new ManualResetEvent(false);
                         Exception failed = null;
                         var t = new Thread(() =>
