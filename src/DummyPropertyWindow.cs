@@ -63,6 +63,8 @@ namespace DockSample
         public DummyPropertyWindow()
         {
             InitializeComponent();
+            // Mono's categorized grid hides every category named like one of the object's properties.
+            if (Type.GetType("Mono.Runtime") != null) propertyGrid.PropertySort = PropertySort.Alphabetical;
         }
 
         /// <summary>
@@ -393,10 +395,11 @@ namespace DockSample
                             node.ImageIndex = 13;
                             node.SelectedImageIndex = 13;
                             node.Name = MainForm.ProMap.地图文件;
-                            // This strips everything up to the last backslash to show just the
-                            // file name. For example, "C:\\maps\\a.png" shows as "a.png". A path
-                            // with no backslash gives -1 + 1 = 0, so the whole string is kept.
-                            int startp = MainForm.ProMap.地图文件.LastIndexOf("\\");
+                            // This strips everything up to the last directory separator (a
+                            // backslash on Windows) to show just the file name. For example,
+                            // "C:\\maps\\a.png" shows as "a.png". A path with no separator gives
+                            // -1 + 1 = 0, so the whole string is kept.
+                            int startp = MainForm.ProMap.地图文件.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                             string name = MainForm.ProMap.地图文件.Remove(0, startp + 1);
                             node.Text = name;
                             ProBase.CurMap = MainForm.ProMap.地图文件;

@@ -47,11 +47,11 @@ namespace DockSample
         public static string SoundStatus { get { return ProBase.SoundStatus.ToString(); } }//放置的声音
 
         /// <summary>
-        /// 拼音频接口XML字符串：放置了声音时为 Sound.mp3 及其位置、大小、透明度，否则为空。
+        /// 拼音频接口XML字符串：放置了声音且有播放图片时（XmlFun 只在此时复制 Sound.mp3）为 Sound.mp3 及其位置、大小、透明度，否则为空。
         /// </summary>
         private void MovieFun()
         {
-            if (ProBase.SoundStatus == 1 && ProSound.声音文件 != null && ProSound.声音文件 != "")
+            if (ProBase.SoundStatus == 1 && ProSound.声音文件 != null && ProSound.声音文件 != "" && ProSound.播放图片文件 != null && ProSound.播放图片文件 != "")
             {
                 ProBase.Movie = CommonFunction.StrToHex("<imgList><img u='mirarex/Sound.mp3' x='" + CommonFunction.strLength(ProSound.X轴.ToString(), 5) + "' y='" + CommonFunction.strLength(ProSound.Y轴.ToString(), 5) + "' width='" + CommonFunction.strLength(ProSound.宽.ToString(), 5) + "' height='" + CommonFunction.strLength(ProSound.高.ToString(), 5) + "' alpha='" + CommonFunction.strLength(ProSound.不透明度.ToString(), 3) + "'/></imgList>");
             }

@@ -757,7 +757,7 @@ namespace DockSample
                                         // Preset files keep their own file names in the output
                                         // folder, so presets sharing a file name share one output
                                         // file.
-                                        start = myradar.LastIndexOf("\\");
+                                        start = myradar.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
                                             fileEx = myradar.Remove(0, start + 1);
@@ -782,7 +782,7 @@ namespace DockSample
                                     {
                                         if (myradar1 != null && myradar1 != "")
                                         {
-                                            start = myradar1.LastIndexOf("\\");
+                                            start = myradar1.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
                                                 fileEx = myradar1.Remove(0, start + 1);
@@ -809,7 +809,7 @@ namespace DockSample
                                         }
                                         else if (myradar2 != null && myradar2 != "")
                                         {
-                                            start = myradar2.LastIndexOf("\\");
+                                            start = myradar2.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
                                                 fileEx = myradar2.Remove(0, start + 1);
@@ -843,9 +843,9 @@ namespace DockSample
 
                                     if (myradar1 != null && myradar1 != "")
                                     {
-                                        // With no backslash, LastIndexOf returns -1 and Remove(0,
+                                        // With no directory separator, LastIndexOf returns -1 and Remove(0,
                                         // 0) keeps the bare name.
-                                        start = myradar1.LastIndexOf("\\");
+                                        start = myradar1.LastIndexOf(Path.DirectorySeparatorChar);
                                         fileEx = myradar1.Remove(0, start + 1);
 
                                         yunradarfilename = "\\" + fileEx;
@@ -869,7 +869,7 @@ namespace DockSample
 
                                     if (myradar2 != null && myradar2 != "")
                                     {
-                                        start = myradar2.LastIndexOf("\\");
+                                        start = myradar2.LastIndexOf(Path.DirectorySeparatorChar);
                                         fileEx = myradar2.Remove(0, start + 1);
 
                                         yunradar_u_filename = "\\" + fileEx;
@@ -893,7 +893,7 @@ namespace DockSample
 
                                     if (myradar3 != "" && myradar3 != null)
                                     {
-                                        start = myradar3.LastIndexOf("\\");
+                                        start = myradar3.LastIndexOf(Path.DirectorySeparatorChar);
                                         fileEx = myradar3.Remove(0, start + 1);
 
                                         filetypeRadar1_yun = "\\" + fileEx;
@@ -1510,7 +1510,7 @@ namespace DockSample
                                 {
                                     if (myhtospot != "" && myhtospot != null)
                                     {
-                                        start = myhtospot.LastIndexOf("\\");
+                                        start = myhtospot.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
                                             fileEx = myhtospot.Remove(0, start + 1);
@@ -1547,7 +1547,7 @@ namespace DockSample
                                 {
                                     if (myhtospot != "" && myhtospot != null)
                                     {
-                                        start = myhtospot.LastIndexOf("\\");
+                                        start = myhtospot.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
                                             fileEx = myhtospot.Remove(0, start + 1);
@@ -1569,7 +1569,7 @@ namespace DockSample
                                     {
                                         if (myhtospot1 != null && myhtospot1 != "")
                                         {
-                                            start = myhtospot1.LastIndexOf("\\");
+                                            start = myhtospot1.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
                                                 fileEx = myhtospot1.Remove(0, start + 1);
@@ -1595,7 +1595,7 @@ namespace DockSample
                                         }
                                         else if (myhtospot2 != null && myhtospot2 != "")
                                         {
-                                            start = myhtospot2.LastIndexOf("\\");
+                                            start = myhtospot2.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
                                                 fileEx = myhtospot2.Remove(0, start + 1);
@@ -1634,7 +1634,7 @@ namespace DockSample
 
                                     if (myhtospot1 != null && myhtospot1 != "")
                                     {
-                                        start = myhtospot1.LastIndexOf("\\");
+                                        start = myhtospot1.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
                                             fileEx = myhtospot1.Remove(0, start + 1);
@@ -1665,7 +1665,7 @@ namespace DockSample
 
                                     if (myhtospot2 != null && myhtospot2 != "")
                                     {
-                                        start = myhtospot2.LastIndexOf("\\");
+                                        start = myhtospot2.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
                                             fileEx = myhtospot2.Remove(0, start + 1);
@@ -1702,7 +1702,7 @@ namespace DockSample
                                 {
                                     if (myhtospot != "" && myhtospot != null)
                                     {
-                                        start = myhtospot.LastIndexOf("\\");
+                                        start = myhtospot.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
                                             fileEx = myhtospot.Remove(0, start + 1);

@@ -156,7 +156,7 @@ namespace DockSample
                     treeNode1.SelectedImageIndex = 15;
 
                     TreeNode treeNode2 = new TreeNode();
-                    int pos = this.txtUP.Text.LastIndexOf("\\");
+                    int pos = this.txtUP.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     String FileName = this.txtUP.Text.Remove(0, pos + 1);
                     treeNode2.Text = "上-" + FileName;
                     // The child Name joins the full path and the panorama index with "|", while
@@ -167,7 +167,7 @@ namespace DockSample
                     treeNode1.Nodes.Add(treeNode2);
 
                     TreeNode treeNode3 = new TreeNode();
-                    pos = this.txtBottom.Text.LastIndexOf("\\");
+                    pos = this.txtBottom.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtBottom.Text.Remove(0, pos + 1);
                     treeNode3.Text = "下-" + FileName;
                     treeNode3.Name = this.txtBottom.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
@@ -176,7 +176,7 @@ namespace DockSample
                     treeNode1.Nodes.Add(treeNode3);
 
                     TreeNode treeNode4 = new TreeNode();
-                    pos = this.txtLeft.Text.LastIndexOf("\\");
+                    pos = this.txtLeft.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtLeft.Text.Remove(0, pos + 1);
                     treeNode4.Text = "左-" + FileName;
                     treeNode4.Name = this.txtLeft.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
@@ -185,7 +185,7 @@ namespace DockSample
                     treeNode1.Nodes.Add(treeNode4);
 
                     TreeNode treeNode5 = new TreeNode();
-                    pos = this.txtRight.Text.LastIndexOf("\\");
+                    pos = this.txtRight.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtRight.Text.Remove(0, pos + 1);
                     treeNode5.Text = "右-" + FileName;
                     treeNode5.Name = this.txtRight.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
@@ -195,7 +195,7 @@ namespace DockSample
 
 
                     TreeNode treeNode6 = new TreeNode();
-                    pos = this.txtFront.Text.LastIndexOf("\\");
+                    pos = this.txtFront.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtFront.Text.Remove(0, pos + 1);
                     treeNode6.Text = "前-" + FileName;
                     treeNode6.Name = this.txtFront.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
@@ -204,7 +204,7 @@ namespace DockSample
                     treeNode1.Nodes.Add(treeNode6);
 
                     TreeNode treeNode7 = new TreeNode();
-                    pos = this.txtBack.Text.LastIndexOf("\\");
+                    pos = this.txtBack.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtBack.Text.Remove(0, pos + 1);
                     treeNode7.Text = "后-" + FileName;
                     treeNode7.Name = this.txtBack.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
@@ -246,7 +246,7 @@ namespace DockSample
                         // Like the add path, each face Name is its path plus "|" and the index of
                         // the panorama it belongs to, here the edited one (CurPanoIndex), not p.
                         TreeNode treeNode2 = new TreeNode();
-                        int pos = this.txtUP.Text.LastIndexOf("\\");
+                        int pos = this.txtUP.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         String FileName = this.txtUP.Text.Remove(0, pos + 1);
                         treeNode2.Text = "上-" + FileName;
                         treeNode2.Name = this.txtUP.Text + "|" + ProBase.CurPanoIndex.ToString();
@@ -255,7 +255,7 @@ namespace DockSample
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode2);
 
                         TreeNode treeNode3 = new TreeNode();
-                        pos = this.txtBottom.Text.LastIndexOf("\\");
+                        pos = this.txtBottom.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         FileName = this.txtBottom.Text.Remove(0, pos + 1);
                         treeNode3.Text = "下-" + FileName;
                         treeNode3.Name = this.txtBottom.Text + "|" + ProBase.CurPanoIndex.ToString();
@@ -264,7 +264,7 @@ namespace DockSample
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode3);
 
                         TreeNode treeNode4 = new TreeNode();
-                        pos = this.txtLeft.Text.LastIndexOf("\\");
+                        pos = this.txtLeft.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         FileName = this.txtLeft.Text.Remove(0, pos + 1);
                         treeNode4.Text = "左-" + FileName;
                         treeNode4.Name = this.txtLeft.Text + "|" + ProBase.CurPanoIndex.ToString();
@@ -273,7 +273,7 @@ namespace DockSample
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode4);
 
                         TreeNode treeNode5 = new TreeNode();
-                        pos = this.txtRight.Text.LastIndexOf("\\");
+                        pos = this.txtRight.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         FileName = this.txtRight.Text.Remove(0, pos + 1);
                         treeNode5.Text = "右-" + FileName;
                         treeNode5.Name = this.txtRight.Text + "|" + ProBase.CurPanoIndex.ToString();
@@ -283,7 +283,7 @@ namespace DockSample
 
 
                         TreeNode treeNode6 = new TreeNode();
-                        pos = this.txtFront.Text.LastIndexOf("\\");
+                        pos = this.txtFront.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         FileName = this.txtFront.Text.Remove(0, pos + 1);
                         treeNode6.Text = "前-" + FileName;
                         treeNode6.Name = this.txtFront.Text + "|" + ProBase.CurPanoIndex.ToString();
@@ -292,7 +292,7 @@ namespace DockSample
                         MainForm.m_solutionExplorer.treeNode1.Nodes[i].Nodes.Add(treeNode6);
 
                         TreeNode treeNode7 = new TreeNode();
-                        pos = this.txtBack.Text.LastIndexOf("\\");
+                        pos = this.txtBack.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         FileName = this.txtBack.Text.Remove(0, pos + 1);
                         treeNode7.Text = "后-" + FileName;
                         treeNode7.Name = this.txtBack.Text + "|" + ProBase.CurPanoIndex.ToString();

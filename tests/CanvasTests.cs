@@ -64,7 +64,7 @@ namespace DockSample.Tests
         }
 
         /// <summary>Changes a row of the grid as the user does: the value is set, then the grid's change event runs.</summary>
-        static void Edit(string label, object value)
+        internal static void Edit(string label, object value)
         {
             PropertyGrid grid = Grid();
             GridItem item = Row(label);
@@ -232,6 +232,16 @@ namespace DockSample.Tests
                 Assert.Equal(map, MainForm.ProDirect[n].所在地图);
                 Assert.Contains(n.ToString(), ProBase.RDirectImages);
                 Assert.True(MainForm.m_solutionExplorer.treeNode5.Nodes.ContainsKey(v.Name));
+            });
+        }
+
+        [Fact]
+        public void PlacedVideoOffersItsVideoFileRow()
+        {
+            Ui.Run(() =>
+            {
+                Place(MainForm.dummyDoc, MainForm.m_toolbox.btVideo, 200, 20);
+                Assert.NotNull(Row("视频文件"));
             });
         }
 
@@ -418,6 +428,8 @@ namespace DockSample.Tests
                 foreach (Control c in single)
                 {
                     doc.MyMouseDown(c, At(1, 1));
+                    // Focus left in a text item by earlier steps would keep the Delete key for typing.
+                    doc.ActiveControl = null;
                     Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
                     Assert.False(c.Visible);
                 }
@@ -426,6 +438,7 @@ namespace DockSample.Tests
                 Assert.True(tb.btSou.Enabled && tb.btMap.Enabled && tb.btThum.Enabled);
 
                 Control pic = Place(doc, tb.btPic, 300, 300);
+                doc.ActiveControl = null;
                 Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
                 Assert.Null(pic.Parent);
                 Assert.DoesNotContain(pic.Name.Replace("PicT", ""), ProBase.PicImages);

@@ -177,6 +177,31 @@ namespace DockSample.Tests
         }
 
         [Fact]
+        public void PresetPicturesOfAHotspotAndAViewpointAreCopiedUnderTheirOwnNames()
+        {
+            string dir = NewTour("preset");
+            string p1 = Picture(dir, "p1.jpg"), map = Picture(dir, "map.jpg");
+            Ui.Run(() =>
+            {
+                MainForm.m_solutionExplorer.AddPano(p1);
+                MainForm.m_solutionExplorer.SelectNode(MainForm.m_solutionExplorer.treeNode1.Nodes[0]);
+                Place(MainForm.dummyDoc1, 7, 10, 10);
+                CanvasTests.Edit("使用预设图片", "预设热点1");
+                Place(MainForm.dummyDoc, 1, 50, 20);
+                CanvasTests.Edit("地图文件", map);
+                Place(MainForm.dummyDoc2, 6, 20, 20);
+                CanvasTests.Edit("使用预设图片", "预设视角1");
+            });
+            Assert.Empty(Export(dir, "toolFlash_Click"));
+            foreach (string file in new[] { "Hotspot.xml:preset_hotspot.png", "Radar.xml:preset_radar.gif" })
+            {
+                string[] part = file.Split(':');
+                Assert.Contains("\"mirarex/" + part[1] + "\"", Read(dir, "mirarex/" + part[0]));
+                Assert.True(File.Exists(Path.Combine(dir, "out", "mirarex", part[1])), part[1]);
+            }
+        }
+
+        [Fact]
         public void WallsOfTwoCubePanoramasShareOneHeader()
         {
             string dir = NewTour("cube");

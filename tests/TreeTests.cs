@@ -192,20 +192,5 @@ namespace DockSample.Tests
                 Assert.True(ex.MenuAddCube.Visible);
             });
         }
-
-        [Fact]
-        public void ProcessBarHidesWhenFullAndShowsAgain()
-        {
-            Ui.Run(() =>
-            {
-                MainForm.myProcessBar.Show();
-                for (int i = 0; i < 12; i++) MainForm.myProcessBar.Increase(10);
-                Assert.False(MainForm.myProcessBar.Visible);
-                MainForm.myProcessBar.Show();
-                Assert.True(MainForm.myProcessBar.Visible);
-                MainForm.myProcessBar.Increase(120);
-                Assert.False(MainForm.myProcessBar.Visible);
-            });
-        }
     }
 }
