@@ -33,7 +33,7 @@ namespace DockSample
         public static string GetFileConvertByte16(string file)
         {
             // Each byte becomes two uppercase hex digits, so a 3-byte file yields a 6-character
-            // string. The stream and reader stay open after return.
+            // string. Closing the reader closes the stream too.
             FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(fs);
             string Byte16 = "";
@@ -51,6 +51,7 @@ namespace DockSample
                 Byte16 += str;
                 len--;
             }
+            br.Close();
             return Byte16;
         }
         /// <summary>
@@ -114,9 +115,9 @@ namespace DockSample
            
             for (int i = 0; i < buffer.Length; i++)
             {
-                // "{0:X}" does not pad, so byte 0x0A becomes "A" rather than "0A". The output
-                // cannot be split back into fixed pairs by HexToStr when any byte is below 16.
-                outS += string.Format("{0:X}", buffer[i]);
+                // "{0:X2}" pads to two digits, so byte 0x0A becomes "0A" and HexToStr can split
+                // the output back into fixed pairs.
+                outS += string.Format("{0:X2}", buffer[i]);
             }
             return outS;
         }
@@ -195,8 +196,7 @@ namespace DockSample
         public static string strLength(string str, int Len)
         {
             // A negative difference means the string is too long and is cut to its first Len
-            // characters. A positive difference up to 5 is left-padded with zeros; larger gaps
-            // fall through every case and leave the string unpadded.
+            // characters. A positive difference is left-padded with zeros.
             int strlen = Len - str.Length;
             if (strlen < 0)
             {
@@ -234,6 +234,11 @@ namespace DockSample
                     case 5:
                         {
                             str = "00000" + str;
+                            break;
+                        }
+                    default:
+                        {
+                            str = str.PadLeft(Len, '0');
                             break;
                         }
                 }
@@ -282,6 +287,11 @@ namespace DockSample
                             str = "-0000" + str;
                             break;
                         }
+                    default:
+                        {
+                            str = "-" + str.PadLeft(Len - 1, '0');
+                            break;
+                        }
                 }
                 #endregion
             }
@@ -307,22 +317,28 @@ namespace DockSample
 
             StreamReader sw = new StreamReader("bb.txt");
 
-            while (sw.Peek() != -1)
+            try
             {
-                string tem_line = sw.ReadLine();
-                while (tem_line.Length > 0)
+                while (sw.Peek() != -1)
                 {
-                    string bb = tem_line.Substring(0, 2);
-                    tem_line = tem_line.Remove(0, 2);
-                    byte b = Convert.ToByte(bb, 16);
-                    bw.Write(b);
+                    string tem_line = sw.ReadLine();
+                    while (tem_line.Length > 0)
+                    {
+                        string bb = tem_line.Substring(0, 2);
+                        tem_line = tem_line.Remove(0, 2);
+                        byte b = Convert.ToByte(bb, 16);
+                        bw.Write(b);
+                    }
                 }
             }
-            // The FileStream is closed before the BinaryWriter; the writer does not buffer here,
-            // so the bytes are already in the stream.
-            fw.Close();
-            bw.Close();
-            sw.Close();
+            finally
+            {
+                // The FileStream is closed before the BinaryWriter; the writer does not buffer here,
+                // so the bytes are already in the stream. A bad line still closes all three.
+                fw.Close();
+                bw.Close();
+                sw.Close();
+            }
         }
 
         /// <summary>
@@ -388,12 +404,13 @@ namespace DockSample
                 bitmapOld = new Bitmap(strOldPic);
                 //根据宽度和高度新建Bitmap图片  
                 bitmapNew = new Bitmap(bitmapOld, intWidth, intHeight);
+                bitmapOld.Dispose();
 
                 return bitmapNew;
             }
             catch
             {
-                bitmapOld = null;
+                if (bitmapOld != null) bitmapOld.Dispose();
                 bitmapNew = null;
                 // Any load or resize failure returns null instead of throwing.
                 return bitmapNew;
@@ -448,12 +465,12 @@ namespace DockSample
             }
             catch
             {
-
+                throw;
             }
             finally
             {
-                bitmapOld = null;
-                bitmapNew = null;
+                if (bitmapOld != null) bitmapOld.Dispose();
+                if (bitmapNew != null) bitmapNew.Dispose();
             }
         }
         public static void SmallPicGif(string strOldPic, string strNewPic, int intWidth, int intHeight)
@@ -473,12 +490,12 @@ namespace DockSample
             }
             catch
             {
-
+                throw;
             }
             finally
             {
-                bitmapOld = null;
-                bitmapNew = null;
+                if (bitmapOld != null) bitmapOld.Dispose();
+                if (bitmapNew != null) bitmapNew.Dispose();
             }
         }
 
@@ -501,6 +518,7 @@ namespace DockSample
                 Bitmap bitmapNew;
                 //根据宽度和高度新建Bitmap图片  
                 bitmapNew = new Bitmap(bitmapOld, intWidth, intHeight);
+                bitmapOld.Dispose();
                 return bitmapNew;
             }
             catch
@@ -528,6 +546,7 @@ namespace DockSample
                 int intWidth = intHeight * bitmapOld.Width / bitmapOld.Height;
                 //根据宽度和高度新建Bitmap图片  
                 bitmapNew = new Bitmap(bitmapOld, intWidth, intHeight);
+                bitmapOld.Dispose();
                 return bitmapNew;
             }
             catch (Exception ex)
@@ -565,7 +584,9 @@ namespace DockSample
             }
 
             Bitmap bitmapNew = new Bitmap(bm1, ImgNew_width, ImgNew_height);
+            bm1.Dispose();
             bitmapNew.Save(SavePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+            bitmapNew.Dispose();
 
 
         }
@@ -595,7 +616,9 @@ namespace DockSample
             }
 
             Bitmap bitmapNew = new Bitmap(bm1, ImgNew_width, ImgNew_height);
+            bm1.Dispose();
             bitmapNew.Save(SavePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+            bitmapNew.Dispose();
 
 
         }
@@ -609,15 +632,15 @@ namespace DockSample
             //创建一个Bitmap对象 		
             Bitmap bm1 = new Bitmap(filePath);
             Rectangle rect = new Rectangle(0, 0, bm1.Width, bm1.Height);
-            BitmapData bmp_data = bm1.LockBits(rect, ImageLockMode.ReadWrite, bm1.PixelFormat);
+            BitmapData bmp_data = bm1.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
             IntPtr nodes0 = bmp_data.Scan0;
-            // Assumes 3 bytes per pixel in BGR order with no row padding. This holds only for
-            // 24-bit images whose row width in bytes is a multiple of 4; otherwise the stride
-            // differs and pixels shift or the copy overruns.
-            int nodes_len = bm1.Width * bm1.Height * 3;
+            // Locked as 3 bytes per pixel in BGR order, whatever the image's own format; each row
+            // takes Stride bytes, of which the first Width * 3 are pixels.
+            int nodes_len = bmp_data.Stride * bm1.Height;
             byte[] nodes_value = new byte[nodes_len];
             Marshal.Copy(nodes0, nodes_value, 0, nodes_len);
-            for (int i = 0; i < nodes_value.Length; i += 3)
+            for (int y = 0; y < bm1.Height; y++)
+            for (int i = y * bmp_data.Stride; i < y * bmp_data.Stride + bm1.Width * 3; i += 3)
             {
                 //BGR。索引0是蓝色，索引1是绿色    
                 byte HDYD = (byte)(nodes_value[i + 2] * 0.299 + nodes_value[i] * 0.114 + nodes_value[i + 1] * 0.587);
@@ -663,7 +686,7 @@ namespace DockSample
             }
             catch (Exception ex)
             {
-                string abc = ex.Message;
+                throw;
             }
         }
 
@@ -731,7 +754,7 @@ namespace DockSample
             }
             catch (Exception ex)
             {
-                string abc = ex.Message;
+                throw;
             }
         }
 

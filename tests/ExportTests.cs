@@ -90,6 +90,30 @@ namespace DockSample.Tests
             }
         }
 
+        [Fact]
+        public void HexAndFixedLengthStringsKeepEveryDigit()
+        {
+            Assert.Equal("610A62", CommonFunction.StrToHex("a\nb"));
+            Assert.Equal(new[] { "00000005", "-00000005" }, new[] { CommonFunction.strLength("5", 8), CommonFunction.strLength("-5", 9) });
+        }
+
+        [Fact]
+        public void PictureLinkWhoseWindowCannotBeDrawnIsReported()
+        {
+            string dir = NewTour("linkwindow");
+            string p1 = Picture(dir, "p1.jpg"), pic = Picture(dir, "pic.jpg");
+            Ui.Run(() =>
+            {
+                MainForm.m_solutionExplorer.AddPano(p1);
+                MainForm.m_solutionExplorer.SelectNode(MainForm.m_solutionExplorer.treeNode1.Nodes[0]);
+                Place(MainForm.dummyDoc1, 7, 10, 10);
+                // The picture window's size dialog was cancelled: the window is 0 wide.
+                MainForm.ProHotspot[MainForm.HotID - 1].链接目标类型 = "链接图片";
+                MainForm.ProHotspot[MainForm.HotID - 1].链接图片文件 = pic;
+            });
+            Assert.Contains("出错", string.Join("", Export(dir, "toolFlash_Click")));
+        }
+
         /// <summary>
         /// Two spherical panoramas with a hotspot and a label on the first; on the main screen a
         /// picture at opacity 50, a text and a button linking the second panorama.
