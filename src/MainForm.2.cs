@@ -69,7 +69,8 @@ namespace DockSample
         }
         #region 生成XML文件
         /// <summary>
-        /// Overwrites any existing file, written as UTF-8 with a byte order mark.
+        /// Overwrites any existing file, written as UTF-8 with a byte order mark. A failed write
+        /// is passed on, so the export stops and its caller reports the failure.
         /// </summary>
         public void CreateFile(string path, string Text)
         {
@@ -84,6 +85,7 @@ namespace DockSample
             catch (Exception ex)
             {
                 string strEx = ex.Message;
+                throw;
             }
         }
         #endregion

@@ -12,6 +12,7 @@ using System.Management;
 using System.Web;
 using AxShockwaveFlashObjects;
 using Microsoft.Win32.SafeHandles;
+using System.Security;
 using System.Security.Permissions;
 using System.Data;
 using System.Drawing.Imaging;
@@ -239,10 +240,9 @@ namespace DockSample
                         fileEx = picfilePath.Remove(0, start);
                         // The element order in every cube <set> is top, bottom, left, right,
                         // front, back. This <left> element is appended during the Front step but
-                        // names left{i}, which the Left step below writes. Its extension comes
-                        // from the Front image here, so Front and Left need the same extension for
-                        // the reference to resolve.
-                        address.Append("<left>mirarex/left" + i.ToString() + fileEx + "</left><leftDraft>mirarex/leftT" + i.ToString() + ".jpg</leftDraft>");
+                        // names left{i}, which the Left step below writes, so its extension is
+                        // taken from the Left image.
+                        address.Append("<left>mirarex/left" + i.ToString() + Path.GetExtension(ProCube[int.Parse(ProBase.PanoImages[i])].Left) + "</left><leftDraft>mirarex/leftT" + i.ToString() + ".jpg</leftDraft>");
 
                         try
                         {
@@ -279,9 +279,9 @@ namespace DockSample
                         start = picfilePath.LastIndexOf(".");
                         fileEx = picfilePath.Remove(0, start);
                         // Same pairing as above. <right> is appended during the Back step but
-                        // names right{i}, which the Right step writes, using the Back image's
+                        // names right{i}, which the Right step writes, using the Right image's
                         // extension.
-                        address.Append("<right>mirarex/right" + i.ToString() + fileEx + "</right><rightDraft>mirarex/rightT" + i.ToString() + ".jpg</rightDraft>");
+                        address.Append("<right>mirarex/right" + i.ToString() + Path.GetExtension(ProCube[int.Parse(ProBase.PanoImages[i])].Right) + "</right><rightDraft>mirarex/rightT" + i.ToString() + ".jpg</rightDraft>");
 
                         try
                         {
@@ -318,8 +318,8 @@ namespace DockSample
                         start = picfilePath.LastIndexOf(".");
                         fileEx = picfilePath.Remove(0, start);
                         // <front> is appended during the Left step and names front{i}, which the
-                        // Front step above wrote. The extension here is the Left image's.
-                        address.Append("<front>mirarex/front" + i.ToString() + fileEx + "</front><frontDraft>mirarex/frontT" + i.ToString() + ".jpg</frontDraft>");
+                        // Front step above wrote, with the Front image's extension.
+                        address.Append("<front>mirarex/front" + i.ToString() + Path.GetExtension(ProCube[int.Parse(ProBase.PanoImages[i])].Front) + "</front><frontDraft>mirarex/frontT" + i.ToString() + ".jpg</frontDraft>");
 
                         try
                         {
@@ -356,8 +356,8 @@ namespace DockSample
                         start = picfilePath.LastIndexOf(".");
                         fileEx = picfilePath.Remove(0, start);
                         // <back> is appended during the Right step and names back{i}, which the
-                        // Back step above wrote. The extension here is the Right image's.
-                        address.Append("<back>mirarex/back" + i.ToString() + fileEx + "</back><backDraft>mirarex/backT" + i.ToString() + ".jpg</backDraft>");
+                        // Back step above wrote, with the Back image's extension.
+                        address.Append("<back>mirarex/back" + i.ToString() + Path.GetExtension(ProCube[int.Parse(ProBase.PanoImages[i])].Back) + "</back><backDraft>mirarex/backT" + i.ToString() + ".jpg</backDraft>");
 
                         try
                         {
@@ -405,9 +405,9 @@ namespace DockSample
                 // whose 全景图顺序 equals this pass's shunxu.
                 if (ProBase.RDirectImages.Count > 0)
                 {
-                    // havegif and the file-name strings below are declared per panorama pass, not
-                    // per radar. havegif == 1 from an earlier radar in the same pass suppresses
-                    // the default GIF for later ones.
+                    // havegif and the file-name strings below are declared per panorama pass;
+                    // havegif and the names that reach the r, r1 and r2 attributes are cleared per
+                    // radar below.
                     int havegif = 0;
                     int havegifmp3 = 0;
                     string filetypeRadar = "";
@@ -430,14 +430,15 @@ namespace DockSample
                         {
                             try
                             {
-                                // Runs on the first pass only. The first radar bound to project
-                                // panorama 0 supplies the map registered at SaveMapImages index 0.
+                                // Runs on the first pass only. The first radar with a panorama
+                                // chosen and bound to project panorama 0 supplies the map
+                                // registered at SaveMapImages index 0.
                                 // That map is saved as "map" plus its extension with no number,
                                 // while every later map gets its index in the name (map1, map2
                                 // ...). mapid 0 in Radar.xml therefore points to the unnumbered
                                 // file.
                                 if (ProDirect[int.Parse(ProBase.RDirectImages[zz])].全景图顺序 == 0
-                                    && (ProDirect[int.Parse(ProBase.RDirectImages[zz])].选择全景图 != "" || ProDirect[int.Parse(ProBase.RDirectImages[zz])].选择全景图 != null))
+                                    && (ProDirect[int.Parse(ProBase.RDirectImages[zz])].选择全景图 != "" && ProDirect[int.Parse(ProBase.RDirectImages[zz])].选择全景图 != null))
                                 {
                                     ProBase.SaveMapImages.Add(ProDirect[int.Parse(ProBase.RDirectImages[zz])].所在地图);
                                     start = ProDirect[int.Parse(ProBase.RDirectImages[zz])].所在地图.LastIndexOf(".");
@@ -479,6 +480,12 @@ namespace DockSample
                             // differ whenever PanoImages is not in project order.
                             if (ProDirect[int.Parse(ProBase.RDirectImages[z])].全景图顺序 == shunxu)
                             {
+                                // Cleared per radar so one radar's images never reach the next
+                                // one's entry, and a radar without images gets its default GIF.
+                                havegif = 0;
+                                filetypeRadar = "";
+                                yunradarOfilename = "";
+                                yunradarDfilename = "";
 
                                 //计算轴
                                 int radarx = ProDirect[int.Parse(ProBase.RDirectImages[z])].X轴;
@@ -525,7 +532,7 @@ namespace DockSample
                                         // This load is outside the inner try, so an unreadable
                                         // rest image sends control to the per-radar catch and this
                                         // radar gets no <img> entry.
-                                        Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标离开时图片);
+                                        using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标离开时图片))
 
                                         // Radar images are exactly 24×24 in the output. A 24×24
                                         // source is copied byte for byte; any other size goes
@@ -553,7 +560,7 @@ namespace DockSample
                                             }
                                             try
                                             {
-                                                Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片);
+                                                using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片))
                                                 if (Image1.Width == 24 && Image1.Height == 24)
                                                     File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片, path + "\\Radar" + z.ToString() + fileEx);
                                                 else
@@ -581,7 +588,7 @@ namespace DockSample
                                             }
                                             try
                                             {
-                                                Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片);
+                                                using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片))
                                                 if (Image1.Width == 24 && Image1.Height == 24)
                                                     File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片, path + "\\Radar" + z.ToString() + fileEx);
                                                 else
@@ -630,7 +637,7 @@ namespace DockSample
 
                                         try
                                         {
-                                            Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片);
+                                            using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片))
                                             if (Image1.Width == 24 && Image1.Height == 24)
                                                 File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片, path + yunradarfilename);
                                             else
@@ -664,7 +671,7 @@ namespace DockSample
 
                                         try
                                         {
-                                            Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片);
+                                            using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片))
                                             if (Image1.Width == 24 && Image1.Height == 24)
                                                 File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片, path + yunradar_u_filename);
                                             else
@@ -697,7 +704,7 @@ namespace DockSample
 
                                         try
                                         {
-                                            Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片);
+                                            using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片))
                                             if (Image1.Width == 24 && Image1.Height == 24)
                                                 File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片, path + filetypeRadar1_yun);
                                             else
@@ -967,7 +974,7 @@ namespace DockSample
                                 // the hover image, r2 the pressed image, t carries X轴, p carries
                                 // Y轴, x the description, n the export position and Rotion the
                                 // heading.
-                                ProBase.DirectXML.Append("<img u=\"" + yunradar1_yun_filename + "\" r=\"" + filetypeRadar + "\"  r1=\"" + yunradarOfilename + "\"  r2=\"" + yunradarDfilename + "\"  t=\"" + radarx + "\" x=\"" + ProDirect[int.Parse(ProBase.RDirectImages[z])].描述 + "\" p=\"" + radary + "\" n=\"" + i + "\" Rotion=\"" + radarFangXiang + "\"  mapid=\"" + MapSame + "\"/>");
+                                ProBase.DirectXML.Append("<img u=\"" + yunradar1_yun_filename + "\" r=\"" + filetypeRadar + "\"  r1=\"" + yunradarOfilename + "\"  r2=\"" + yunradarDfilename + "\"  t=\"" + radarx + "\" x=\"" + SecurityElement.Escape(ProDirect[int.Parse(ProBase.RDirectImages[z])].描述) + "\" p=\"" + radary + "\" n=\"" + i + "\" Rotion=\"" + radarFangXiang + "\"  mapid=\"" + MapSame + "\"/>");
                             }
                         }
                         catch
@@ -1278,7 +1285,7 @@ namespace DockSample
                                         fileTypeButton = "p";
 
                                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
-                                        Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标离开时图片);
+                                        using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标离开时图片))
 
                                         // The rest image is matched against 宽 and 高 from
                                         // ProHotspot, while the hover and press images below are
@@ -1311,7 +1318,7 @@ namespace DockSample
                                             //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                             try
                                             {
-                                                Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片);
+                                                using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片))
 
                                                 if (Image1.Width == PHotspot[int.Parse(ProBase.HotspotImages[j])].Width && Image1.Height == PHotspot[int.Parse(ProBase.HotspotImages[j])].Height)
                                                     File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片, path + "\\Hotspot" + j.ToString() + fileEx);
@@ -1341,7 +1348,7 @@ namespace DockSample
                                             //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                             try
                                             {
-                                                Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片);
+                                                using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片))
 
                                                 if (Image1.Width == PHotspot[int.Parse(ProBase.HotspotImages[j])].Width && Image1.Height == PHotspot[int.Parse(ProBase.HotspotImages[j])].Height)
                                                     File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片, path + "\\Hotspot" + j.ToString() + fileEx);
@@ -1392,7 +1399,7 @@ namespace DockSample
                                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                         try
                                         {
-                                            Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片);
+                                            using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片))
 
                                             if (Image1.Width == PHotspot[int.Parse(ProBase.HotspotImages[j])].Width && Image1.Height == PHotspot[int.Parse(ProBase.HotspotImages[j])].Height)
                                                 File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片, path + buttonOfilename);
@@ -1427,7 +1434,7 @@ namespace DockSample
                                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                         try
                                         {
-                                            Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片);
+                                            using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片))
 
                                             if (Image1.Width == PHotspot[int.Parse(ProBase.HotspotImages[j])].Width && Image1.Height == PHotspot[int.Parse(ProBase.HotspotImages[j])].Height)
                                                 File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片, path + buttonDfilename);
@@ -1921,7 +1928,7 @@ namespace DockSample
                                 if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址 != "" && ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址 != "http://" && ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址 != null)
                                 {
                                     HotspotFileType = "3";
-                                    HotspotFile1 = ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址;
+                                    HotspotFile1 = SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址);
 
                                     // "_frame/iframe name" is a marker choice: the target written
                                     // is the name in 设置打开名称 rather than the option itself.
@@ -1931,7 +1938,7 @@ namespace DockSample
                                     }
                                     else
                                     {
-                                        HotspotFile1_Target = ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开名称;
+                                        HotspotFile1_Target = SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开名称);
                                     }
                                 }
                                 else
@@ -1987,7 +1994,7 @@ namespace DockSample
                             // index carries the export position i, t the pitch and p the pan
                             // computed above. The fragments are joined as plain strings and
                             // wrapped in the header and <imgList> once after the loop.
-                            ProBase.HotspotXML = ProBase.HotspotXML + "<img Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + fileTypeButton_u + "\" u1=\"" + fileTypeButtonO + "\"  u2=\"" + fileTypeButtonD + "\"  backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Backwidth + "\" backheight=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackHeight + "\" linkType=\"" + HotspotFileType + "\"  y=\"" + fileTypeButton + "\" i=\"" + HotspotPanoIndex + "\" index=\"" + i + "\" t=\"" + PHotspotY + "\" p=\"" + PHotspotX + "\" w=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].宽 + "\" h=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].高 + "\" txt=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].描述 + "\" alpha=\"" + yEmA1 + "\" />";
+                            ProBase.HotspotXML = ProBase.HotspotXML + "<img Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + fileTypeButton_u + "\" u1=\"" + fileTypeButtonO + "\"  u2=\"" + fileTypeButtonD + "\"  backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Backwidth + "\" backheight=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackHeight + "\" linkType=\"" + HotspotFileType + "\"  y=\"" + fileTypeButton + "\" i=\"" + HotspotPanoIndex + "\" index=\"" + i + "\" t=\"" + PHotspotY + "\" p=\"" + PHotspotX + "\" w=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].宽 + "\" h=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].高 + "\" txt=\"" + SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].描述) + "\" alpha=\"" + yEmA1 + "\" />";
                         }
                     }
                 }
@@ -2070,10 +2077,11 @@ namespace DockSample
                 // label's panorama, found by matching the number after "|" against 全景图顺序.
                 for (i = 0; i < ProBase.Ulabels.Count; i++)
                 {
-                    // One label that fails to parse or match is skipped while the rest are still
-                    // written.
+                    // One label that fails to parse is skipped while the rest are still written;
+                    // one whose panorama matches no entry gets pid 0.
                     try
                     {
+                        theShunxu = 0;
                         for (int i3 = 0; i3 < ProBase.PanoImages.Count; i3++)
                         {
                             // IndexOf finds the first "|". A spherical entry such as
@@ -2131,7 +2139,7 @@ namespace DockSample
                         // CommonFunction.ConvertColorFormat0x.
                         string myLabelBackColor = CommonFunction.ConvertColorFormat0x(ProLabel[int.Parse(ProBase.Ulabels[i])].背景颜色);
                         string myLabelFontColor = CommonFunction.ConvertColorFormat0x(ProLabel[int.Parse(ProBase.Ulabels[i])].文字颜色);
-                        labelStr.Append("<tag id=\"" + i.ToString() + "\"><id>" + i.ToString() + "</id><pid>" + theShunxu + "</pid><title>" + ProLabel[int.Parse(ProBase.Ulabels[i])].标题 + "</title><content>" + ProLabel[int.Parse(ProBase.Ulabels[i])].内容 + "</content><pitch>" + labely + "</pitch><yaw>" + labelx + "</yaw><font>" + ProLabel[int.Parse(ProBase.Ulabels[i])].字体.Name + "</font><fontSize>" + ProLabel[int.Parse(ProBase.Ulabels[i])].字体.Size + "</fontSize><frontColor>" + myLabelFontColor + "</frontColor><backColor>" + myLabelBackColor + "</backColor></tag>");
+                        labelStr.Append("<tag id=\"" + i.ToString() + "\"><id>" + i.ToString() + "</id><pid>" + theShunxu + "</pid><title>" + SecurityElement.Escape(ProLabel[int.Parse(ProBase.Ulabels[i])].标题) + "</title><content>" + SecurityElement.Escape(ProLabel[int.Parse(ProBase.Ulabels[i])].内容) + "</content><pitch>" + labely + "</pitch><yaw>" + labelx + "</yaw><font>" + ProLabel[int.Parse(ProBase.Ulabels[i])].字体.Name + "</font><fontSize>" + ProLabel[int.Parse(ProBase.Ulabels[i])].字体.Size + "</fontSize><frontColor>" + myLabelFontColor + "</frontColor><backColor>" + myLabelBackColor + "</backColor></tag>");
 
                     }
                     catch
@@ -2178,7 +2186,7 @@ namespace DockSample
                             }
 
                             //判断原始图片的尺寸，如果和用户设置的一直则直接复制，否则压缩尺寸
-                            Image Image1 = Image.FromFile(thumPicPath);
+                            using (Image Image1 = Image.FromFile(thumPicPath))
                             // A source already at 图片宽度 × 图片高度 is copied as is; any other size goes
                             // through CommonFunction.SmallPic at that size.
                             if (Image1.Width == ProThum.图片宽度 && Image1.Height == ProThum.图片高度)
@@ -2197,7 +2205,8 @@ namespace DockSample
 
 
                         // index is the export position of the panorama whose project index equals
-                        // the thumbnail's; it stays at the last found value when none matches.
+                        // the thumbnail's; it is 0 when none matches.
+                        theShunxu2 = 0;
                         for (int i3 = 0; i3 < ProBase.PanoImages.Count; i3++)
                         {
                             int myLabelImage = ProBase.PanoImages[i3].IndexOf("|");
@@ -2235,7 +2244,7 @@ namespace DockSample
                     string myFontColor = CommonFunction.ConvertColorFormat0x(ProText[int.Parse(ProBase.RTextBox[i])].文字颜色);
                     float yEmA1 = ProText[int.Parse(ProBase.RTextBox[i])].不透明度 / 100f;
                     // k carries X轴, g carries Y轴 and x the text itself. i is fixed at 0.
-                    ProBase.TxtXml.Append("<txt alpha=\"" + yEmA1 + "\" back=\"" + myBackColor + "\" font=\"" + myFontColor + "\" fontname=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Name + "\" fontSize=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Size + "\" x=\"" + ProText[int.Parse(ProBase.RTextBox[i])].文字内容 + "\" k=\"" + ProText[int.Parse(ProBase.RTextBox[i])].X轴 + "\" g=\"" + ProText[int.Parse(ProBase.RTextBox[i])].Y轴 + "\"  width=\"" + ProText[int.Parse(ProBase.RTextBox[i])].宽 + "\" height=\"" + ProText[int.Parse(ProBase.RTextBox[i])].高 + "\" i=\"0\"/>");
+                    ProBase.TxtXml.Append("<txt alpha=\"" + yEmA1 + "\" back=\"" + myBackColor + "\" font=\"" + myFontColor + "\" fontname=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Name + "\" fontSize=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Size + "\" x=\"" + SecurityElement.Escape(ProText[int.Parse(ProBase.RTextBox[i])].文字内容) + "\" k=\"" + ProText[int.Parse(ProBase.RTextBox[i])].X轴 + "\" g=\"" + ProText[int.Parse(ProBase.RTextBox[i])].Y轴 + "\"  width=\"" + ProText[int.Parse(ProBase.RTextBox[i])].宽 + "\" height=\"" + ProText[int.Parse(ProBase.RTextBox[i])].高 + "\" i=\"0\"/>");
                 }
                 ProBase.TxtXml.Append("</imgList>");
                 CreateFile(path + "\\txt.xml", ProBase.TxtXml.ToString());
@@ -2291,7 +2300,7 @@ namespace DockSample
                             }
                             SoundFiel1 = "mirarex/SoundPlay" + fileEx;
 
-                            Image Image1 = Image.FromFile(ProSound.播放图片文件);
+                            using (Image Image1 = Image.FromFile(ProSound.播放图片文件))
                             // Play and stop images are matched against the Sound control's Width
                             // and Height.
                             if (Image1.Width == Sound.Width && Image1.Height == Sound.Height)
@@ -2319,7 +2328,7 @@ namespace DockSample
                                 }
                                 SoundFiel2 = "mirarex/SoundStop" + fileEx;
 
-                                Image Image1 = Image.FromFile(ProSound.停止播放图片);
+                                using (Image Image1 = Image.FromFile(ProSound.停止播放图片))
                                 if (Image1.Width == Sound.Width && Image1.Height == Sound.Height)
                                     File.Copy(ProSound.停止播放图片, path + "\\SoundStop" + fileEx);
                                 else
@@ -2395,7 +2404,7 @@ namespace DockSample
                             //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                             try
                             {
-                                Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].显示时图片);
+                                using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].显示时图片))
 
                                 // Button images are matched against the size of the BButton
                                 // control at the same index.
@@ -2429,7 +2438,7 @@ namespace DockSample
                             //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                             try
                             {
-                                Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片);
+                                using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片))
 
                                 if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
                                     File.Copy(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片, path + myfile5);
@@ -2468,7 +2477,7 @@ namespace DockSample
                                 //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                 try
                                 {
-                                    Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片);
+                                    using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片))
 
                                     if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
                                         File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片, path + myfile1);
@@ -2502,7 +2511,7 @@ namespace DockSample
                                 //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                 try
                                 {
-                                    Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片);
+                                    using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片))
 
                                     if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
                                         File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片, path + myfile3);
@@ -2537,7 +2546,7 @@ namespace DockSample
                                 //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                 try
                                 {
-                                    Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片);
+                                    using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片))
 
                                     if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
                                         File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片, path + myfile5);
@@ -2723,7 +2732,7 @@ namespace DockSample
                     {
                         if (ProButton[int.Parse(ProBase.BButton[i])].设置链接网址 != "" && ProButton[int.Parse(ProBase.BButton[i])].设置链接网址 != "http://" && ProButton[int.Parse(ProBase.BButton[i])].设置链接网址 != null)
                         {
-                            HotspotFile1 = ProButton[int.Parse(ProBase.BButton[i])].设置链接网址;
+                            HotspotFile1 = SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].设置链接网址);
 
                             if (ProButton[int.Parse(ProBase.BButton[i])].设置打开方式 != "_frame/iframe name")
                             {
@@ -2731,7 +2740,7 @@ namespace DockSample
                             }
                             else
                             {
-                                HotspotFile1_Target = ProButton[int.Parse(ProBase.BButton[i])].设置打开名称;
+                                HotspotFile1_Target = SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].设置打开名称);
                             }
                         }
                         else
@@ -2809,7 +2818,7 @@ namespace DockSample
                     float yEmA1 = ProButton[int.Parse(ProBase.BButton[i])].不透明度 / 100f;
                     // Button attributes: u, u1 and u2 are the three state images, k and g carry X轴
                     // and Y轴, x the 表述 text and At is fixed at 2.
-                    ProBase.ButtonXML.Append("<img backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + myButtonBackwidth + "\" backheight=\"" + myButtonBackheight + "\" Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + myfile2 + "\" u1=\"" + myfile4 + "\"  u2=\"" + myfile6 + "\" alpha=\"" + yEmA1 + "\" x=\"" + ProButton[int.Parse(ProBase.BButton[i])].表述 + "\" k=\"" + ProButton[int.Parse(ProBase.BButton[i])].X轴 + "\" g=\"" + ProButton[int.Parse(ProBase.BButton[i])].Y轴 + "\" width=\"" + ProButton[int.Parse(ProBase.BButton[i])].宽度 + "\" height=\"" + ProButton[int.Parse(ProBase.BButton[i])].高度 + "\" Type=\"" + myButtonType1 + "\" i=\"" + myButtonType + "\" At=\"2\" " + rightMenuLinkPano + "pic=\"" + myButtonI + "\"/>");
+                    ProBase.ButtonXML.Append("<img backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + myButtonBackwidth + "\" backheight=\"" + myButtonBackheight + "\" Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + myfile2 + "\" u1=\"" + myfile4 + "\"  u2=\"" + myfile6 + "\" alpha=\"" + yEmA1 + "\" x=\"" + SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].表述) + "\" k=\"" + ProButton[int.Parse(ProBase.BButton[i])].X轴 + "\" g=\"" + ProButton[int.Parse(ProBase.BButton[i])].Y轴 + "\" width=\"" + ProButton[int.Parse(ProBase.BButton[i])].宽度 + "\" height=\"" + ProButton[int.Parse(ProBase.BButton[i])].高度 + "\" Type=\"" + myButtonType1 + "\" i=\"" + myButtonType + "\" At=\"2\" " + rightMenuLinkPano + "pic=\"" + myButtonI + "\"/>");
                 }
 
 
@@ -2827,7 +2836,7 @@ namespace DockSample
                         }
 
                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
-                        Image Image1 = Image.FromFile(ProPic[int.Parse(ProBase.PicImages[i])].图片文件);
+                        using (Image Image1 = Image.FromFile(ProPic[int.Parse(ProBase.PicImages[i])].图片文件))
 
                         // The image is copied unchanged when it already matches 宽 × 高 and resized
                         // by CommonFunction.SmallPic otherwise. The load has no try, so an

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace DockSample.Tests
@@ -233,6 +234,73 @@ namespace DockSample.Tests
                 Assert.Equal(new[] { 1, 2, 1 }, new[] { "<?xml", "<img ", "</imgList>" }.Select(t => text.Split(new[] { t }, StringSplitOptions.None).Length - 1));
             }
             Assert.Contains("<top>mirarex/top1.jpg</top>", Read(dir, "mirarex/mirarex.xml"));
+        }
+
+        const string Url = "http://www.example.com/?a=1&b=2";
+
+        /// <summary>
+        /// One spherical panorama with a hotspot and a label, a text and a button on the main
+        /// screen, and a map with two viewpoints of which only the first has a description and a
+        /// hover picture. The texts typed hold ampersands, quotes and brackets; the links a query.
+        /// </summary>
+        static readonly Lazy<string> TourTexts = new Lazy<string>(() =>
+        {
+            string dir = NewTour("texts");
+            string p1 = Picture(dir, "p1.jpg"), map = Picture(dir, "map.jpg"), hover = Picture(dir, "hover.jpg");
+            Ui.Run(() =>
+            {
+                MainForm.m_solutionExplorer.AddPano(p1);
+                MainForm.m_solutionExplorer.SelectNode(MainForm.m_solutionExplorer.treeNode1.Nodes[0]);
+                Place(MainForm.dummyDoc1, 7, 10, 10);
+                CanvasTests.Edit("描述", "a & b");
+                CanvasTests.Edit("链接目标类型", "链接网址");
+                CanvasTests.Edit("链接网址", Url);
+                Place(MainForm.dummyDoc1, 8, 40, 10);
+                CanvasTests.Edit("标题", "Q & A");
+                Place(MainForm.dummyDoc, 5, 10, 100);
+                CanvasTests.Edit("文字内容", "Tom & \"Jerry\" <b>");
+                Place(MainForm.dummyDoc, 9, 10, 300);
+                CanvasTests.Edit("表述", "Go & see");
+                CanvasTests.Edit("命令方式", "链接网址");
+                CanvasTests.Edit("设置链接网址", Url);
+                Place(MainForm.dummyDoc, 1, 300, 20);
+                CanvasTests.Edit("地图文件", map);
+                Place(MainForm.dummyDoc2, 6, 20, 20);
+                CanvasTests.Edit("描述", "Hall & Stairs");
+                CanvasTests.Edit("鼠标选中时图片", hover);
+                Place(MainForm.dummyDoc2, 6, 60, 20);
+            });
+            Assert.Empty(Export(dir, "toolSwf_Click"));
+            return dir;
+        });
+
+        [Fact]
+        public void AViewpointWithoutPicturesGetsTheDefaultNotThePreviousViewpointsPictures()
+        {
+            string dir = TourTexts.Value;
+            string radar = Read(dir, "mirarex/Radar.xml");
+            Assert.Contains("r=\"mirarex/Radar0.jpg\"  r1=\"mirarex/RadarO0.jpg\"", radar);
+            Assert.Contains("r=\"mirarex/Radar1.gif\"  r1=\"\"  r2=\"\"", radar);
+            Assert.True(File.Exists(Path.Combine(dir, "out", "mirarex", "Radar1.gif")));
+        }
+
+        [Fact]
+        public void TypedAmpersandsQuotesAndBracketsLeaveTheXmlReadable()
+        {
+            string dir = TourTexts.Value;
+            XmlElement First(string file, string element)
+            {
+                var doc = new XmlDocument();
+                doc.Load(Path.Combine(dir, "out", "mirarex", file));
+                return (XmlElement)doc.GetElementsByTagName(element)[0];
+            }
+            Assert.Equal("Hall & Stairs", First("Radar.xml", "img").GetAttribute("x"));
+            Assert.Equal("a & b", First("Hotspot.xml", "img").GetAttribute("txt"));
+            Assert.Equal(Url, First("Hotspot.xml", "img").GetAttribute("Image"));
+            Assert.Equal("Q & A", First("byeTag.xml", "title").InnerText);
+            Assert.Equal("Tom & \"Jerry\" <b>", First("txt.xml", "txt").GetAttribute("x"));
+            Assert.Equal("Go & see", First("button.xml", "img").GetAttribute("x"));
+            Assert.Equal(Url, First("button.xml", "img").GetAttribute("Image"));
         }
     }
 }
