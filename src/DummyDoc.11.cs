@@ -141,6 +141,12 @@ namespace DockSample
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
                     xx = (double.Parse(MainForm.ProLabel[i].X轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                    // On a spherical panorama the label's centre is kept as a fraction of the
+                    // canvas, as MyMouseMove keeps it; cube faces keep their angles.
+                    if (ProBase.CurPanoType == 0)
+                    {
+                        MainForm.ProLabel[i].X = xx;
+                    }
                 }
                 else if (m_seletedCtrl.Name.IndexOf("BButton") == 0)
                 {
@@ -259,6 +265,10 @@ namespace DockSample
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
                     xx = (double.Parse(MainForm.ProLabel[i].X轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                    if (ProBase.CurPanoType == 0)
+                    {
+                        MainForm.ProLabel[i].X = xx;
+                    }
                 }
                 else if (m_seletedCtrl.Name.IndexOf("BButton") == 0)
                 {
@@ -374,7 +384,11 @@ namespace DockSample
                     MainForm.Ulabel[i].Top = MainForm.ProLabel[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
-                    xx = (double.Parse(MainForm.ProLabel[i].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                    xx = (double.Parse(MainForm.ProLabel[i].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
+                    if (ProBase.CurPanoType == 0)
+                    {
+                        MainForm.ProLabel[i].Y = xx;
+                    }
                 }
                 else if (m_seletedCtrl.Name.IndexOf("BButton") == 0)
                 {
@@ -489,7 +503,11 @@ namespace DockSample
                     MainForm.Ulabel[i].Top = MainForm.ProLabel[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
-                    xx = (double.Parse(MainForm.ProLabel[i].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                    xx = (double.Parse(MainForm.ProLabel[i].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
+                    if (ProBase.CurPanoType == 0)
+                    {
+                        MainForm.ProLabel[i].Y = xx;
+                    }
                 }
                 else if (m_seletedCtrl.Name.IndexOf("BButton") == 0)
                 {

@@ -274,7 +274,7 @@ namespace DockSample
 			// into the matching property array.
 			if(ctrl.Name.IndexOf("PHotspot")==0)
 			{
-					int n=int.Parse(m_seletedCtrl.Name.Replace("PHotspot",""));
+					int n=int.Parse(ctrl.Name.Replace("PHotspot",""));
 					ProBase.CurCtrl=ctrl.Name;
 					MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[n]);
 				

@@ -169,7 +169,7 @@ namespace DockSample
                 double b = 0;
                 if ((double.Parse(e.Y.ToString()) + 14) < MainForm.PPanel[4].Height / 2)        //标签相对于虚拟世界原点的垂直偏移量
                 {
-                    b = 0 - (14 - double.Parse(e.Y.ToString()) + 14) * 45 / (MainForm.PPanel[4].Height / 2);
+                    b = 0 - (MainForm.PPanel[4].Height / 2 - (double.Parse(e.Y.ToString()) + 14)) * 45 / (MainForm.PPanel[4].Height / 2);
                 }
                 else if ((double.Parse(e.Y.ToString()) + 14) > MainForm.PPanel[4].Height / 2)
                 {
@@ -295,7 +295,7 @@ namespace DockSample
             // FormatException. If sender is not a Control, ctrl is null and this line throws.
             if (ctrl.Name.IndexOf("PHotspot") == 0)
             {
-                int i = int.Parse(m_seletedCtrl.Name.Replace("PHotspot", ""));
+                int i = int.Parse(ctrl.Name.Replace("PHotspot", ""));
                 ProBase.CurCtrl = ctrl.Name;
                 MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
             }

@@ -338,10 +338,8 @@ namespace DockSample
             if (ctrl.Name.IndexOf("PHotspot") == 0)//单击热点响应
             {
                
-                // The index comes from m_seletedCtrl, which equals ctrl unless a placement branch
-                // above has just replaced it with the new control. The rest of the name must parse
-                // as an int, so "PHotspot12" gives 12.
-                int n1 = int.Parse(m_seletedCtrl.Name.Replace("PHotspot", ""));
+                // The rest of the name must parse as an int, so "PHotspot12" gives 12.
+                int n1 = int.Parse(ctrl.Name.Replace("PHotspot", ""));
                 ProBase.CurCtrl = ctrl.Name;              
                 MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[n1]);                 
 

@@ -77,19 +77,19 @@ namespace DockSample
                     // gives 3 and selects ProPic[3]. Replace removes every occurrence of the
                     // prefix, not only the leading one.
                     int n = int.Parse(cur_c.Name.Replace("PicT", "")); 
-                    ProBase.CurCtrl = m_seletedCtrl.Name;
+                    ProBase.CurCtrl = cur_c.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProPic[n]);
                 }
                 else if (cur_c.Name.IndexOf("FlashF") == 0)
                 {
                     int n = int.Parse(cur_c.Name.Replace("FlashF", "")); 
-                    ProBase.CurCtrl = m_seletedCtrl.Name;
+                    ProBase.CurCtrl = cur_c.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProSwf[n]);
                 }
                 else if (cur_c.Name.IndexOf("Video") == 0)
                 {
                     int n = int.Parse(cur_c.Name.Replace("Video", ""));
-                    ProBase.CurCtrl = m_seletedCtrl.Name;
+                    ProBase.CurCtrl = cur_c.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProVideo[n]);
                 }
                 else if (cur_c.Name.IndexOf("PDirect") == 0)
@@ -100,9 +100,7 @@ namespace DockSample
                 }
                 else if (cur_c.Name.IndexOf("PHotspot") == 0)
                 {
-                    // m_seletedCtrl was set to cur_c above, so this parses the same name as the
-                    // other branches do.
-                    int n = int.Parse(m_seletedCtrl.Name.Replace("PHotspot", ""));                             
+                    int n = int.Parse(cur_c.Name.Replace("PHotspot", ""));                             
                         
                      ProBase.CurCtrl = cur_c.Name;
                      // The panel shows the hotspot before its visibility is adjusted, and again at

@@ -403,20 +403,20 @@ namespace DockSample
                                 double Y = 0;
                                 // On a cube face, the hotspot centre is mapped to an angle from
                                 // -45 at the face's left edge to +45 at its right edge, with 0 at
-                                // the middle. The offset is taken from e.X, the pointer position
-                                // inside the hotspot, plus half its width. Width / 2 is integer
+                                // the middle. The offset is taken from X轴, the hotspot's left
+                                // edge on the face, plus half its width. Width / 2 is integer
                                 // division, so a 601 px face uses 300 as its half. Example: face
-                                // width 600 and e.X + 宽/2 = 150 gives 0 - (300 - 150) * 45 / 300 =
+                                // width 600 and X轴 + 宽/2 = 150 gives 0 - (300 - 150) * 45 / 300 =
                                 // -22.5; a value of 450 gives +22.5.
-                                if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < MainForm.PPanel[0].Width / 2)
+                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < MainForm.PPanel[0].Width / 2)
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[0].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[0].Width / 2);
+                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[0].Width / 2);
                                 }
-                                else if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > MainForm.PPanel[0].Width / 2)
+                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > MainForm.PPanel[0].Width / 2)
                                 {
-                                    X = ((double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[0].Width / 2)) * 45) / (MainForm.PPanel[0].Width / 2);
+                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[0].Width / 2)) * 45) / (MainForm.PPanel[0].Width / 2);
                                 }
                                 else
                                 {
@@ -425,15 +425,15 @@ namespace DockSample
                                 // The vertical angle uses the same rule: -45 at the face's top, 0
                                 // at its middle, +45 at its bottom, with PPanel[0].Height halved
                                 // by integer division.
-                                if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) < MainForm.PPanel[0].Height / 2)
+                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < MainForm.PPanel[0].Height / 2)
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[0].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
-                                else if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) > MainForm.PPanel[0].Height / 2)
+                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > MainForm.PPanel[0].Height / 2)
                                 {
-                                    Y = ((double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[0].Height / 2)) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[0].Height / 2)) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
                                 else
                                 {
@@ -446,29 +446,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[1].Width / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[1].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[1].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[1].Width / 2);
+                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[1].Width / 2);
                                 }
-                                else if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[1].Width / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[1].Width / 2))
                                 {
-                                    X = ((double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[1].Width / 2)) * 45) / (MainForm.PPanel[1].Width / 2);
+                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[1].Width / 2)) * 45) / (MainForm.PPanel[1].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[1].Height / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[1].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[1].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
-                                else if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[1].Height / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[1].Height / 2))
                                 {
-                                    Y = ((double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[1].Height / 2)) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[1].Height / 2)) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
                                 else
                                 {
@@ -481,29 +481,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[2].Width / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[2].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[2].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[2].Width / 2);
+                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[2].Width / 2);
                                 }
-                                else if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[2].Width / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[2].Width / 2))
                                 {
-                                    X = ((double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[2].Width / 2)) * 45) / (MainForm.PPanel[2].Width / 2);
+                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[2].Width / 2)) * 45) / (MainForm.PPanel[2].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[2].Height / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[2].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[2].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
-                                else if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[2].Height / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[2].Height / 2))
                                 {
-                                    Y = ((double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[2].Height / 2)) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[2].Height / 2)) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
                                 else
                                 {
@@ -516,29 +516,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[3].Width / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[3].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[3].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[3].Width / 2);
+                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[3].Width / 2);
                                 }
-                                else if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[3].Width / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[3].Width / 2))
                                 {
-                                    X = ((double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[3].Width / 2)) * 45) / (MainForm.PPanel[3].Width / 2);
+                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[3].Width / 2)) * 45) / (MainForm.PPanel[3].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[3].Height / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[3].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[3].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
-                                else if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[3].Height / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[3].Height / 2))
                                 {
-                                    Y = ((double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[3].Height / 2)) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[3].Height / 2)) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
                                 else
                                 {
@@ -551,29 +551,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[4].Width / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[4].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[4].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[4].Width / 2);
+                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[4].Width / 2);
                                 }
-                                else if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[4].Width / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[4].Width / 2))
                                 {
-                                    X = ((double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[4].Width / 2)) * 45) / (MainForm.PPanel[4].Width / 2);
+                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[4].Width / 2)) * 45) / (MainForm.PPanel[4].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[4].Height / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[4].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[4].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
-                                else if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[4].Height / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[4].Height / 2))
                                 {
-                                    Y = ((double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[4].Height / 2)) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[4].Height / 2)) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
                                 else
                                 {
@@ -586,29 +586,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[5].Width / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[5].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[5].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[5].Width / 2);
+                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[5].Width / 2);
                                 }
-                                else if (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[5].Width / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[5].Width / 2))
                                 {
-                                    X = ((double.Parse(e.X.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[5].Width / 2)) * 45) / (MainForm.PPanel[5].Width / 2);
+                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[5].Width / 2)) * 45) / (MainForm.PPanel[5].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[5].Height / 2))
+                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[5].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[5].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
-                                else if (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[5].Height / 2))
+                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[5].Height / 2))
                                 {
-                                    Y = ((double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[5].Height / 2)) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[5].Height / 2)) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
                                 else
                                 {
@@ -774,8 +774,8 @@ namespace DockSample
                                 if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[0].Height / 2)
                                 {
                                     double a2 = 0d;
-                                    double b1 = 14;
-                                    Y = a2 - ((b1 - double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    double b1 = (MainForm.PPanel[0].Height / 2);
+                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
                                 else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[0].Height / 2)
                                 {
@@ -799,8 +799,8 @@ namespace DockSample
                                 if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[1].Height / 2)
                                 {
                                     double a2 = 0d;
-                                    double b1 = 14;
-                                    Y = a2 - ((b1 - double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    double b1 = (MainForm.PPanel[1].Height / 2);
+                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
                                 else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[1].Height / 2)
                                 {
@@ -821,8 +821,8 @@ namespace DockSample
                                 if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[2].Height / 2)
                                 {
                                     double a2 = 0d;
-                                    double b1 = 14;
-                                    Y = a2 - ((b1 - double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    double b1 = (MainForm.PPanel[2].Height / 2);
+                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
                                 else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[2].Height / 2)
                                 {
@@ -843,8 +843,8 @@ namespace DockSample
                                 if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[3].Height / 2)
                                 {
                                     double a2 = 0d;
-                                    double b1 = 14;
-                                    Y = a2 - ((b1 - double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    double b1 = (MainForm.PPanel[3].Height / 2);
+                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
                                 else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[3].Height / 2)
                                 {
@@ -865,8 +865,8 @@ namespace DockSample
                                 if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[4].Height / 2)
                                 {
                                     double a2 = 0d;
-                                    double b1 = 14;
-                                    Y = a2 - ((b1 - double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    double b1 = (MainForm.PPanel[4].Height / 2);
+                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
                                 else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[4].Height / 2)
                                 {
@@ -887,8 +887,8 @@ namespace DockSample
                                 if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[5].Height / 2)
                                 {
                                     double a2 = 0d;
-                                    double b1 = 14;
-                                    Y = a2 - ((b1 - double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    double b1 = (MainForm.PPanel[5].Height / 2);
+                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
                                 else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[5].Height / 2)
                                 {

@@ -249,8 +249,8 @@ namespace DockSample
                         // ProBase.RDirectImages records the new ID as a string.
                         ProBase.RDirectImages.Add(MainForm.DirectID.ToString());
 
-                        MainForm.PDirect[MainForm.DirectID].BringToFront();
                         this.panel2.Controls.Add(MainForm.PDirect[MainForm.DirectID]);
+                        MainForm.PDirect[MainForm.DirectID].BringToFront();
 
                         // The tree node's Name equals the control's Name, so a node and its
                         // control can be matched by key. Viewpoints use icon 14 under treeNode5.
@@ -551,7 +551,7 @@ namespace DockSample
 
                         MainForm.ProPicWall[MainForm.PicWallID] = new ProPicWall();
                         MainForm.ProPicWall[MainForm.PicWallID] = ControlFactory.CopyPro(MainForm.ProPicWall[index]);
-                        MainForm.ProPicWall[MainForm.PicWallID].名称 = "视频墙" + MainForm.PicWallID.ToString();
+                        MainForm.ProPicWall[MainForm.PicWallID].名称 = "墙壁画" + MainForm.PicWallID.ToString();
                         MainForm.ProPicWall[MainForm.PicWallID].X轴 = MainForm.PicWall[MainForm.PicWallID].Left;
                         MainForm.ProPicWall[MainForm.PicWallID].Y轴 = MainForm.PicWall[MainForm.PicWallID].Top;
                         MainForm.ProPicWall[MainForm.PicWallID].宽 = MainForm.PicWall[index].Width;

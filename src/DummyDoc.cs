@@ -342,9 +342,7 @@ namespace DockSample
             // the form prefix + integer, as built above, otherwise int.Parse throws.
             if (ct.Name.IndexOf("PHotspot") == 0)
             {
-                // This parses m_seletedCtrl, which a placement branch above may have replaced with
-                // the new control.
-                i = int.Parse(m_seletedCtrl.Name.Replace("PHotspot", ""));
+                i = int.Parse(ct.Name.Replace("PHotspot", ""));
                 ProBase.CurCtrl = ct.Name;
                 MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
             }
