@@ -213,6 +213,73 @@ namespace DockSample.Tests
             });
         }
 
+        /// <summary>Angle of a centre on a cube face: -45 at the top (left) edge, 0 at the middle.</summary>
+        static double FaceAngle(double centre, int size)
+        {
+            return (centre - size / 2) * 45 / (size / 2);
+        }
+
+        [Fact]
+        public void ItemsAboveTheMiddleOfACubeFaceTakeTheAngleOfTheirPlace()
+        {
+            Ui.Run(() =>
+            {
+                OpenCube();
+                DummyDoc doc = MainForm.dummyDoc1;
+                Panel front = MainForm.PPanel[4];
+                doc.DummyDoc_MouseHover(doc, EventArgs.Empty);
+                MainForm.m_toolbox.btLabel.PerformClick();
+                doc.MouseDownFront(front, At(60, 20));
+                Control label = doc.m_seletedCtrl;
+                ProLabel pro = MainForm.ProLabel[int.Parse(label.Name.Replace("Ulabel", ""))];
+                Assert.Equal(FaceAngle(20 + 14, front.Height), pro.Y, 3);
+                doc.MyMouseDown(label, At(14, 14));
+                doc.MyMouseMove(label, At(14, 14, MouseButtons.None));
+                doc.MyMouseMove(label, At(14, 24));
+                Assert.Equal(FaceAngle(30 + 14, front.Height), pro.Y, 3);
+
+                MainForm.m_toolbox.bthot.PerformClick();
+                doc.MouseDownFront(front, At(100, 100));
+                Control hot = doc.m_seletedCtrl;
+                ProHotspot1 pos = MainForm.ProHotspot1[int.Parse(hot.Name.Replace("PHotspot", ""))];
+                doc.MyMouseDown(hot, At(12, 12));
+                doc.MyMouseMove(hot, At(12, 12, MouseButtons.None));
+                doc.MyMouseMove(hot, At(-48, -48));
+                Assert.Equal(new Point(40, 40), hot.Location);
+                Assert.Equal(FaceAngle(40 + 12, front.Width), pos.X, 3);
+                Assert.Equal(FaceAngle(40 + 12, front.Height), pos.Y, 3);
+            });
+        }
+
+        [Fact]
+        public void PastedWallsAndButtonsLeaveTheirSourceAsItWas()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Form;
+                OpenCube();
+                DummyDoc doc = MainForm.dummyDoc1;
+                doc.DummyDoc_MouseHover(doc, EventArgs.Empty);
+                MainForm.m_toolbox.btshiping.PerformClick();
+                doc.MouseDownBack(MainForm.PPanel[5], At(20, 20));
+                int v = int.Parse(doc.m_seletedCtrl.Name.Replace("ShiPingQiang", ""));
+                Call(form, "MenuPaste_Click", form, EventArgs.Empty);
+                MainForm.m_toolbox.btPicWall.PerformClick();
+                doc.MouseDownBack(MainForm.PPanel[5], At(20, 20));
+                int w = int.Parse(doc.m_seletedCtrl.Name.Replace("PicWall", ""));
+                Call(form, "MenuPaste_Click", form, EventArgs.Empty);
+                Assert.Equal(new object[] { "视频墙" + v, 20, "墙壁画" + w, 20 },
+                    new object[] { MainForm.ProShiPingQiang[v].名称, MainForm.ProShiPingQiang[v].X轴, MainForm.ProPicWall[w].名称, MainForm.ProPicWall[w].X轴 });
+
+                Control button = Place(MainForm.dummyDoc, MainForm.m_toolbox.btButton, 50, 400);
+                int b = int.Parse(button.Name.Replace("BButton", ""));
+                string name = MainForm.ProButton[b].名称;
+                Call(form, "MenuPaste_Click", form, EventArgs.Empty);
+                Assert.Equal(name, MainForm.ProButton[b].名称);
+                Assert.Equal(50, MainForm.ProButton[b].X轴);
+            });
+        }
+
         [Fact]
         public void MapFileEditShowsTheMapAndNewViewpointsRecordIt()
         {
@@ -297,7 +364,7 @@ namespace DockSample.Tests
         }
 
         [Fact]
-        public void UpAndDownOnAHotspotMoveItsVerticalPosition()
+        public void ArrowKeysKeepTheCentreOfAHotspotAndALabelOnTheSphere()
         {
             Ui.Run(() =>
             {
@@ -311,6 +378,34 @@ namespace DockSample.Tests
                 Assert.Equal(141, hot.Top);
                 Assert.Equal(0.5, pos.X, 3);
                 Assert.Equal(149.0 / 300, pos.Y, 3);
+
+                Control label = Place(doc, MainForm.m_toolbox.btLabel, 136, 61);
+                ProLabel pro = MainForm.ProLabel[int.Parse(label.Name.Replace("Ulabel", ""))];
+                Call(doc, "DummyDoc_PreviewKeyDown", doc, new PreviewKeyDownEventArgs(Keys.Right));
+                Call(doc, "DummyDoc_PreviewKeyDown", doc, new PreviewKeyDownEventArgs(Keys.Down));
+                Assert.Equal(151.0 / 600, pro.X, 3);
+                Assert.Equal(76.0 / 300, pro.Y, 3);
+            });
+        }
+
+        [Fact]
+        public void PressingAnItemWhileItsToolIsArmedSelectsThePressedItem()
+        {
+            Ui.Run(() =>
+            {
+                Control pic = Place(MainForm.dummyDoc, MainForm.m_toolbox.btPic, 300, 100);
+                MainForm.m_toolbox.btPic.PerformClick();
+                MainForm.dummyDoc.MyMouseDown(pic, At(5, 5));
+                Assert.Equal(pic.Name, ProBase.CurCtrl);
+                Assert.Same(MainForm.ProPic[int.Parse(pic.Name.Replace("PicT", ""))], Grid().SelectedObject);
+
+                OpenSphere();
+                DummyDoc doc = MainForm.dummyDoc1;
+                Control hot = Place(doc, MainForm.m_toolbox.bthot, 100, 100);
+                MainForm.m_toolbox.bthot.PerformClick();
+                doc.MyMouseDown(hot, At(5, 5));
+                Assert.Equal(hot.Name, ProBase.CurCtrl);
+                Assert.Same(MainForm.ProHotspot[int.Parse(hot.Name.Replace("PHotspot", ""))], Grid().SelectedObject);
             });
         }
 
