@@ -72,12 +72,13 @@ namespace DockSample
             Delete();
         }
 
-        //正在文字框里打字时，Delete 键删的是字，不是文字框
+        //正在选中的文字框里打字时，Delete 键删的是字，不是文字框；选中别的元素时焦点可能仍留在文字框里
         private void DummyDoc_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete && !(ActiveControl is TextBoxBase))
+            if (e.KeyCode == Keys.Delete && !(ActiveControl is TextBoxBase && ActiveControl == m_seletedCtrl))
             {
                 Delete();
+                e.SuppressKeyPress = true;
             }
         }
 

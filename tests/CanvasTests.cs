@@ -520,11 +520,11 @@ namespace DockSample.Tests
                 DummyToolbox tb = MainForm.m_toolbox;
                 ProBase.SoundStatus = ProBase.MapStatus = ProBase.ThumStatus = 0;
                 Control[] single = { Place(doc, tb.btSou, 10, 400), Place(doc, tb.btMap, 10, 300), Place(doc, tb.btThum, 10, 200) };
+                // Pressing a picture leaves the focus in a text item that was typed in before.
+                doc.ActiveControl = Place(doc, tb.btText, 300, 100);
                 foreach (Control c in single)
                 {
                     doc.MyMouseDown(c, At(1, 1));
-                    // Focus left in a text item by earlier steps would keep the Delete key for typing.
-                    doc.ActiveControl = null;
                     Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
                     Assert.False(c.Visible);
                 }
@@ -533,7 +533,6 @@ namespace DockSample.Tests
                 Assert.True(tb.btSou.Enabled && tb.btMap.Enabled && tb.btThum.Enabled);
 
                 Control pic = Place(doc, tb.btPic, 300, 300);
-                doc.ActiveControl = null;
                 Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
                 Assert.Null(pic.Parent);
                 Assert.DoesNotContain(pic.Name.Replace("PicT", ""), ProBase.PicImages);
@@ -542,7 +541,6 @@ namespace DockSample.Tests
                 Control text = Place(doc, tb.btText, 300, 300);
                 doc.ActiveControl = text;
                 Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
-                doc.ActiveControl = null;
                 Assert.Same(doc.panel2, text.Parent);
             });
         }
