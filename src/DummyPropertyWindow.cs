@@ -597,10 +597,12 @@ namespace DockSample
                         {
                             // The same panorama may not be chosen by two direction markers. Only
                             // other markers with a non-empty choice count as a clash, and the
-                            // marker itself is excluded.
-                            if (MainForm.ProDirect[n].选择全景图 == MainForm.ProDirect[i].选择全景图)//当前选择的“全景方向标”与之前存在的“全景方向标”是否重复？
+                            // marker itself is excluded. RDirectImages holds the indices of the
+                            // placed markers, which have gaps after a delete.
+                            int d = int.Parse(ProBase.RDirectImages[i]);
+                            if (MainForm.ProDirect[n].选择全景图 == MainForm.ProDirect[d].选择全景图)//当前选择的“全景方向标”与之前存在的“全景方向标”是否重复？
                             {
-                                if (!(n == i || (MainForm.ProDirect[i].选择全景图 == "" || MainForm.ProDirect[i].选择全景图 == null)))
+                                if (!(n == d || (MainForm.ProDirect[d].选择全景图 == "" || MainForm.ProDirect[d].选择全景图 == null)))
                                 {
                                     // On a clash the previous choice is restored. A null OldValue
                                     // means there was none, so the choice is set back to empty.

@@ -468,5 +468,30 @@ namespace DockSample.Tests
                 Assert.Null(pic.Parent);
             });
         }
+
+        [Fact]
+        public void ViewpointMayNotTakeThePanoramaOfAnotherAfterOneIsDeleted()
+        {
+            Ui.Run(() =>
+            {
+                ProBase.setWhile();
+                MainForm.m_solutionExplorer.AddPano(Picture(60, 30));
+                DummyDoc doc = MainForm.dummyDoc2;
+                Control first = Place(doc, MainForm.m_toolbox.btDirect, 40, 50);
+                Control second = Place(doc, MainForm.m_toolbox.btDirect, 80, 50);
+                Control third = Place(doc, MainForm.m_toolbox.btDirect, 120, 50);
+                doc.MyMouseDown(first, At(1, 1));
+                doc.ActiveControl = null;
+                Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
+                doc.MyMouseDown(third, At(1, 1));
+                Edit("选择全景图", ProBase.PanoImages[0]);
+                doc.MyMouseDown(second, At(1, 1));
+                string said = null;
+                Ui.CloseNextModal(f => { said = Ui.Said(f); f.Close(); return true; });
+                Edit("选择全景图", ProBase.PanoImages[0]);
+                Assert.Equal("抱歉!此全景图已经被其他选择了，不能再选择！", said);
+                Assert.Equal("", MainForm.ProDirect[int.Parse(second.Name.Replace("PDirect", ""))].选择全景图);
+            });
+        }
     }
 }
