@@ -327,12 +327,12 @@ namespace DockSample
         }
 
 		/// <summary>
-		/// Only the panorama and URL types are written here. For image and video this just closes
-		/// the dialog.
+		/// Only the panorama and URL types are written here. For image and video, or a typed type
+		/// that is no item, this just closes the dialog.
 		/// </summary>
 		private void cmdOK_Click(object sender, EventArgs e)
 		{
-            if (cbbType.SelectedItem.ToString() == "链接全景图")
+            if (cbbType.Text == "链接全景图")
             {
                 MainForm.ProHotspot1[ProBase.CurHotspot].LinkType = "链接全景图";
                 // Panorama and URL links carry no back size, so both dimensions are reset to 0.
@@ -354,20 +354,20 @@ namespace DockSample
                 }
                 MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[ProBase.CurHotspot]);
             }
-            else if (cbbType.SelectedItem.ToString() == "链接网址" )
+            else if (cbbType.Text == "链接网址" )
             {
                 MainForm.ProHotspot1[ProBase.CurHotspot].LinkType = "链接网址";
                 MainForm.ProHotspot1[ProBase.CurHotspot].Backwidth = 0;
                 MainForm.ProHotspot1[ProBase.CurHotspot].BackHeight = 0;
                 MainForm.ProHotspot1[ProBase.CurHotspot].Image = txtFile.Text;
                 // A custom frame name is stored verbatim as Target. Otherwise the chosen standard
-                // name is stored.
-                if (cbbTarget.SelectedItem.ToString() == "_frame/iframe name")
+                // name, or the name typed into the box, is stored.
+                if (cbbTarget.Text == "_frame/iframe name")
                 {
                     MainForm.ProHotspot1[ProBase.CurHotspot].Target = txtTarget.Text;
                 }
                 else
-                    MainForm.ProHotspot1[ProBase.CurHotspot].Target = cbbTarget.SelectedItem.ToString();
+                    MainForm.ProHotspot1[ProBase.CurHotspot].Target = cbbTarget.Text;
                 MainForm.ProHotspot[ProBase.CurHotspot].链接目标类型 = txtFile.Text ;
                 MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[ProBase.CurHotspot]);
             }
@@ -385,6 +385,8 @@ namespace DockSample
                 cbbPano.Visible = true;
                 label2.Visible = false;
                 label4.Text = "选择全景图";
+                // Load fills the list only when the dialog opens on a panorama link.
+                if (cbbPano.Items.Count == 0) cbbPano.Items.AddRange(ProBase.PanoImages.ToArray());
             }
             else if (cbbType.SelectedItem.ToString() == "链接网址")
             {
@@ -410,7 +412,7 @@ namespace DockSample
                 txtFile.Visible = true;
                 cmdFile.Visible = false;
                 cbbTarget.Visible = true;
-                if (cbbTarget.SelectedItem.ToString() == "_frame/iframe name")
+                if (cbbTarget.Text == "_frame/iframe name")
                 {
                     txtTarget.Visible = true;
                 }
@@ -478,16 +480,18 @@ namespace DockSample
 		{
             if (txtFile.Text != "")
             {
-                if (cbbType.SelectedItem.ToString() == "链接图片")
+                if (cbbType.Text == "链接图片")
                 {
                     frmLinkImage flink = new frmLinkImage();
                     flink.ShowDialog();
+                    flink.Dispose();
                     this.Close();
                 }
                 else
                 {
                     frmVideo  fvideo= new frmVideo();
                     fvideo.ShowDialog();
+                    fvideo.Dispose();
                     this.Close();
                 }
             }
@@ -495,7 +499,7 @@ namespace DockSample
             {
                 // This local dialog is used here, not the designer field of the same name.
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
-                if (cbbType.SelectedItem.ToString() == "链接图片")
+                if (cbbType.Text == "链接图片")
                 {
                     openFileDialog1.Filter = "添加图片(*.jpg;*.png;*.gif;*.bmp)|*.jpg;*.png;*.gif;*.bmp";
                 }
@@ -508,13 +512,14 @@ namespace DockSample
                 if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
                     txtFile.Text = openFileDialog1.FileName;
-                    if (cbbType.SelectedItem.ToString() == "链接图片")
+                    if (cbbType.Text == "链接图片")
                     {
                         // The chosen path is placed in ProBase before the setup dialog is shown,
                         // so it is set when that dialog opens.
                         ProBase.CurHotspotImage = txtFile.Text;
                         frmLinkImage flink = new frmLinkImage();
                         flink.ShowDialog();
+                        flink.Dispose();
                         this.Close();
                     }
                     else
@@ -523,9 +528,11 @@ namespace DockSample
                         ProBase.CurVideo = txtFile.Text;
                         frmVideo fvideo = new frmVideo();
                         fvideo.ShowDialog();
+                        fvideo.Dispose();
                         this.Close();
                     }
                 }
+                openFileDialog1.Dispose();
             }
         }
 

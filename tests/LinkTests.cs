@@ -197,5 +197,63 @@ namespace DockSample.Tests
             Assert.Equal(new object[] { "预设热点1", 32, 32, new Size(32, 32), true },
                 new object[] { hotspot.使用预设图片, hotspot.宽, hotspot.高, MainForm.PHotspot[n].Size, MainForm.PHotspot[n].Image != null });
         }
+
+        /// <summary>Types text over what an editable combo box shows, as the keyboard does (WM_CHAR to Mono's edit part).</summary>
+        static void TypeInto(ComboBox box, string text)
+        {
+            var edit = (TextBox)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            edit.SelectAll();
+            foreach (char c in text)
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { Message.Create(edit.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+        }
+
+        /// <summary>Opens frmUrlLink on a hotspot that links to a web address.</summary>
+        static frmUrlLink UrlLink(int n)
+        {
+            MainForm.ProHotspot[n] = new ProHotspot();
+            MainForm.ProHotspot1[n] = new ProHotspot1 { LinkType = "链接网址", Image = "http://a", Target = "_blank" };
+            ProBase.CurHotspot = n;
+            var f = new frmUrlLink();
+            f.Show();
+            return f;
+        }
+
+        [Fact]
+        public void UrlLinkDialogSwitchedToPanoramaOffersThePanoramas()
+        {
+            string file = Picture;
+            Ui.Run(() =>
+            {
+                MainForm.m_solutionExplorer.AddPano(file);
+                frmUrlLink f = UrlLink(985);
+                ComboBox pano = Dialogs.Field<ComboBox>(f, "cbbPano");
+                Dialogs.Field<ComboBox>(f, "cbbType").SelectedItem = "链接全景图";
+                Assert.Equal(ProBase.PanoImages, pano.Items.Cast<string>());
+                pano.SelectedIndex = pano.Items.Count - 1;
+                Dialogs.Field<Button>(f, "cmdOK").PerformClick();
+                ProHotspot1 link = MainForm.ProHotspot1[985];
+                Assert.Equal(new[] { "链接全景图", ProBase.PanoImages.Last() }, new[] { link.LinkType, link.Image });
+            });
+        }
+
+        [Fact]
+        public void UrlLinkDialogTakesATypedTargetAndClosesOnATypedUnknownType()
+        {
+            Ui.Run(() =>
+            {
+                frmUrlLink f = UrlLink(986);
+                TypeInto(Dialogs.Field<ComboBox>(f, "cbbTarget"), "main");
+                Dialogs.Field<Button>(f, "cmdOK").PerformClick();
+                ProHotspot1 link = MainForm.ProHotspot1[986];
+                Assert.Equal("main", link.Target);
+
+                f = new frmUrlLink();
+                f.Show();
+                TypeInto(Dialogs.Field<ComboBox>(f, "cbbType"), "链接");
+                Dialogs.Field<Button>(f, "cmdOK").PerformClick();
+                Assert.True(f.IsDisposed);
+                Assert.Equal(new[] { "链接网址", "main" }, new[] { link.LinkType, link.Target });
+            });
+        }
     }
 }
