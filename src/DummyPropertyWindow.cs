@@ -132,6 +132,8 @@ namespace DockSample
                     {
                         if (img.Width > 643)
                         {
+                            // Only the size was needed: SmallPicWidth loads the file again.
+                            img.Dispose();
                             // SmallPicWidth takes only a target width. The panel is then sized
                             // from the returned bitmap, so its height follows whatever that
                             // function produced.
@@ -200,6 +202,7 @@ namespace DockSample
                         // gives w 500 and h 250, and odd sizes lose the remainder.
                         int w = img.Width / 4;
                         int h = img.Height / 4;
+                        img.Dispose();
                         Bitmap b2 = CommonFunction.SmallPicWidth(MainForm.ProPano.图片名称, w);
                         MainForm.dummyDoc1.panel2.BackgroundImage = b2;
                         MainForm.dummyDoc1.panel2.Size = new Size(b2.Width, b2.Height);
@@ -229,6 +232,7 @@ namespace DockSample
                     {
                         int w = img.Width / 2;
                         int h = img.Height / 2;
+                        img.Dispose();
                         Bitmap b2 = CommonFunction.SmallPicWidth(MainForm.ProPano.图片名称, w);
                         MainForm.dummyDoc1.panel2.BackgroundImage = b2;
                         MainForm.dummyDoc1.panel2.Size = new Size(b2.Width, b2.Height);
@@ -257,6 +261,7 @@ namespace DockSample
                         // once. For example, 2001 * 3 / 4 gives 1500.
                         int w = img.Width * 3 / 4;
                         int h = img.Height * 3 / 4;
+                        img.Dispose();
                         Bitmap b2 = CommonFunction.SmallPicWidth(MainForm.ProPano.图片名称, w);
                         MainForm.dummyDoc1.panel2.BackgroundImage = b2;
                         MainForm.dummyDoc1.panel2.Size = new Size(b2.Width, b2.Height);
@@ -2072,6 +2077,7 @@ namespace DockSample
                     ProBase.frmLinkImageType = 0;
                     frmLinkImage frmLinkImage = new frmLinkImage();
                     frmLinkImage.ShowDialog();
+                    frmLinkImage.Dispose();
                 }
                 else if (e.ChangedItem.Label == "链接视频文件")
                 {
@@ -2081,6 +2087,7 @@ namespace DockSample
                     ProBase.frmLinkVideoType = 0;
                     frmVideo frm = new frmVideo();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (e.ChangedItem.Label == "设置Flash文件")
                 {
@@ -2090,6 +2097,7 @@ namespace DockSample
                     ProBase.frmLinkFlashType = 0;
                     frmFlash frm = new frmFlash();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (e.ChangedItem.Label == "使用预设图片")
                 {
@@ -2615,6 +2623,7 @@ namespace DockSample
                     ProBase.frmLinkImageType = 0;
                     frmLinkImage frmLinkImage = new frmLinkImage();
                     frmLinkImage.ShowDialog();
+                    frmLinkImage.Dispose();
                 }
                 else if (e.ChangedItem.Label == "选择视频文件")
                 {
@@ -2624,6 +2633,7 @@ namespace DockSample
                     ProBase.frmLinkVideoType = 0;
                     frmVideo frm = new frmVideo();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (e.ChangedItem.Label == "设置Flash文件")
                 {
@@ -2633,6 +2643,7 @@ namespace DockSample
                     ProBase.frmLinkFlashType = 0;
                     frmFlash frm = new frmFlash();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             else if (ProBase.CurCtrl == "Sound")

@@ -161,6 +161,7 @@ namespace DockSample
                     {
                         frmFlash frm = new frmFlash();
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                         MessageBox.Show("请先选择链接Flash的文件！");

@@ -24,6 +24,7 @@ namespace DockSample
             {
                 this.txtUP.Text = openFileDialog1.FileName;
             }
+            openFileDialog1.Dispose();
         }
 
         private void cmdBottom_Click(object sender, EventArgs e)
@@ -36,6 +37,7 @@ namespace DockSample
             {
                 this.txtBottom.Text = openFileDialog1.FileName;
             }
+            openFileDialog1.Dispose();
         }
 
         private void cmdLeft_Click(object sender, EventArgs e)
@@ -48,6 +50,7 @@ namespace DockSample
             {
                 this.txtLeft.Text = openFileDialog1.FileName;
             }
+            openFileDialog1.Dispose();
         }
 
         private void cmdRight_Click(object sender, EventArgs e)
@@ -60,6 +63,7 @@ namespace DockSample
             {
                 this.txtRight.Text = openFileDialog1.FileName;
             }
+            openFileDialog1.Dispose();
         }
 
         private void cmdFront_Click(object sender, EventArgs e)
@@ -72,6 +76,7 @@ namespace DockSample
             {
                 this.txtFront.Text = openFileDialog1.FileName;
             }
+            openFileDialog1.Dispose();
         }
 
         private void cmdBack_Click(object sender, EventArgs e)
@@ -84,6 +89,7 @@ namespace DockSample
             {
                 this.txtBack.Text = openFileDialog1.FileName;
             }
+            openFileDialog1.Dispose();
         }
 
         /// <summary>

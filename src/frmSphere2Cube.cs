@@ -292,12 +292,16 @@ namespace DockSample
                         myImage = Image.FromFile(Application.StartupPath + "\\Sys\\" + NewFileName + "_d" + Filestyle);
                     }
 
+                    try
+                    {
                     Graphics gp = Graphics.FromImage(myImage);
                     gp.DrawImage(myImage, 0, 0, myImage.Width, myImage.Height);
                     Font font = new Font("微软雅黑", 32, FontStyle.Regular);
                     Brush brush = new SolidBrush(Color.Black);//颜色设置
                     gp.DrawString("全景漫游者", font, brush, 10, 10);
                     gp.Dispose();
+                    font.Dispose();
+                    brush.Dispose();
                     if (i == 0)
                     {
                         myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_l" + Filestyle);
@@ -322,8 +326,13 @@ namespace DockSample
                     {
                         myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_d" + Filestyle);
                     }
-                    // Image.FromFile keeps the source file locked until the image is disposed.
+                    }
+                    finally
+                    {
+                    // Image.FromFile keeps the source file locked until the image is disposed,
+                    // so it is disposed also when drawing or saving fails.
                     myImage.Dispose();
+                    }
                     }
                     else 
                     {
@@ -422,13 +431,17 @@ namespace DockSample
                 txtFile.Text = dlg.FileName;
                 try
                 {
+                    // The earlier preview is released once the new one shows, and with it its file.
+                    Image old = pic.Image;
                     pic.Image = Image.FromFile(dlg.FileName);
+                    if (old != null) old.Dispose();
                 }
                 catch
                 {
                     MessageBox.Show("图片格式错误！");
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -465,6 +478,7 @@ namespace DockSample
                         //打开保存的文件夹
                         Process.Start(Path);
                     }
+                    dlg.Dispose();
                 }
             }
 
@@ -490,13 +504,17 @@ namespace DockSample
                 txtFile.Text = dlg.FileName;
                 try
                 {
+                    // The earlier preview is released once the new one shows, and with it its file.
+                    Image old = pic.Image;
                     pic.Image = Image.FromFile(dlg.FileName);
+                    if (old != null) old.Dispose();
                 }
                 catch 
                 {
                     MessageBox.Show("图片格式错误！");
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -565,7 +583,7 @@ namespace DockSample
                     }
                     // The marker is written only when both copies succeeded, so a failed install
                     // is retried on the next load.
-                    if (Status == 0)File.Create(Application.StartupPath + "\\Sys\\64.txt");
+                    if (Status == 0)File.Create(Application.StartupPath + "\\Sys\\64.txt").Close();
                 }
 
             }

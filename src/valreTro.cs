@@ -913,6 +913,7 @@ namespace DockSample
                     {
                         frmLinkImage image = new frmLinkImage();
                         image.ShowDialog();
+                        image.Dispose();
                     }
                     else
                     {

@@ -211,6 +211,7 @@ namespace DockSample {
                 {
                     value = ptd.FileName;
                 }
+                ptd.Dispose();
             }
 
             return value;
