@@ -132,6 +132,8 @@ namespace DockSample
                     {
                         if (img.Width > 643)
                         {
+                            // Only the size was needed: SmallPicWidth loads the file again.
+                            img.Dispose();
                             // SmallPicWidth takes only a target width. The panel is then sized
                             // from the returned bitmap, so its height follows whatever that
                             // function produced.
@@ -200,6 +202,7 @@ namespace DockSample
                         // gives w 500 and h 250, and odd sizes lose the remainder.
                         int w = img.Width / 4;
                         int h = img.Height / 4;
+                        img.Dispose();
                         Bitmap b2 = CommonFunction.SmallPicWidth(MainForm.ProPano.图片名称, w);
                         MainForm.dummyDoc1.panel2.BackgroundImage = b2;
                         MainForm.dummyDoc1.panel2.Size = new Size(b2.Width, b2.Height);
@@ -229,6 +232,7 @@ namespace DockSample
                     {
                         int w = img.Width / 2;
                         int h = img.Height / 2;
+                        img.Dispose();
                         Bitmap b2 = CommonFunction.SmallPicWidth(MainForm.ProPano.图片名称, w);
                         MainForm.dummyDoc1.panel2.BackgroundImage = b2;
                         MainForm.dummyDoc1.panel2.Size = new Size(b2.Width, b2.Height);
@@ -257,6 +261,7 @@ namespace DockSample
                         // once. For example, 2001 * 3 / 4 gives 1500.
                         int w = img.Width * 3 / 4;
                         int h = img.Height * 3 / 4;
+                        img.Dispose();
                         Bitmap b2 = CommonFunction.SmallPicWidth(MainForm.ProPano.图片名称, w);
                         MainForm.dummyDoc1.panel2.BackgroundImage = b2;
                         MainForm.dummyDoc1.panel2.Size = new Size(b2.Width, b2.Height);
@@ -597,10 +602,12 @@ namespace DockSample
                         {
                             // The same panorama may not be chosen by two direction markers. Only
                             // other markers with a non-empty choice count as a clash, and the
-                            // marker itself is excluded.
-                            if (MainForm.ProDirect[n].选择全景图 == MainForm.ProDirect[i].选择全景图)//当前选择的“全景方向标”与之前存在的“全景方向标”是否重复？
+                            // marker itself is excluded. RDirectImages holds the indices of the
+                            // placed markers, which have gaps after a delete.
+                            int d = int.Parse(ProBase.RDirectImages[i]);
+                            if (MainForm.ProDirect[n].选择全景图 == MainForm.ProDirect[d].选择全景图)//当前选择的“全景方向标”与之前存在的“全景方向标”是否重复？
                             {
-                                if (!(n == i || (MainForm.ProDirect[i].选择全景图 == "" || MainForm.ProDirect[i].选择全景图 == null)))
+                                if (!(n == d || (MainForm.ProDirect[d].选择全景图 == "" || MainForm.ProDirect[d].选择全景图 == null)))
                                 {
                                     // On a clash the previous choice is restored. A null OldValue
                                     // means there was none, so the choice is set back to empty.
@@ -2070,6 +2077,7 @@ namespace DockSample
                     ProBase.frmLinkImageType = 0;
                     frmLinkImage frmLinkImage = new frmLinkImage();
                     frmLinkImage.ShowDialog();
+                    frmLinkImage.Dispose();
                 }
                 else if (e.ChangedItem.Label == "链接视频文件")
                 {
@@ -2079,6 +2087,7 @@ namespace DockSample
                     ProBase.frmLinkVideoType = 0;
                     frmVideo frm = new frmVideo();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (e.ChangedItem.Label == "设置Flash文件")
                 {
@@ -2088,6 +2097,7 @@ namespace DockSample
                     ProBase.frmLinkFlashType = 0;
                     frmFlash frm = new frmFlash();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (e.ChangedItem.Label == "使用预设图片")
                 {
@@ -2613,6 +2623,7 @@ namespace DockSample
                     ProBase.frmLinkImageType = 0;
                     frmLinkImage frmLinkImage = new frmLinkImage();
                     frmLinkImage.ShowDialog();
+                    frmLinkImage.Dispose();
                 }
                 else if (e.ChangedItem.Label == "选择视频文件")
                 {
@@ -2622,6 +2633,7 @@ namespace DockSample
                     ProBase.frmLinkVideoType = 0;
                     frmVideo frm = new frmVideo();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (e.ChangedItem.Label == "设置Flash文件")
                 {
@@ -2631,6 +2643,7 @@ namespace DockSample
                     ProBase.frmLinkFlashType = 0;
                     frmFlash frm = new frmFlash();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             else if (ProBase.CurCtrl == "Sound")
