@@ -54,9 +54,13 @@ namespace DockSample.Tests
         {
             var said = new List<string>();
             bool finished = false;
+            DateTime? seen = null;
             Ui.CloseNextModal(f =>
             {
                 if (f.Text != "Save As") return false;
+                // As in Dialogs.PickFile: Mono's file view is still busy for a moment after opening.
+                seen = seen ?? DateTime.Now;
+                if (DateTime.Now - seen < TimeSpan.FromSeconds(1)) return false;
                 f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(dir, "out", "tour.swf");
                 f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 return true;
