@@ -294,44 +294,44 @@ namespace DockSample
 
                     try
                     {
-                    Graphics gp = Graphics.FromImage(myImage);
-                    gp.DrawImage(myImage, 0, 0, myImage.Width, myImage.Height);
-                    Font font = new Font("微软雅黑", 32, FontStyle.Regular);
-                    Brush brush = new SolidBrush(Color.Black);//颜色设置
-                    gp.DrawString("全景漫游者", font, brush, 10, 10);
-                    gp.Dispose();
-                    font.Dispose();
-                    brush.Dispose();
-                    if (i == 0)
-                    {
-                        myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_l" + Filestyle);
-                    }
-                    if (i == 1)
-                    {
-                        myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_r" + Filestyle);
-                    }
-                    if (i == 2)
-                    {
-                        myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_f" + Filestyle);
-                    }
-                    if (i == 3)
-                    {
-                        myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_b" + Filestyle);
-                    }
-                    if (i == 4)
-                    {
-                        myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_t" + Filestyle);
-                    }
-                    if (i == 5)
-                    {
-                        myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_d" + Filestyle);
-                    }
+                        Graphics gp = Graphics.FromImage(myImage);
+                        gp.DrawImage(myImage, 0, 0, myImage.Width, myImage.Height);
+                        Font font = new Font("微软雅黑", 32, FontStyle.Regular);
+                        Brush brush = new SolidBrush(Color.Black);//颜色设置
+                        gp.DrawString("全景漫游者", font, brush, 10, 10);
+                        gp.Dispose();
+                        font.Dispose();
+                        brush.Dispose();
+                        if (i == 0)
+                        {
+                            myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_l" + Filestyle);
+                        }
+                        if (i == 1)
+                        {
+                            myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_r" + Filestyle);
+                        }
+                        if (i == 2)
+                        {
+                            myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_f" + Filestyle);
+                        }
+                        if (i == 3)
+                        {
+                            myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_b" + Filestyle);
+                        }
+                        if (i == 4)
+                        {
+                            myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_t" + Filestyle);
+                        }
+                        if (i == 5)
+                        {
+                            myImage.Save(SaveFileDirectory + "\\" + NewFileName + "_d" + Filestyle);
+                        }
                     }
                     finally
                     {
-                    // Image.FromFile keeps the source file locked until the image is disposed,
-                    // so it is disposed also when drawing or saving fails.
-                    myImage.Dispose();
+                        // Image.FromFile keeps the source file locked until the image is disposed,
+                        // so it is disposed also when drawing or saving fails.
+                        myImage.Dispose();
                     }
                     }
                     else 
