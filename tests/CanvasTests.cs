@@ -574,7 +574,6 @@ namespace DockSample.Tests
                 Control second = Place(doc, MainForm.m_toolbox.btDirect, 80, 50);
                 Control third = Place(doc, MainForm.m_toolbox.btDirect, 120, 50);
                 doc.MyMouseDown(first, At(1, 1));
-                doc.ActiveControl = null;
                 Call(doc, "DummyDoc_KeyDown", doc, new KeyEventArgs(Keys.Delete));
                 doc.MyMouseDown(third, At(1, 1));
                 Edit("选择全景图", ProBase.PanoImages[0]);
