@@ -535,25 +535,5 @@ namespace DockSample
                 }
             }
         }
-
-        #region Windows Form Designer generated code
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-		{
-			// Managed components are released only on an explicit Dispose call, not on the
-			// finalizer path, where they may already have been collected.
-			if(disposing)
-			{
-				if (components != null)
-				{
-					components.Dispose();
-				}
-			}
-			// The base call runs in both cases so DockContent's own cleanup is never skipped.
-			base.Dispose(disposing);
-		}
-		#endregion		
 	}
 }

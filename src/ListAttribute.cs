@@ -4,6 +4,44 @@ namespace DockSample
 {
     #region 指定下拉表
     /// <summary>
+    /// Holds the actions a hotspot can trigger. Each instance rebuilds the same 20 entries, with
+    /// "无" at index 0.
+    /// </summary>
+    public class ListAttribute : System.Attribute
+    {
+        /// <summary>
+        /// This is a public field, so any holder can replace the array or change its entries.
+        /// </summary>
+        public string[] lists;
+        public ListAttribute()
+        {
+
+            lists=new string[] {"无"
+                                , "上一张全景图"
+                                , "下一张全景图"
+                                , "自动向上旋转"
+                                , "自动向下旋转"
+                                , "自动向左旋转"
+                                , "自动向右旋转"
+                                , "停止自动旋转"
+                                , "拉近距离"
+                                , "拉大距离"
+                                , "放大"
+                                , "开关闭标签"
+                                , "全屏"
+                                , "链接全景图"
+                                , "链接图片"
+                                , "链接网址"
+                                , "链接视频"
+                                , "链接Flash"
+                                , "地图显示/隐藏"
+                                , "微缩图显示/隐藏" };
+        }
+
+     
+    }
+
+    /// <summary>
     /// The file types a hotspot or button can show. The code compares against these exact
     /// texts.
     /// </summary>
@@ -64,19 +102,6 @@ namespace DockSample
                                  , "50%"
                                  , "75%"
                                  , "100%" };
-        }
-    }
-
-    /// <summary>
-    /// The constructor replaces the new empty list with a reference to
-    /// ProBase.DefaultHotspotImage, as ListIndexPano2 does for viewpoints. No copy is made.
-    /// </summary>
-    public class ListIndexPano3 : System.Attribute
-    {
-        public List<string> lists = new List<string>();
-        public ListIndexPano3()
-        {
-            lists = ProBase.DefaultHotspotImage;
         }
     }
     #endregion

@@ -42,4 +42,31 @@ namespace DockSample
 
     }
 
+
+    /// <summary>
+    /// The constructor replaces the new empty list with a reference to ProBase.DefaultDirectImage.
+    /// No copy is made, so changes to lists change that shared list. Each time the attribute is
+    /// built, it reflects the current contents of that list.
+    /// </summary>
+    public class ListIndexPano2 : System.Attribute
+    {
+        public List<string> lists = new List<string>();
+        public ListIndexPano2()
+        {
+            lists = ProBase.DefaultDirectImage;
+        }
+    }
+
+    /// <summary>
+    /// The constructor replaces the new empty list with a reference to
+    /// ProBase.DefaultHotspotImage, as ListIndexPano2 does for viewpoints. No copy is made.
+    /// </summary>
+    public class ListIndexPano3 : System.Attribute
+    {
+        public List<string> lists = new List<string>();
+        public ListIndexPano3()
+        {
+            lists = ProBase.DefaultHotspotImage;
+        }
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing.Design;
 
@@ -181,5 +182,85 @@ namespace DockSample
         {
             return true;
         }
+    }
+
+    internal class MySizeConverter : ExpandableObjectConverter
+    {
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Exclusive standard values make the grid offer only the listed entries, with no free
+        /// text.
+        /// </summary>
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            PropertyDescriptor propertyDescriptor = context.PropertyDescriptor;
+            // Every property that uses this converter must carry a ListSize attribute. Without it,
+            // the cast yields null and reading lists throws.
+            ListSize attribute = (ListSize) propertyDescriptor.Attributes[typeof (ListSize)];
+            TypeConverter.StandardValuesCollection values2 = new TypeConverter.StandardValuesCollection(attribute.lists);
+            return values2;
+        }
+
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+    }
+
+    class MyConverter : ExpandableObjectConverter
+    {
+
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        {
+
+            return true;
+
+        }
+
+
+
+        /// <summary>
+        /// Exclusive means the grid accepts only values from the list, with no free text.
+        /// </summary>
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
+        {
+
+            return true;
+
+        }
+
+
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+
+        {//创建StandardValuesCollection对象，供调用方法填充列表
+
+            // The property being edited must carry a ListAttribute. If it has none, attr is null
+            // and the next line throws.
+            ListAttribute attr = (ListAttribute)context.PropertyDescriptor.Attributes[typeof(ListAttribute)];//获得调用方法绑定的特性，由特性提供列表
+
+            TypeConverter.StandardValuesCollection sCol = new TypeConverter.StandardValuesCollection((ICollection)attr.lists);//使用特性中的列表创建StandardValuesCollection对象
+            
+            return sCol;
+
+        }
+
+
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return true;
+
+        }
+
     }
 }

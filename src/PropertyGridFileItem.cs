@@ -77,4 +77,43 @@ namespace DockSample
             get { return "添加视频(*.flv; *.3gp; *.mp4;*.mov)|*.flv; *.3gp;*.mp4;*.mov"; }
         }
     }
+
+   /// <summary>
+   /// Modal editor that picks a .flv file path.
+   /// </summary>
+   public class PropertyGridFileItem2 : UITypeEditor
+    {   
+    
+        /// <summary>
+        /// Modal makes the grid show a "..." button that calls EditValue.
+        /// </summary>
+        public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return UITypeEditorEditStyle.Modal;
+        }
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            IWindowsFormsEditorService edit = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+
+            // With no editor service, no dialog is shown and the old value is returned.
+            if (edit != null)
+            {
+                OpenFileDialog ptd = new OpenFileDialog();
+                // A file name typed without an extension is kept as typed.
+                ptd.AddExtension = false;
+                ptd.Filter = "添加视频(*.flv)|*.flv";
+              
+
+                // On Cancel or close, the previous value is returned unchanged.
+                if (ptd.ShowDialog().Equals(DialogResult.OK))
+                {
+                    value = ptd.FileName;
+                }
+                ptd.Dispose();
+            }
+
+            return value;
+           
+        }
+    }
 }
