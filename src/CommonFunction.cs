@@ -126,7 +126,7 @@ namespace DockSample
         /// </summary>
         /// <param name="Path"></param>
         /// <returns></returns>
-        public static string IsPhysicalPath(string Path,string FilePath)
+        public static string ToPhysicalPath(string Path,string FilePath)
         {
             if (Path != "")
             {
@@ -193,7 +193,7 @@ namespace DockSample
         /// </summary>
         /// <param name="str">原字符串</param>
         /// <param name="Len">需要返回的长度</param>
-        public static string strLength(string str, int Len)
+        public static string FixLength(string str, int Len)
         {
             // A negative difference means the string is too long and is cut to its first Len
             // characters. A positive difference is left-padded with zeros.
@@ -560,14 +560,14 @@ namespace DockSample
         /// <summary>
         /// 按最大宽度400等比缩小图片并保存为JPEG
         /// </summary>
-        public static void QuickWhiteAndBlackWidthHeight(string filePath, string SavePath)
+        public static void QuickWidthHeight400(string filePath, string SavePath)
         {
             int ImgNew_height = 0;
             int ImgNew_width = 0;
             //创建一个Bitmap对象 		
             Bitmap bm1 = new Bitmap(filePath);
             // Only images wider than 400 shrink, with height scaled to match; narrower ones are
-            // re-encoded at their own size. No grey-scale conversion happens despite the name.
+            // re-encoded at their own size.
             if (bm1.Width > 400)
             {
 

@@ -128,7 +128,7 @@ namespace DockSample
                     int perRow = MainForm.ProThum.每行数量 > 0 ? MainForm.ProThum.每行数量 : i + 1;//0 为单行
                     MainForm.ctrThumImage[i].Location = new System.Drawing.Point(i % perRow * MainForm.ProThum.图片宽度 + 1, i / perRow * MainForm.ProThum.图片高度 + 1);
                     MainForm.ctrThum.Controls.Add(MainForm.ctrThumImage[i]);
-                    MainForm.thuminageID = i;
+                    MainForm.thumImageID = i;
                 }
                 MainForm.ctrThumImage[i].Image = System.Drawing.Image.FromFile(image);
             }

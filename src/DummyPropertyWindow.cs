@@ -688,7 +688,7 @@ namespace DockSample
                                     // resolved against the startup path before loading.
                                     if (MainForm.ProDirect[n].使用预设图片 == ds.Tables["radar" + i.ToString()].Rows[0]["name"].ToString())
                                     {
-                                        MainForm.PDirect[n].Image = Image.FromFile(CommonFunction.IsPhysicalPath(ds.Tables["radar" + i.ToString()].Rows[0]["u"].ToString(), Application.StartupPath));
+                                        MainForm.PDirect[n].Image = Image.FromFile(CommonFunction.ToPhysicalPath(ds.Tables["radar" + i.ToString()].Rows[0]["u"].ToString(), Application.StartupPath));
                                         break;
                                     }
                                 }
@@ -2143,7 +2143,7 @@ namespace DockSample
                                     // Height.
                                     if (ds.Tables["Hotpot" + i.ToString()].Rows[0]["type"].ToString() == "1")//如果是图片型的
                                     {
-                                        MainForm.PHotspot[n].Image = Image.FromFile(CommonFunction.IsPhysicalPath(ds.Tables["Hotpot" + i.ToString()].Rows[0]["u"].ToString(), Application.StartupPath));
+                                        MainForm.PHotspot[n].Image = Image.FromFile(CommonFunction.ToPhysicalPath(ds.Tables["Hotpot" + i.ToString()].Rows[0]["u"].ToString(), Application.StartupPath));
                                     }
                                     MainForm.ProHotspot[n].宽 = int.Parse(ds.Tables["Hotpot" + i.ToString()].Rows[0]["Width"].ToString());
                                     MainForm.ProHotspot[n].高 = int.Parse(ds.Tables["Hotpot" + i.ToString()].Rows[0]["Height"].ToString());

@@ -13,10 +13,11 @@ namespace DockSample
     public partial class DummySolutionExplorer : ToolWindow
     {
         /// <summary>
-        /// 下一个全景图的序号。它是 PanoImages 记录（球形 "路径|p"，立方体 "p"）、ProPanoImage[p]、
-        /// ProCube[p] 和节点名称共用的序号，只在添加成功后加一。
+        /// 下一个全景图的序号。它是 PanoImages 记录（球形 "路径|NextPanoIndex"，立方体
+        /// "NextPanoIndex"）、ProPanoImage[NextPanoIndex]、ProCube[NextPanoIndex] 和节点名称共用的序号，
+        /// 只在添加成功后加一。
         /// </summary>
-        public int p { get; set; }
+        public int NextPanoIndex { get; set; }
 
         /// <summary>
         /// 立方体的每个面在“设计热点”中显示的边长（像素）。四个面一行共 640 宽，与球形“自动”缩到的 643 宽相当；
@@ -48,26 +49,26 @@ namespace DockSample
         }
 
         /// <summary>
-        /// 添加球形全景图：PanoImages 记 "路径|p"，节点名称与之相同，节点文字是文件名。
+        /// 添加球形全景图：PanoImages 记 "路径|NextPanoIndex"，节点名称与之相同，节点文字是文件名。
         /// </summary>
         public void AddPano(string FileName)
         {
             string name = Path.GetFileName(FileName);
-            ProBase.PanoImages.Add(FileName + "|" + p.ToString());
-            MainForm.ProPanoImage[p] = new ProPanoImage();
-            MainForm.ProPanoImage[p].名称 = name;
-            MainForm.ProPanoImage[p].图片 = FileName;
-            MainForm.ProPanoImage[p].顺序 = p;
+            ProBase.PanoImages.Add(FileName + "|" + NextPanoIndex.ToString());
+            MainForm.ProPanoImage[NextPanoIndex] = new ProPanoImage();
+            MainForm.ProPanoImage[NextPanoIndex].名称 = name;
+            MainForm.ProPanoImage[NextPanoIndex].图片 = FileName;
+            MainForm.ProPanoImage[NextPanoIndex].顺序 = NextPanoIndex;
 
             TreeNode node = new TreeNode();
             node.Text = name;
-            node.Name = FileName + "|" + p.ToString();
+            node.Name = FileName + "|" + NextPanoIndex.ToString();
             node.ImageIndex = 15;
             node.SelectedImageIndex = 15;
             treeNode1.Nodes.Add(node);
             treeNode1.ExpandAll();
 
-            p++;
+            NextPanoIndex++;
             ProBase.CurPanoType = 0;
             // 已有球形全景图，不能再加立方体
             this.MenuAddCube.Visible = false;

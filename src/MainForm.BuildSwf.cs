@@ -38,7 +38,7 @@ namespace DockSample
             if (ProBase.Map1XML.Length > 0) ProBase.Map1XML.Remove(0, ProBase.Map1XML.Length);
             if (ProBase.ShiPingQiangXML.Length > 0) ProBase.ShiPingQiangXML.Remove(0, ProBase.ShiPingQiangXML.Length);
             if (ProBase.PicWallXML.Length > 0) ProBase.PicWallXML.Remove(0, ProBase.PicWallXML.Length);
-            ProBase.Movie = "";
+            ProBase.SoundXml = "";
             ProBase.HotspotXML = "";
             ProBase.MapXml = "";
             ProBase.SaveMapImages.Clear();
@@ -49,11 +49,11 @@ namespace DockSample
         /// <summary>
         /// 拼音频接口XML字符串：放置了声音且有播放图片时（XmlFun 只在此时复制 Sound.mp3）为 Sound.mp3 及其位置、大小、透明度，否则为空。
         /// </summary>
-        private void MovieFun()
+        private void SoundFun()
         {
             if (ProBase.SoundStatus == 1 && ProSound.声音文件 != null && ProSound.声音文件 != "" && ProSound.播放图片文件 != null && ProSound.播放图片文件 != "")
             {
-                ProBase.Movie = CommonFunction.StrToHex("<imgList><img u='mirarex/Sound.mp3' x='" + CommonFunction.strLength(ProSound.X轴.ToString(), 5) + "' y='" + CommonFunction.strLength(ProSound.Y轴.ToString(), 5) + "' width='" + CommonFunction.strLength(ProSound.宽.ToString(), 5) + "' height='" + CommonFunction.strLength(ProSound.高.ToString(), 5) + "' alpha='" + CommonFunction.strLength(ProSound.不透明度.ToString(), 3) + "'/></imgList>");
+                ProBase.SoundXml = CommonFunction.StrToHex("<imgList><img u='mirarex/Sound.mp3' x='" + CommonFunction.FixLength(ProSound.X轴.ToString(), 5) + "' y='" + CommonFunction.FixLength(ProSound.Y轴.ToString(), 5) + "' width='" + CommonFunction.FixLength(ProSound.宽.ToString(), 5) + "' height='" + CommonFunction.FixLength(ProSound.高.ToString(), 5) + "' alpha='" + CommonFunction.FixLength(ProSound.不透明度.ToString(), 3) + "'/></imgList>");
             }
         }
 
@@ -64,7 +64,7 @@ namespace DockSample
         {
             if (ProBase.MapStatus == 1)
             {
-                ProBase.MapXml = CommonFunction.StrToHex("<imgList><img mapx='" + CommonFunction.strLength(ProMap.X轴.ToString(), 5) + "' mapy='" + CommonFunction.strLength(ProMap.Y轴.ToString(), 5) + "' width='" + CommonFunction.strLength(ProMap.宽.ToString(), 5) + "' Scroll='" + (ProMap.显示滚动条 ? "1" : "0") + "' height='" + CommonFunction.strLength(ProMap.高.ToString(), 5) + "' mapalpha='" + CommonFunction.strLength(ProMap.不透明度.ToString(), 3) + "'/></imgList>");
+                ProBase.MapXml = CommonFunction.StrToHex("<imgList><img mapx='" + CommonFunction.FixLength(ProMap.X轴.ToString(), 5) + "' mapy='" + CommonFunction.FixLength(ProMap.Y轴.ToString(), 5) + "' width='" + CommonFunction.FixLength(ProMap.宽.ToString(), 5) + "' Scroll='" + (ProMap.显示滚动条 ? "1" : "0") + "' height='" + CommonFunction.FixLength(ProMap.高.ToString(), 5) + "' mapalpha='" + CommonFunction.FixLength(ProMap.不透明度.ToString(), 3) + "'/></imgList>");
             }
         }
         #region 生成XML文件
@@ -93,11 +93,11 @@ namespace DockSample
         /// Builds and compiles the tour. Clearing must come before the audio, text, image and map
         /// builders, because they append to the cleared buffers.
         /// </summary>
-        private void ThreadFun()
+        private void BuildSwf()
         {
             myProcessBar.Show();
             XmlNull();//清空变量
-            MovieFun(); //拼音频接口XML字符串
+            SoundFun(); //拼音频接口XML字符串
             myProcessBar.Increase(10);
             XmlFun(); //拼文字与图片接口XML字符串
             MapFun(); //拼地图XML字符串

@@ -24,7 +24,7 @@ namespace DockSample
 
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ProBase.setWhile();
+            ProBase.ResetProject();
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -184,7 +184,7 @@ namespace DockSample
                 {
                     try
                     {
-                        // SaveFile is set before ThreadFun runs, so the error message below can
+                        // SaveFile is set before BuildSwf runs, so the error message below can
                         // name the chosen path.
                         ProBase.SaveFile = sd1.FileName;
                         // The directory is everything before the last separator (a backslash
@@ -192,9 +192,9 @@ namespace DockSample
                         int index = sd1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                         ProBase.SaveFileDirectory = sd1.FileName.Substring(0, index);
                         ProBase.FlashPlayer = 9;
-                        // Any exception from ThreadFun produces the same "file in use" message,
+                        // Any exception from BuildSwf produces the same "file in use" message,
                         // whatever the real cause was.
-                        ThreadFun();
+                        BuildSwf();
 
                     }
                     catch (Exception ex)
@@ -319,7 +319,7 @@ namespace DockSample
                         int index = sd1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                         ProBase.SaveFileDirectory = sd1.FileName.Substring(0, index);
                         ProBase.FlashPlayer = 10;
-                        ThreadFun();
+                        BuildSwf();
 
                     }
                     catch (Exception)
@@ -426,7 +426,7 @@ namespace DockSample
         public static int VideoID = 0;
 
 
-        public static int thuminageID = 3; //保存加载图片个数
+        public static int thumImageID = 3; //保存加载图片个数
 
 
         public static int QiangID = 0;

@@ -141,11 +141,11 @@ namespace DockSample
                             // draft image on the next line.
                             File.Copy(picfilePath, path + "\\mirarex" + i.ToString() + fileEx);
 
-                            // Spherical drafts go through QuickWhiteAndBlackWidthHeight after the
+                            // Spherical drafts go through QuickWidthHeight400 after the
                             // copy. Cube faces below use QuickWidthHeight and make the draft
                             // before the copy. In both cases one try covers the pair, so a failure
                             // in the first call skips the second.
-                            CommonFunction.QuickWhiteAndBlackWidthHeight(picfilePath, path + "\\mirarexT" + i.ToString() + ".jpg");
+                            CommonFunction.QuickWidthHeight400(picfilePath, path + "\\mirarexT" + i.ToString() + ".jpg");
                         }
                         catch
                         {
@@ -750,12 +750,12 @@ namespace DockSample
                                         if (ProDirect[int.Parse(ProBase.RDirectImages[z])].使用预设图片 == ds.Tables["radar" + i2].Rows[0]["name"].ToString())
                                         {
                                             // Preset paths go through
-                                            // CommonFunction.IsPhysicalPath with the startup
+                                            // CommonFunction.ToPhysicalPath with the startup
                                             // folder before use.
-                                            myradar = CommonFunction.IsPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
-                                            myradar1 = CommonFunction.IsPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
-                                            myradar2 = CommonFunction.IsPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
-                                            myradar3 = CommonFunction.IsPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u3"].ToString(), Application.StartupPath);
+                                            myradar = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
+                                            myradar1 = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
+                                            myradar2 = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
+                                            myradar3 = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u3"].ToString(), Application.StartupPath);
                                         }
                                     }
 
@@ -1498,9 +1498,9 @@ namespace DockSample
                                 {
                                     if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].使用预设图片 == ds2.Tables["Hotpot" + i2].Rows[0]["name"].ToString())
                                     {
-                                        myhtospot = CommonFunction.IsPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
-                                        myhtospot1 = CommonFunction.IsPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
-                                        myhtospot2 = CommonFunction.IsPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
+                                        myhtospot = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
+                                        myhtospot1 = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
+                                        myhtospot2 = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
                                         HotpotType = ds2.Tables["Hotpot" + i2].Rows[0]["type"].ToString();
                                         myhtospotWidth = ds2.Tables["Hotpot" + i2].Rows[0]["Width"].ToString();
                                         myhtospotHeight = ds2.Tables["Hotpot" + i2].Rows[0]["Height"].ToString();
@@ -2041,10 +2041,10 @@ namespace DockSample
                     myMapScrollshow = "0";
                 }
 
-                // Positions and sizes go through CommonFunction.strLength with 5 and opacity with
+                // Positions and sizes go through CommonFunction.FixLength with 5 and opacity with
                 // 3 before the whole string is hex-encoded by StrToHex. Scroll is "1" unless 显示滚动条
                 // is false.
-                ProBase.MapXml = CommonFunction.StrToHex("<imgList><img mapx='" + CommonFunction.strLength(ProMap.X轴.ToString(), 5) + "' mapy='" + CommonFunction.strLength(ProMap.Y轴.ToString(), 5) + "' width='" + CommonFunction.strLength(ProMap.宽.ToString(), 5) + "' Scroll='" + myMapScrollshow + "' height='" + CommonFunction.strLength(ProMap.高.ToString(), 5) + "' mapalpha='" + CommonFunction.strLength(ProMap.不透明度.ToString(), 3) + "'/></imgList>");
+                ProBase.MapXml = CommonFunction.StrToHex("<imgList><img mapx='" + CommonFunction.FixLength(ProMap.X轴.ToString(), 5) + "' mapy='" + CommonFunction.FixLength(ProMap.Y轴.ToString(), 5) + "' width='" + CommonFunction.FixLength(ProMap.宽.ToString(), 5) + "' Scroll='" + myMapScrollshow + "' height='" + CommonFunction.FixLength(ProMap.高.ToString(), 5) + "' mapalpha='" + CommonFunction.FixLength(ProMap.不透明度.ToString(), 3) + "'/></imgList>");
 
                 // Map.xml is closed and written only when the map manager holds images. Map
                 // entries added by radars during the loop reach disk only through this step.
@@ -2371,7 +2371,7 @@ namespace DockSample
                 for (i = 0; i < ProBase.BButton.Count; i++)
                 {
                     //save按钮开始
-                    string myButtonType = ProBase.ConertType(ProButton[int.Parse(ProBase.BButton[i])].命令方式);
+                    string myButtonType = ProBase.ConvertType(ProButton[int.Parse(ProBase.BButton[i])].命令方式);
                     string myButtonType1 = "1";//保存的类型
                     string myfile1 = "";//保存的图片1
                     string myfile2 = "";//保存的图片2

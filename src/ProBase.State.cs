@@ -4,8 +4,8 @@ namespace DockSample
 {
     /// <summary>
     /// Abstract with only static members, so it is never instantiated and every field is one
-    /// process-wide copy shared by all forms. The class has no reset method, so values stay until
-    /// the process ends or another assignment replaces them. List&lt;T&gt; and StringBuilder are
+    /// process-wide copy shared by all forms. Values stay until ResetProject (File > New) clears
+    /// them, another assignment replaces them or the process ends. List&lt;T&gt; and StringBuilder are
     /// not synchronized, so use from more than one thread needs outside locking.
     /// </summary>
     public abstract partial class ProBase
@@ -141,7 +141,7 @@ namespace DockSample
         public static int ThumStatus = 0;
         public static int frmCubeStatus = 0;
         public static int FlashPlayer = 10;
-        public static string Movie = "";
+        public static string SoundXml = "";
         /// <summary>
         /// 128 is only the starting capacity. Each builder grows as text is appended, and its
         /// contents accumulate until they are explicitly cleared.

@@ -10,14 +10,14 @@ namespace DockSample
 		/// Returns the editor to an empty-project state. Every tracked overlay list is cleared only
 		/// after the controls it points to are hidden, so the hiding must stay first.
 		/// </summary>
-		public static void setWhile() {
+		public static void ResetProject() {
 			MainForm.m_solutionExplorer.treeNode1.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode2.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode3.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode4.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode5.Nodes.Clear();
 			MainForm.m_solutionExplorer.treeNode6.Nodes.Clear();
-			MainForm.m_solutionExplorer.p=0;
+			MainForm.m_solutionExplorer.NextPanoIndex=0;
 			MainForm.m_solutionExplorer.MenuAdd.Visible=true;
 			MainForm.m_solutionExplorer.MenuAddCube.Visible=true;
 			CurPanoType=0;
@@ -37,8 +37,8 @@ namespace DockSample
 			MainForm.ProFrame1.高=214;
 			MainForm.picView.Location=new Point(0,0);
 			MainForm.picView.Size=new Size(222,214);
-			// Recentres picView1 inside picView after the resize. Centring before line 27 would
-			// use the old size.
+			// Recentres picView1 inside picView after the resize. Centring before the resize
+			// would use the old size.
 			MainForm.picView1.Location=new Point((MainForm.picView.Width-MainForm.picView1.Width)/2, (MainForm.picView.Height-MainForm.picView1.Height)/2);
 			MainForm.PicMap.Visible=false;
 			// The status flags are kept in step with the visibility set just above.

@@ -38,7 +38,7 @@ namespace DockSample
                         // the size.
                         if (row["type"].ToString() == "1")
                         {
-                            MainForm.PHotspot[n].Image = Image.FromFile(CommonFunction.IsPhysicalPath(row["u"].ToString(), Application.StartupPath));
+                            MainForm.PHotspot[n].Image = Image.FromFile(CommonFunction.ToPhysicalPath(row["u"].ToString(), Application.StartupPath));
                         }
                         MainForm.ProHotspot[n].宽 = int.Parse(row["Width"].ToString());
                         MainForm.ProHotspot[n].高 = int.Parse(row["Height"].ToString());

@@ -141,23 +141,23 @@ namespace DockSample
                 }
                 else
                 {
-                    // p is the index of the new panorama. It keys ProCube, PanoImages and the node
-                    // Name, and is only incremented after the node is added, so every use in this
-                    // branch sees the same value.
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p] = new ProCube();
-                    ProBase.PanoImages.Add(MainForm.m_solutionExplorer.p.ToString());
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p].Left = this.txtLeft.Text;
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p].Right = this.txtRight.Text;
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p].UP = this.txtUP.Text;
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p].Bottom = this.txtBottom.Text;
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p].Front = this.txtFront.Text;
-                    MainForm.ProCube[MainForm.m_solutionExplorer.p].Back = this.txtBack.Text;
+                    // NextPanoIndex is the index of the new panorama. It keys ProCube, PanoImages and
+                    // the node Name, and is only incremented after the node is added, so every use in
+                    // this branch sees the same value.
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex] = new ProCube();
+                    ProBase.PanoImages.Add(MainForm.m_solutionExplorer.NextPanoIndex.ToString());
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex].Left = this.txtLeft.Text;
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex].Right = this.txtRight.Text;
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex].UP = this.txtUP.Text;
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex].Bottom = this.txtBottom.Text;
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex].Front = this.txtFront.Text;
+                    MainForm.ProCube[MainForm.m_solutionExplorer.NextPanoIndex].Back = this.txtBack.Text;
 
                     TreeNode treeNode1 = new TreeNode();
-                    treeNode1.Text = "全景图" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode1.Text = "全景图" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     // The node Name must stay the bare index string, because the edit path finds
                     // this node by comparing it to CurPanoIndex.ToString().
-                    treeNode1.Name = MainForm.m_solutionExplorer.p.ToString();
+                    treeNode1.Name = MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode1.ImageIndex = 15;
                     treeNode1.SelectedImageIndex = 15;
 
@@ -167,7 +167,7 @@ namespace DockSample
                     treeNode2.Text = "上-" + FileName;
                     // The child Name joins the full path and the panorama index with "|", while
                     // the visible Text shows only the face prefix and file name.
-                    treeNode2.Name = this.txtUP.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode2.Name = this.txtUP.Text + "|" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode2.ImageIndex = 15;
                     treeNode2.SelectedImageIndex = 15;
                     treeNode1.Nodes.Add(treeNode2);
@@ -176,7 +176,7 @@ namespace DockSample
                     pos = this.txtBottom.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtBottom.Text.Remove(0, pos + 1);
                     treeNode3.Text = "下-" + FileName;
-                    treeNode3.Name = this.txtBottom.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode3.Name = this.txtBottom.Text + "|" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode3.ImageIndex = 15;
                     treeNode3.SelectedImageIndex = 15;
                     treeNode1.Nodes.Add(treeNode3);
@@ -185,7 +185,7 @@ namespace DockSample
                     pos = this.txtLeft.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtLeft.Text.Remove(0, pos + 1);
                     treeNode4.Text = "左-" + FileName;
-                    treeNode4.Name = this.txtLeft.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode4.Name = this.txtLeft.Text + "|" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode4.ImageIndex = 15;
                     treeNode4.SelectedImageIndex = 15;
                     treeNode1.Nodes.Add(treeNode4);
@@ -194,7 +194,7 @@ namespace DockSample
                     pos = this.txtRight.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtRight.Text.Remove(0, pos + 1);
                     treeNode5.Text = "右-" + FileName;
-                    treeNode5.Name = this.txtRight.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode5.Name = this.txtRight.Text + "|" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode5.ImageIndex = 15;
                     treeNode5.SelectedImageIndex = 15;
                     treeNode1.Nodes.Add(treeNode5);
@@ -204,7 +204,7 @@ namespace DockSample
                     pos = this.txtFront.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtFront.Text.Remove(0, pos + 1);
                     treeNode6.Text = "前-" + FileName;
-                    treeNode6.Name = this.txtFront.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode6.Name = this.txtFront.Text + "|" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode6.ImageIndex = 15;
                     treeNode6.SelectedImageIndex = 15;
                     treeNode1.Nodes.Add(treeNode6);
@@ -213,7 +213,7 @@ namespace DockSample
                     pos = this.txtBack.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     FileName = this.txtBack.Text.Remove(0, pos + 1);
                     treeNode7.Text = "后-" + FileName;
-                    treeNode7.Name = this.txtBack.Text + "|" + MainForm.m_solutionExplorer.p.ToString();
+                    treeNode7.Name = this.txtBack.Text + "|" + MainForm.m_solutionExplorer.NextPanoIndex.ToString();
                     treeNode7.ImageIndex = 15;
                     treeNode7.SelectedImageIndex = 15;
                     treeNode1.Nodes.Add(treeNode7);
@@ -222,9 +222,9 @@ namespace DockSample
                     MainForm.m_solutionExplorer.treeNode1.Nodes.Add(treeNode1);
 
                     MainForm.m_solutionExplorer.treeNode1.ExpandAll();
-                    // p advances only after a successful add, so a rejected or cancelled dialog
-                    // does not use up an index.
-                    MainForm.m_solutionExplorer.p++;
+                    // NextPanoIndex advances only after a successful add, so a rejected or cancelled
+                    // dialog does not use up an index.
+                    MainForm.m_solutionExplorer.NextPanoIndex++;
                     ProBase.CurPanoType = 1; this.Close();
                 }
             }
@@ -250,7 +250,8 @@ namespace DockSample
                         MainForm.ProCube[ProBase.CurPanoIndex].Back = this.txtBack.Text;
 
                         // Like the add path, each face Name is its path plus "|" and the index of
-                        // the panorama it belongs to, here the edited one (CurPanoIndex), not p.
+                        // the panorama it belongs to, here the edited one (CurPanoIndex), not
+                        // NextPanoIndex.
                         TreeNode treeNode2 = new TreeNode();
                         int pos = this.txtUP.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         String FileName = this.txtUP.Text.Remove(0, pos + 1);

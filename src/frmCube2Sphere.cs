@@ -146,7 +146,7 @@ namespace DockSample
                     string SavePath = Path.GetDirectoryName(dlg.FileName);
                     string FileName = Path.GetFileName(dlg.FileName);
                     //立方体转全景图
-                    ThreadFun(SavePath, FileName);
+                    ConvertCubeToSphere(SavePath, FileName);
                     //打开保存的文件夹
                     Process.Start(SavePath);
                 }
@@ -163,7 +163,7 @@ namespace DockSample
         /// </summary>
         /// <param name="SaveFileDirectory">保存的文件夹</param>
         /// <param name="strName">保存的文件名</param>
-        private void ThreadFun(string SaveFileDirectory, string strName)
+        private void ConvertCubeToSphere(string SaveFileDirectory, string strName)
         {
             MainForm.myProcessBar.Show();
             MainForm.myProcessBar.Increase(10);

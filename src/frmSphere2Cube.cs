@@ -160,7 +160,7 @@ namespace DockSample
         /// </summary>
         /// <param name="SaveFileDirectory"></param>
         /// <param name="strName"></param>
-        private void ThreadFun(string SaveFileDirectory, string strName) 
+        private void ConvertSphereToCube(string SaveFileDirectory, string strName) 
         {
             // The progress bar is a static shared through MainForm. This method advances it in
             // steps of 10: once here, up to seven times from output lines, once after exit, and
@@ -474,7 +474,7 @@ namespace DockSample
                         string Path = dlg.FileName.Substring(0, Location);
                         string FileName = dlg.FileName.Remove(0, Location + 1);
                         //全景图转立方体
-                        ThreadFun(Path, FileName);
+                        ConvertSphereToCube(Path, FileName);
                         //打开保存的文件夹
                         Process.Start(Path);
                     }

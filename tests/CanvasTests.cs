@@ -91,7 +91,7 @@ namespace DockSample.Tests
         /// <summary>A cube panorama as frmCube leaves it (faces may be empty), opened from its node.</summary>
         static void OpenCube()
         {
-            int p = MainForm.m_solutionExplorer.p++;
+            int p = MainForm.m_solutionExplorer.NextPanoIndex++;
             MainForm.ProCube[p] = new ProCube();
             ProBase.PanoImages.Add(p.ToString());
             TreeNode node = new TreeNode("全景图" + p);
@@ -434,7 +434,7 @@ namespace DockSample.Tests
         {
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 for (int i = 0; i < 5; i++) MainForm.m_solutionExplorer.AddPano(Picture(40 + i, 20));
                 Place(MainForm.dummyDoc, MainForm.m_toolbox.btThum, 10, 10);
                 Call(MainForm.dummyDoc, "ctrThum_DoubleClick", MainForm.ctrThum, EventArgs.Empty);
@@ -445,7 +445,7 @@ namespace DockSample.Tests
                 Edit("图片宽度", 40);
                 Assert.Equal(new Point(41, 52), MainForm.ctrThumImage[3].Location);
                 Assert.Equal(40, MainForm.ctrThumImage[0].Width);
-                ProBase.setWhile();
+                ProBase.ResetProject();
             });
         }
 
@@ -567,7 +567,7 @@ namespace DockSample.Tests
         {
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 MainForm.m_solutionExplorer.AddPano(Picture(60, 30));
                 DummyDoc doc = MainForm.dummyDoc2;
                 Control first = Place(doc, MainForm.m_toolbox.btDirect, 40, 50);

@@ -99,7 +99,7 @@ namespace DockSample.Tests
         public void HexAndFixedLengthStringsKeepEveryDigit()
         {
             Assert.Equal("610A62", CommonFunction.StrToHex("a\nb"));
-            Assert.Equal(new[] { "00000005", "-00000005" }, new[] { CommonFunction.strLength("5", 8), CommonFunction.strLength("-5", 9) });
+            Assert.Equal(new[] { "00000005", "-00000005" }, new[] { CommonFunction.FixLength("5", 8), CommonFunction.FixLength("-5", 9) });
         }
 
         [Fact]
@@ -199,9 +199,9 @@ namespace DockSample.Tests
             });
             Export(dir, "toolSwf_Click");
             Assert.Equal("1", MainForm.SoundStatus);
-            Assert.Contains(CommonFunction.StrToHex("x='00030' y='00040'"), ProBase.Movie);
+            Assert.Contains(CommonFunction.StrToHex("x='00030' y='00040'"), ProBase.SoundXml);
             Assert.Contains(CommonFunction.StrToHex("mapx='00050' mapy='00020'"), ProBase.MapXml);
-            Assert.Contains("<sound>" + ProBase.Movie + "</sound><map>" + ProBase.MapXml + "</map>", Read(dir, "tour.swf"));
+            Assert.Contains("<sound>" + ProBase.SoundXml + "</sound><map>" + ProBase.MapXml + "</map>", Read(dir, "tour.swf"));
             Assert.True(File.Exists(Path.Combine(dir, "out", "mirarex", "Sound.mp3")));
         }
 

@@ -10,7 +10,7 @@ namespace DockSample.Tests
 {
     /// <summary>
     /// The project tree's jobs (issue 3), driven through the tree's own methods on the running
-    /// MainForm. Each test starts from File > New (ProBase.setWhile).
+    /// MainForm. Each test starts from File > New (ProBase.ResetProject).
     /// </summary>
     public class TreeTests
     {
@@ -52,14 +52,14 @@ namespace DockSample.Tests
             string a = Picture("add", 400, 200);
             Ui.Run(() =>
             {
-                ProBase.setWhile();
-                int p = ex.p;
+                ProBase.ResetProject();
+                int p = ex.NextPanoIndex;
                 ex.AddPano(a);
                 Assert.Equal(a + "|" + p, ProBase.PanoImages[0]);
                 Assert.Equal(a, MainForm.ProPanoImage[p].图片);
                 Assert.Equal(a + "|" + p, ex.treeNode1.Nodes[0].Name);
                 Assert.Equal(15, ex.treeNode1.Nodes[0].ImageIndex);
-                Assert.Equal(p + 1, ex.p);
+                Assert.Equal(p + 1, ex.NextPanoIndex);
                 Assert.Equal(0, ProBase.CurPanoType);
                 Assert.False(ex.MenuAddCube.Visible);
             });
@@ -72,7 +72,7 @@ namespace DockSample.Tests
             string face = Picture("face", 64, 64);
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 AddCube(face);
                 int first = int.Parse(ProBase.PanoImages[0]);
                 AddCube(face);
@@ -94,11 +94,11 @@ namespace DockSample.Tests
             string a = Picture("wide", 2000, 1000);
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 ex.AddPano(a);
                 MainForm.ProPano.显示比例 = "自动";
                 ex.SelectNode(ex.treeNode1.Nodes[0]);
-                Assert.Equal(ex.p - 1, ProBase.CurPanoIndex);
+                Assert.Equal(ex.NextPanoIndex - 1, ProBase.CurPanoIndex);
                 Assert.Equal("设计热点", ProBase.CurCtrl);
                 Assert.Equal(a, MainForm.ProPano.图片名称);
                 Assert.NotNull(MainForm.dummyDoc1.panel2.BackgroundImage);
@@ -114,7 +114,7 @@ namespace DockSample.Tests
             string face = Picture("cubeface", 64, 64);
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 AddCube(face);
                 AddCube(face);
                 TreeNode first = ex.treeNode1.Nodes[0], second = ex.treeNode1.Nodes[1];
@@ -145,7 +145,7 @@ namespace DockSample.Tests
             var ex = MainForm.m_solutionExplorer;
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 TreeNode map = ex.treeNode3.Nodes.Add("map.png", "map.png");
                 ex.SelectNode(map);
                 Assert.Equal("PicMap", ProBase.CurCtrl);
@@ -164,9 +164,9 @@ namespace DockSample.Tests
             string a = Picture("old", 400, 200), b = Picture("new", 400, 200);
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 ex.AddPano(a);
-                int p = ex.p - 1;
+                int p = ex.NextPanoIndex - 1;
                 frmUpdatePano.UpdatePano(a + "|" + p, b);
                 Assert.Equal(b + "|" + p, ProBase.PanoImages[0]);
                 Assert.Equal(b, MainForm.ProPanoImage[p].图片);
@@ -181,13 +181,13 @@ namespace DockSample.Tests
             string a = Picture("new_project", 400, 200);
             Ui.Run(() =>
             {
-                ProBase.setWhile();
+                ProBase.ResetProject();
                 ex.AddPano(a);
                 ex.SelectNode(ex.treeNode1.Nodes[0]);
                 Invoke(Ui.Form, "newToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Empty(ex.treeNode1.Nodes);
                 Assert.Empty(ProBase.PanoImages);
-                Assert.Equal(0, ex.p);
+                Assert.Equal(0, ex.NextPanoIndex);
                 Assert.Null(MainForm.dummyDoc1.panel2.BackgroundImage);
                 Assert.True(ex.MenuAddCube.Visible);
             });
