@@ -33,12 +33,12 @@ namespace DockSample
         /// <summary>
         /// 宽度
         /// </summary>      
-        int weight = 60;
+        int width = 60;
         [Browsable(true), Category("大小"), Description("宽")]
         public int 宽度
         {
-            get { return this.weight; }
-            set { this.weight = value; }
+            get { return this.width; }
+            set { this.width = value; }
         }
 
 
@@ -126,7 +126,7 @@ namespace DockSample
             set { this.fileType = value; }
         }
 
-        string fileImage;
+        string leaveImage;
         /// <summary>
         /// The grid edits this path through the PropertyGridFileItem editor. Until a file is
         /// chosen, the value is null.
@@ -135,31 +135,31 @@ namespace DockSample
         Category("设置图片"), Description("设置图片文件")]
         public string 鼠标离开时图片
         {
-            get { return this.fileImage; }
-            set { this.fileImage = value; }
+            get { return this.leaveImage; }
+            set { this.leaveImage = value; }
         }
 
-        string fileImage1;
+        string overImage;
         [Browsable(true), Editor(typeof(PropertyGridFileItem), typeof(System.Drawing.Design.UITypeEditor)),
         Category("设置图片"), Description("设置图片文件")]
         public string 鼠标选中时图片
         {
-            get { return this.fileImage1; }
-            set { this.fileImage1 = value; }
+            get { return this.overImage; }
+            set { this.overImage = value; }
         }
 
-        string fileImage2;
+        string downImage;
         [Browsable(true), Editor(typeof(PropertyGridFileItem), typeof(System.Drawing.Design.UITypeEditor)),
         Category("设置图片"), Description("设置图片文件")]
         public string 鼠标按下时图片
         {
-            get { return this.fileImage2; }
-            set { this.fileImage2 = value; }
+            get { return this.downImage; }
+            set { this.downImage = value; }
         }
 
 
 
-        string xuanshifileImage2;
+        string showImage;
         /// <summary>
         /// Hidden from the grid. It keeps its value only through code assignments.
         /// </summary>
@@ -167,17 +167,17 @@ namespace DockSample
         Category("设置图片"), Description("设置图片文件")]
         public string 显示时图片
         {
-            get { return this.xuanshifileImage2; }
-            set { this.xuanshifileImage2 = value;}
+            get { return this.showImage; }
+            set { this.showImage = value;}
         }
 
-        string yinchuangfileImage2;
+        string hideImage;
         [Browsable(false), Editor(typeof(PropertyGridFileItem), typeof(System.Drawing.Design.UITypeEditor)),
         Category("设置图片"), Description("设置图片文件")]
         public string 隐藏时图片
         {
-            get { return this.yinchuangfileImage2; }
-            set { this.yinchuangfileImage2 = value;}
+            get { return this.hideImage; }
+            set { this.hideImage = value;}
         }
 
         string flashfile;
@@ -189,13 +189,13 @@ namespace DockSample
             set { this.flashfile = value; }
         }
 
-        string vidoefile;
+        string videoFile;
         [Browsable(true), Editor(typeof(PropertyGridFileItem2), typeof(System.Drawing.Design.UITypeEditor)),
        Category("设置图片"), Description("设置视频格式的文件")]
         public string 视频文件
         {
-            get { return this.vidoefile; }
-            set { this.vidoefile = value; }
+            get { return this.videoFile; }
+            set { this.videoFile = value; }
         }
 
 
@@ -224,13 +224,13 @@ namespace DockSample
         /// This property and the other command settings below are hidden from the grid, so they
         /// change only through code.
         /// </summary>
-        string panoImge;
+        string panoImage;
         [Browsable(false), ListIndexPano(), TypeConverter(typeof(MyIndexConverter)),
         Category("命令"), Description("选择对应的全景图")]
         public string 选择全景图
         {
-            get { return this.panoImge; }
-            set { this.panoImge = value; }
+            get { return this.panoImage; }
+            set { this.panoImage = value; }
         }
 
         /// <summary>

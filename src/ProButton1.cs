@@ -20,7 +20,7 @@ namespace DockSample
         private string closeImage;
         private string closeOverImage;
         private string image;
-        private string linkImageIndex;
+        private string linkTargetType;
         private string linkPanoImages;
         private string linkType;
         private string name = "热点";

@@ -7,7 +7,7 @@ namespace DockSample
     public class ProFrame
     {
         private string name;
-        private int weight;
+        private int width;
         private int height;
         private int x;
         private int y;
@@ -49,11 +49,11 @@ namespace DockSample
         {
             get
             {
-                return this.weight;
+                return this.width;
             }
             set
             {
-                this.weight=value;
+                this.width=value;
             }
         }
         [Description("高")]

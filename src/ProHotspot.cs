@@ -11,9 +11,9 @@ namespace DockSample
     {
         private int alpha = 100;
         private string defaultfileImage;
-        private string fileImage;
-        private string fileImage1;
-        private string fileImage2;
+        private string leaveImage;
+        private string overImage;
+        private string downImage;
         /// <summary>
         /// These defaults are what a new hotspot starts with before the user picks anything: file
         /// type, link target type, "_blank" as the open target, and a URL prefix.
@@ -23,7 +23,7 @@ namespace DockSample
         private int height;
         private string linkFlash;
         private string linkImage;
-        private string linkImageIndex = "链接全景图";
+        private string linkTargetType = "链接全景图";
         private string linkTarget = "_blank";
         private string linkTargetName;
         private string linkUrl = "Http://";
@@ -32,15 +32,15 @@ namespace DockSample
         private string name = "热点";
         private string panoImages;
         private int panoIndex;
-        private string panoImge;
+        private string panoImage;
         private string setdefaultImage;
         private string setlink;
         private string setlinkFlash;
         private string setlinkImage;
         private string setlinkVideo;
         private string txt;
-        private string vidoefile;
-        private int weight;
+        private string videoFile;
+        private int width;
         private int x;
         private double x1;
         private int y;
@@ -80,11 +80,11 @@ namespace DockSample
         {
             get
             {
-                return this.vidoefile;
+                return this.videoFile;
             }
             set
             {
-                this.vidoefile = value;
+                this.videoFile = value;
             }
         }
 
@@ -93,11 +93,11 @@ namespace DockSample
         {
             get
             {
-                return this.fileImage;
+                return this.leaveImage;
             }
             set
             {
-                this.fileImage = value;
+                this.leaveImage = value;
             }
         }
 
@@ -106,11 +106,11 @@ namespace DockSample
         {
             get
             {
-                return this.fileImage1;
+                return this.overImage;
             }
             set
             {
-                this.fileImage1 = value;
+                this.overImage = value;
             }
         }
 
@@ -119,11 +119,11 @@ namespace DockSample
         {
             get
             {
-                return this.fileImage2;
+                return this.downImage;
             }
             set
             {
-                this.fileImage2 = value;
+                this.downImage = value;
             }
         }
 
@@ -145,11 +145,11 @@ namespace DockSample
         {
             get
             {
-                return this.linkImageIndex;
+                return this.linkTargetType;
             }
             set
             {
-                this.linkImageIndex = value;
+                this.linkTargetType = value;
             }
         }
 
@@ -158,11 +158,11 @@ namespace DockSample
         {
             get
             {
-                return this.panoImge;
+                return this.panoImage;
             }
             set
             {
-                this.panoImge = value;
+                this.panoImage = value;
             }
         }
 
@@ -340,11 +340,11 @@ namespace DockSample
         {
             get
             {
-                return this.weight;
+                return this.width;
             }
             set
             {
-                this.weight = value;
+                this.width = value;
             }
         }
 

@@ -20,8 +20,8 @@ namespace DockSample
 		private double y1;
 		private string panoImages;
 		private int panoIndex;
-		private string txtText="景点的详细介绍";
-		private string txt="景点标题";
+		private string content="景点的详细介绍";
+		private string title="景点标题";
 		/// <summary>
 		/// Each instance creates its own Font object, which stays referenced until the 字体 setter
 		/// replaces it.
@@ -109,8 +109,8 @@ namespace DockSample
 	 ]
 	public string 标题
 	{
-		get{return txt;}
-		set{txt=value;}
+		get{return title;}
+		set{title=value;}
 		
 	}	
 	[
@@ -122,8 +122,8 @@ namespace DockSample
 	public string 内容
 	{
 
-	    get{return txtText;}
-		set{txtText=value;}
+	    get{return content;}
+		set{content=value;}
 	}
 		[
 		 ReadOnly(true),

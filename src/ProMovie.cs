@@ -16,7 +16,7 @@ namespace DockSample
         /// <summary>
         /// Width and height start at the size of the design canvas, DummyDoc.panel2 (643 x 596).
         /// </summary>
-        private int weight = 643;
+        private int width = 643;
         private int height = 596;
         private bool locked = false;          //是否固定
         /// <summary>
@@ -36,8 +36,8 @@ namespace DockSample
         [Category("大小"), Description("宽")]
         public int 宽
         {
-            get { return weight; }
-            set { weight = value; }
+            get { return width; }
+            set { width = value; }
         }
         [Category("大小"), Description("高")]
         public int 高

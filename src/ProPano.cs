@@ -10,7 +10,7 @@ namespace DockSample
     public class ProPano
     {
         private string name;
-        private int weight;
+        private int width;
         private int height;
         private string image;
         /// <summary>
@@ -43,11 +43,11 @@ namespace DockSample
         {
             get
             {
-                return weight;
+                return width;
             }
             set
             {
-                this.weight = value;
+                this.width = value;
             }
         }
 

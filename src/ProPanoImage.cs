@@ -9,7 +9,7 @@ namespace DockSample
     public class ProPanoImage
     {
         private string name;
-        private int weight;
+        private int width;
         private int height;
         private int x;
         private int y;
@@ -25,7 +25,7 @@ namespace DockSample
         private string back;
         private string right;
         private string front;
-        private string botton;
+        private string bottom;
 
         [Category("名称"),Description("名称"),ReadOnly(true)]
         public string 名称
@@ -38,8 +38,8 @@ namespace DockSample
         [Category("大小"),Description("宽")]
         public int 宽
         {
-            get { return weight; }
-            set { weight = value; }
+            get { return width; }
+            set { width = value; }
         }
 
         [Category("大小"),Description("高")]
@@ -113,14 +113,11 @@ namespace DockSample
             set { front = value; }
         }
 
-        /// <summary>
-        /// 下 is backed by the field named botton.
-        /// </summary>
         [Category("下"), Description("下")]
         public string 下
         {
-            get { return botton; }
-            set { botton = value; }
+            get { return bottom; }
+            set { bottom = value; }
         }
     }
 

@@ -19,7 +19,7 @@ namespace DockSample
     {
         //属性
         private string name;
-        private int weight;
+        private int width;
         private int height;
         private int x;
         private int y;
@@ -43,8 +43,8 @@ namespace DockSample
         [Category("大小"), Description("宽")]
         public int 宽
         {
-            get { return weight; }
-            set { weight = value; }
+            get { return width; }
+            set { width = value; }
         }
         /// <summary>
         /// Shares the "大小" category and "宽" description with the width row, so the grid shows the

@@ -12,7 +12,7 @@ namespace DockSample {
     /// </summary>
     public class ProPicWall {
         string name = "墙壁画";
-        private int weight;
+        private int width;
         private int height;
         private int x;
         private int y;
@@ -28,7 +28,7 @@ namespace DockSample {
         /// <summary>
         /// This default matches the "链接全景图" entry in ListAttribute.
         /// </summary>
-        string linkImageIndex = "链接全景图";
+        string linkTargetType = "链接全景图";
 
         bool locked = false;
         private string fileImage;
@@ -40,8 +40,8 @@ namespace DockSample {
         private int panoIndex;
         private string txt;
         private string flashfile;
-        private string vidoefile;
-        private string panoImge;
+        private string pictureFile;
+        private string panoImage;
         private string linkUrl = "Http://";
         private string linkTarget = "_blank";
         private string linkTargetName;
@@ -64,14 +64,11 @@ namespace DockSample {
             get { return name; }
             set { name = value; }
         }
-        /// <summary>
-        /// The width property is backed by the field named weight.
-        /// </summary>
         [Description("宽度"),Category("坐标"),Browsable(true)]
         public int 宽
         {
-            get { return weight; }
-            set { weight = value; }
+            get { return width; }
+            set { width = value; }
         }
         [Description("宽度"),Browsable(true),Category("坐标")]
         public int 不透明度
@@ -168,15 +165,15 @@ namespace DockSample {
         
 
         /// <summary>
-        /// The value is stored in vidoefile. The editor named here is PropertyGridFileItem1, a
+        /// The value is stored in pictureFile. The editor named here is PropertyGridFileItem1, a
         /// separate type from PropertyGridFileItem2 below.
         /// </summary>
         [Editor(typeof(PropertyGridFileItem1),typeof(UITypeEditor))]
         [Category("图片文件"), Description("设置图片格式的视频文件"), Browsable(true)]
         public string 选择图片文件
         {
-            get { return vidoefile; }
-            set { vidoefile = value; }
+            get { return pictureFile; }
+            set { pictureFile = value; }
         }
     }
 }

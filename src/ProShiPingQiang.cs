@@ -18,7 +18,7 @@ namespace DockSample
 		}
 
 		private  string  name="视频墙";//名称
-		private int weight = (int)0;//宽度
+		private int width = (int)0;//宽度
 
 		/// <summary>
 		/// ReadOnly(true) makes the grid show this value without letting the user edit it; code can
@@ -27,7 +27,7 @@ namespace DockSample
 		[CategoryAttribute("坐标"), Browsable(true), Description("名称"), ReadOnly(true)]
 		public string 名称 { get { return name; } set { name = value; } }
 		[Browsable(true), Description("宽度"), CategoryAttribute("坐标")]
-		public int 宽 { get { return weight; } set { weight = value; } }
+		public int 宽 { get { return width; } set { width = value; } }
 
 		/// <summary>
 		/// Starts at 100. The setter does not clamp the value, so any int is accepted.
@@ -98,7 +98,7 @@ namespace DockSample
 		private string fileImage1;//备用图片路径
 		private string fileImage2;//备用2图片路径
 
-		private string linkImageIndex = "链接全景图";
+		private string linkTargetType = "链接全景图";
 		private string fileType = "图片";
 
 		private string setlink;
@@ -110,8 +110,8 @@ namespace DockSample
 
 
 		private string flashfile;
-		private string vidoefile;
-		private string panoImge;
+		private string videoFile;
+		private string panoImage;
 
 		/// <summary>
 		/// The grid opens PropertyGridFileItem2 as the editor for this value, and the string it
@@ -119,7 +119,7 @@ namespace DockSample
 		/// </summary>
 		[CategoryAttribute("视频文件"), Description("设置视频格式的视频文件"), Editor(typeof(PropertyGridFileItem2), typeof(UITypeEditor))]
 		[Browsable(true)]
-		public string 选择视频文件 { get { return vidoefile; } set { vidoefile = value; } }
+		public string 选择视频文件 { get { return videoFile; } set { videoFile = value; } }
 
 		private string linkUrl = "Http://";
 		private string linkTarget = "_blank";

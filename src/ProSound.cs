@@ -12,7 +12,7 @@ namespace DockSample
     {
         //属性
         private string name;
-        private int weight;
+        private int width;
         private int height;
         private int x;
         private int y;
@@ -34,8 +34,8 @@ namespace DockSample
         [Category("大小"), Description("宽")]
         public int 宽
         {
-            get { return weight; }
-            set { weight = value; }
+            get { return width; }
+            set { width = value; }
         }
         [Category("大小"), Description("高")]
         public int 高

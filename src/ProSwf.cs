@@ -39,8 +39,8 @@ namespace DockSample
         [Category("大小"), Description("宽")]
 		public int 宽
 		{
-			get { return weight; }
-			set { weight = value; }
+			get { return width; }
+			set { width = value; }
 		}
 
         [Description("宽"), Category("大小")]
@@ -92,8 +92,8 @@ namespace DockSample
         [Description("Flash文件"), Category("背景")]
         public string Flash文件
         {
-            get { return fileImage; }
-            set { fileImage = value; }
+            get { return flashFile; }
+            set { flashFile = value; }
         }
 
         private Color backColor = Color.White;			//背景色
@@ -103,13 +103,13 @@ namespace DockSample
 
 		#region 私有变量
 
-		private int weight;			//控件宽度
+		private int width;			//控件宽度
 		private int height;			//控件高度
 
 		#endregion
 
 
-        private string fileImage;//Flash文件路径
+        private string flashFile;//Flash文件路径
 
 
 	}

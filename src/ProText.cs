@@ -15,7 +15,7 @@ namespace DockSample
         /// <summary>
         /// Holds the width exposed as 宽.
         /// </summary>
-        private int weight;
+        private int width;
         /// <summary>
         /// Opacity starts at 100. Values outside any range are stored as given.
         /// </summary>
@@ -61,11 +61,11 @@ namespace DockSample
         {
             get
             {
-                return this.weight;
+                return this.width;
             }
             set
             {
-                this.weight = value;
+                this.width = value;
             }
         }
 

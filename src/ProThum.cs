@@ -11,7 +11,7 @@ namespace DockSample
     {
         //属性
         private string name;
-        private int weight;
+        private int width;
         private int height;
         private int x;
         private int y;
@@ -26,7 +26,7 @@ namespace DockSample
         /// <summary>
         /// 0 lays every picture out in one row.
         /// </summary>
-        private int rowCount = 4;             //每行数量
+        private int perRow = 4;             //每行数量
 
         [ReadOnly(true), Description("名称"), Category("名称")]
         public string 名称
@@ -37,8 +37,8 @@ namespace DockSample
         [Category("大小"), Description("宽度")]
         public int 宽度
         {
-            get { return weight; }
-            set { weight = value; }
+            get { return width; }
+            set { width = value; }
         }
         [Category("大小"), Description("高度")]
         public int 高度
@@ -79,8 +79,8 @@ namespace DockSample
         [Description("每行显示的缩略图数量，0为一行显示"), Category("缩略图")]
         public int 每行数量
         {
-            get { return rowCount; }
-            set { rowCount = value; }
+            get { return perRow; }
+            set { perRow = value; }
         }
     }
 }

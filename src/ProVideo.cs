@@ -12,12 +12,12 @@ namespace DockSample
     public class ProVideo
     {
         private int alpha = 100;
-        private string fileImage;
+        private string videoFile;
         private int height;
         private bool locked = false;
         private string name;
         private Color backColor = Color.White;
-        private int weight;
+        private int width;
         private int x;
         private int y;
 
@@ -26,11 +26,11 @@ namespace DockSample
         {
             get
             {
-                return this.weight;
+                return this.width;
             }
             set
             {
-                this.weight = value;
+                this.width = value;
             }
         }
 
@@ -111,11 +111,11 @@ namespace DockSample
         {
             get
             {
-                return this.fileImage;
+                return this.videoFile;
             }
             set
             {
-                this.fileImage = value;
+                this.videoFile = value;
             }
         }
 

@@ -19,9 +19,9 @@ namespace DockSample
         private bool locked = false;          //是否固定
         private string panoImage;                         //选择的全景图
         private int panoIndex;                            //全景图顺序
-        private string fileImage;                         //鼠标离开时图片
-        private string fileImage1;                        //鼠标选中时图片
-        private string fileImage2;                        //鼠标按下时图片
+        private string leaveImage;                         //鼠标离开时图片
+        private string overImage;                        //鼠标选中时图片
+        private string downImage;                        //鼠标按下时图片
         private string runImage;                          //运行时图片
         private string defaultImage;                      //预设图片名称
         private int direct;                               //初始方向
@@ -82,22 +82,22 @@ namespace DockSample
         [Description("鼠标离开时的图片"), Category("设置图片")]
         public string 鼠标离开时图片
         {
-            get { return fileImage; }
-            set { fileImage = value; }
+            get { return leaveImage; }
+            set { leaveImage = value; }
         }
         [Editor(typeof(PropertyGridFileItem), typeof(UITypeEditor))]
         [Description("鼠标选中时的图片"), Category("设置图片")]
         public string 鼠标选中时图片
         {
-            get { return fileImage1; }
-            set { fileImage1 = value; }
+            get { return overImage; }
+            set { overImage = value; }
         }
         [Editor(typeof(PropertyGridFileItem), typeof(UITypeEditor))]
         [Description("鼠标按下时的图片"), Category("设置图片")]
         public string 鼠标按下时图片
         {
-            get { return fileImage2; }
-            set { fileImage2 = value; }
+            get { return downImage; }
+            set { downImage = value; }
         }
         /// <summary>
         /// Shared by every viewpoint: changing it on one copies it to all of them.
