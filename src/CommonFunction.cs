@@ -511,7 +511,7 @@ namespace DockSample
             try
             {
                 //计算高度
-                double doubleRatio = double.Parse(intWidth.ToString()) / double.Parse(bitmapOld.Width.ToString()) * bitmapOld.Height;
+                double doubleRatio = (double)intWidth / bitmapOld.Width * bitmapOld.Height;
 
                 int intHeight = Convert.ToInt32(doubleRatio);
 
@@ -571,7 +571,7 @@ namespace DockSample
             if (bm1.Width > 400)
             {
 
-                double doubleRatio = double.Parse(400.ToString()) / double.Parse(bm1.Width.ToString()) * bm1.Height;
+                double doubleRatio = 400d / bm1.Width * bm1.Height;
                 ImgNew_height = Convert.ToInt32(doubleRatio);
 
                 ImgNew_width = 400;
@@ -602,7 +602,7 @@ namespace DockSample
             if (bm1.Width > 200)
             {
 
-                double doubleRatio = double.Parse(200.ToString()) / double.Parse(bm1.Width.ToString()) * bm1.Height;
+                double doubleRatio = 200d / bm1.Width * bm1.Height;
 
                 ImgNew_height = Convert.ToInt32(doubleRatio);
 

@@ -118,7 +118,7 @@ namespace DockSample
                     // 40 and panel2.Width = 800 this gives (100 + 20) / 800 = 0.15. The numerator
                     // is a double, so a zero panel width yields Infinity or NaN instead of
                     // throwing.
-                    xx = (double.Parse(MainForm.ProHotspot[i].X轴.ToString()) + MainForm.ProHotspot[i].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
+                    xx = ((double)MainForm.ProHotspot[i].X轴 + MainForm.ProHotspot[i].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
                     // ProHotspot[i] holds the pixel position and ProHotspot1[i] the fractional
                     // one. They are separate objects, and both are updated on every horizontal
                     // move.
@@ -140,7 +140,7 @@ namespace DockSample
                     MainForm.Ulabel[i].Left = MainForm.ProLabel[i].X轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
-                    xx = (double.Parse(MainForm.ProLabel[i].X轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                    xx = ((double)MainForm.ProLabel[i].X轴 + 14) / MainForm.dummyDoc1.panel2.Width;
                     // On a spherical panorama the label's centre is kept as a fraction of the
                     // canvas, as MyMouseMove keeps it; cube faces keep their angles.
                     if (ProBase.CurPanoType == 0)
@@ -245,7 +245,7 @@ namespace DockSample
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     // The fraction is recomputed after the pixel move so it follows the new X轴; on
                     // an 800-pixel-wide panel one key press changes it by 1 / 800 = 0.00125.
-                    xx = (double.Parse(MainForm.ProHotspot[i].X轴.ToString()) + MainForm.ProHotspot[i].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
+                    xx = ((double)MainForm.ProHotspot[i].X轴 + MainForm.ProHotspot[i].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
                     MainForm.ProHotspot1[i].X = xx;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
                 }
@@ -264,7 +264,7 @@ namespace DockSample
                     MainForm.Ulabel[i].Left = MainForm.ProLabel[i].X轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
-                    xx = (double.Parse(MainForm.ProLabel[i].X轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                    xx = ((double)MainForm.ProLabel[i].X轴 + 14) / MainForm.dummyDoc1.panel2.Width;
                     if (ProBase.CurPanoType == 0)
                     {
                         MainForm.ProLabel[i].X = xx;
@@ -365,7 +365,7 @@ namespace DockSample
                     MainForm.ProHotspot[i].Y轴 = MainForm.ProHotspot[i].Y轴 - 1;
                     MainForm.PHotspot[i].Top = MainForm.ProHotspot[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
-                    xx = (double.Parse(MainForm.ProHotspot[i].Y轴.ToString()) + MainForm.ProHotspot[i].高 / 2) / MainForm.dummyDoc1.panel2.Height;
+                    xx = ((double)MainForm.ProHotspot[i].Y轴 + MainForm.ProHotspot[i].高 / 2) / MainForm.dummyDoc1.panel2.Height;
                     MainForm.ProHotspot1[i].Y = xx;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
                 }
@@ -384,7 +384,7 @@ namespace DockSample
                     MainForm.Ulabel[i].Top = MainForm.ProLabel[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
-                    xx = (double.Parse(MainForm.ProLabel[i].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
+                    xx = ((double)MainForm.ProLabel[i].Y轴 + 14) / MainForm.dummyDoc1.panel2.Height;
                     if (ProBase.CurPanoType == 0)
                     {
                         MainForm.ProLabel[i].Y = xx;
@@ -484,7 +484,7 @@ namespace DockSample
                     MainForm.ProHotspot[i].Y轴 = MainForm.ProHotspot[i].Y轴 + 1;
                     MainForm.PHotspot[i].Top = MainForm.ProHotspot[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
-                    xx = (double.Parse(MainForm.ProHotspot[i].Y轴.ToString()) + MainForm.ProHotspot[i].高 / 2) / MainForm.dummyDoc1.panel2.Height;
+                    xx = ((double)MainForm.ProHotspot[i].Y轴 + MainForm.ProHotspot[i].高 / 2) / MainForm.dummyDoc1.panel2.Height;
                     MainForm.ProHotspot1[i].Y = xx;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProHotspot[i]);
                 }
@@ -503,7 +503,7 @@ namespace DockSample
                     MainForm.Ulabel[i].Top = MainForm.ProLabel[i].Y轴;
                     ProBase.CurCtrl = m_seletedCtrl.Name;
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProLabel[i]);
-                    xx = (double.Parse(MainForm.ProLabel[i].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
+                    xx = ((double)MainForm.ProLabel[i].Y轴 + 14) / MainForm.dummyDoc1.panel2.Height;
                     if (ProBase.CurPanoType == 0)
                     {
                         MainForm.ProLabel[i].Y = xx;

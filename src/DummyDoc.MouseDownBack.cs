@@ -91,23 +91,23 @@ namespace DockSample
                 // back face. It uses the 16-pixel 宽 set above rather than the 24-pixel control
                 // size, so 宽 must be assigned before this line. Example: panel width 900 and e.X
                 // 442 give centre 450, and 135 + 450 * 90 / 900 = 180.
-                y1 = 135 + ((double.Parse(e.X.ToString()) + (double)(MainForm.ProHotspot[MainForm.HotID].宽) / 2)) * 90 / MainForm.PPanel[5].Width;
+                y1 = 135 + (((double)e.X + (double)(MainForm.ProHotspot[MainForm.HotID].宽) / 2)) * 90 / MainForm.PPanel[5].Width;
 
 
                 // The vertical centre is compared with Height / 2, which is integer division, so
                 // for an odd height such as 601 the midpoint is 300.
-                if ((double.Parse(e.Y.ToString()) + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2) < MainForm.PPanel[5].Height / 2)
+                if (((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2) < MainForm.PPanel[5].Height / 2)
                 {
                     // Above the midpoint the vertical angle is negative, reaching -45 at the top
                     // edge. Example: height 600, e.Y 142 and 高 16 give centre 150, and -(300 -
                     // 150) * 45 / 300 = -22.5.
-                    x1 = 0 - ((MainForm.PPanel[5].Height / 2) - (double.Parse(e.Y.ToString()) + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                    x1 = 0 - ((MainForm.PPanel[5].Height / 2) - ((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                 }
-                else if ((double.Parse(e.Y.ToString()) + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2) > MainForm.PPanel[5].Height / 2)
+                else if (((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2) > MainForm.PPanel[5].Height / 2)
                 {
                     // Below the midpoint the angle is positive, reaching 45 at the bottom edge.
-                    x1 = (double.Parse(e.Y.ToString()) + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                    x1 = ((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
                 }
                 else
                 {
@@ -123,7 +123,7 @@ namespace DockSample
                 // The cursor and the toolbox button are reset along with intCursor so the tool no
                 // longer looks active.
                 this.Cursor = Cursors.Default;
-                ((ToolBox)MainForm.m_toolbox).Cursor = Cursors.Default;
+                MainForm.m_toolbox.Cursor = Cursors.Default;
                 MainForm.m_toolbox.bthot.BackColor = Color.Black;
 
                 // Clearing the tool after one placement means the next click on the back face
@@ -189,17 +189,17 @@ namespace DockSample
                 double y1 = 0;
                 // 14 is half of the 28-pixel label size, so the angles are taken from the label's
                 // centre. The mapping is the same one used for hotspots.
-                y1 = 135 + ((double.Parse(e.X.ToString()) + 14)) * 90 / MainForm.PPanel[5].Width;
+                y1 = 135 + (((double)e.X + 14)) * 90 / MainForm.PPanel[5].Width;
                  
 
-                if ((double.Parse(e.Y.ToString()) + 14) < MainForm.PPanel[5].Height / 2)
+                if (((double)e.Y + 14) < MainForm.PPanel[5].Height / 2)
                 {
-                    x1 = 0 - ((MainForm.PPanel[5].Height / 2) - (double.Parse(e.Y.ToString()) + 14)) * 45 / (MainForm.PPanel[5].Height / 2);
+                    x1 = 0 - ((MainForm.PPanel[5].Height / 2) - ((double)e.Y + 14)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                 }
-                else if ((double.Parse(e.Y.ToString()) + 14) > MainForm.PPanel[5].Height / 2)
+                else if (((double)e.Y + 14) > MainForm.PPanel[5].Height / 2)
                 {
-                    x1 = (double.Parse(e.Y.ToString()) + 14 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                    x1 = ((double)e.Y + 14 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
                 }
                 else
                 {
@@ -210,7 +210,7 @@ namespace DockSample
                 MainForm.ProLabel[MainForm.LabID].Y = x1;
 
                 this.Cursor = Cursors.Default;
-                ((ToolBox)MainForm.m_toolbox).Cursor = Cursors.Default;
+                MainForm.m_toolbox.Cursor = Cursors.Default;
                 MainForm.m_toolbox.btLabel.BackColor = Color.Black;
 
                 ProBase.intCursor = 0;
@@ -265,16 +265,16 @@ namespace DockSample
                 // was set as the control size. Example: an 800-wide panel gives 124 / 800 = 0.155.
                 // A zero width or height yields Infinity instead of throwing, because both
                 // operands are double.
-                MainForm.ProShiPingQiang[MainForm.QiangID].X = double.Parse("124") / double.Parse(MainForm.PPanel[5].Width.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].Y = double.Parse("124") / double.Parse(MainForm.PPanel[5].Height.ToString());
+                MainForm.ProShiPingQiang[MainForm.QiangID].X = 124d / MainForm.PPanel[5].Width;
+                MainForm.ProShiPingQiang[MainForm.QiangID].Y = 124d / MainForm.PPanel[5].Height;
                 // X1 and Y1 hold the click point, which is the wall's top-left corner and not its
                 // centre, as a fraction of the panel. Example: X轴 400 on an 800-wide panel gives
                 // 0.5.
-                MainForm.ProShiPingQiang[MainForm.QiangID].X1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].X轴.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].Y轴.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                MainForm.ProShiPingQiang[MainForm.QiangID].X1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].X轴 / MainForm.PPanel[5].Width;
+                MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].Y轴 / MainForm.PPanel[5].Height;
 
                 this.Cursor = Cursors.Default;
-                ((ToolBox)MainForm.m_toolbox).Cursor = Cursors.Default;
+                MainForm.m_toolbox.Cursor = Cursors.Default;
                 MainForm.m_toolbox.btshiping.BackColor = Color.Black;
 
                 ProBase.intCursor = 0;
@@ -317,13 +317,13 @@ namespace DockSample
                 MainForm.ProPicWall[MainForm.PicWallID].所在全景图 = ProBase.CurPano;
                 MainForm.ProPicWall[MainForm.PicWallID].所属全景图 = ProBase.CurPanoIndex;
                 MainForm.ProPicWall[MainForm.PicWallID].全景图方向 = "Back";
-                MainForm.ProPicWall[MainForm.PicWallID].X = double.Parse("124") / double.Parse(MainForm.PPanel[5].Width.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].Y = double.Parse("124") / double.Parse(MainForm.PPanel[5].Height.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].X1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].X轴.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].Y1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].Y轴.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                MainForm.ProPicWall[MainForm.PicWallID].X = 124d / MainForm.PPanel[5].Width;
+                MainForm.ProPicWall[MainForm.PicWallID].Y = 124d / MainForm.PPanel[5].Height;
+                MainForm.ProPicWall[MainForm.PicWallID].X1 = (double)MainForm.ProPicWall[MainForm.PicWallID].X轴 / MainForm.PPanel[5].Width;
+                MainForm.ProPicWall[MainForm.PicWallID].Y1 = (double)MainForm.ProPicWall[MainForm.PicWallID].Y轴 / MainForm.PPanel[5].Height;
 
                 this.Cursor = Cursors.Default;
-                ((ToolBox)MainForm.m_toolbox).Cursor = Cursors.Default;
+                MainForm.m_toolbox.Cursor = Cursors.Default;
                 MainForm.m_toolbox.btPicWall.BackColor = Color.Black;
 
                 ProBase.intCursor = 0;

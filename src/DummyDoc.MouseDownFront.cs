@@ -80,13 +80,13 @@ namespace DockSample
                 // division: with Width 600, e.X 442 gives (450 - 300) * 45 / 300 = 22.5, e.X 142
                 // gives -22.5, and e.X 292 gives 0. A Width below 2 makes the divisor 0, and the
                 // double result becomes infinite or NaN rather than throwing.
-                if ((double.Parse(e.X.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2) < MainForm.PPanel[4].Width / 2)      //热点相对于虚拟世界原点的水平偏移量
+                if (((double)e.X + MainForm.ProHotspot[MainForm.HotID].宽 / 2) < MainForm.PPanel[4].Width / 2)      //热点相对于虚拟世界原点的水平偏移量
                 {
-                    a = 0 - (MainForm.PPanel[4].Width / 2 - (double.Parse(e.X.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                    a = 0 - (MainForm.PPanel[4].Width / 2 - ((double)e.X + MainForm.ProHotspot[MainForm.HotID].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                 }
-                else if ((double.Parse(e.X.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2) > MainForm.PPanel[4].Width / 2)
+                else if (((double)e.X + MainForm.ProHotspot[MainForm.HotID].宽 / 2) > MainForm.PPanel[4].Width / 2)
                 {
-                    a = ((double.Parse(e.X.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2) - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
+                    a = (((double)e.X + MainForm.ProHotspot[MainForm.HotID].宽 / 2) - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
                 }
                 else
                 {
@@ -94,13 +94,13 @@ namespace DockSample
                 }
                 // Same mapping vertically: with Height 400, e.Y 292 gives (300 - 200) * 45 / 200 =
                 // 22.5.
-                if ((double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) < MainForm.PPanel[4].Height / 2)        //热点相对于虚拟世界原点的垂直偏移量
+                if (((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2) < MainForm.PPanel[4].Height / 2)        //热点相对于虚拟世界原点的垂直偏移量
                 {
-                    b = 0 - (MainForm.PPanel[4].Height / 2 - (double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                    b = 0 - (MainForm.PPanel[4].Height / 2 - ((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                 }
-                else if ((double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) > MainForm.PPanel[4].Height / 2)
+                else if (((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2) > MainForm.PPanel[4].Height / 2)
                 {
-                    b = ((double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
+                    b = (((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2) - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
                 }
                 else
                 {
@@ -165,17 +165,17 @@ namespace DockSample
                 // Horizontal position is a fraction of dummyDoc1.panel2's width, not PPanel[4]'s,
                 // measured at the centre of the 28-pixel box. With width 560, e.X 266 gives 280 /
                 // 560 = 0.5.
-                double a = (double.Parse(e.X.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
+                double a = ((double)e.X + 14) / MainForm.dummyDoc1.panel2.Width;
                 double b = 0;
-                if ((double.Parse(e.Y.ToString()) + 14) < MainForm.PPanel[4].Height / 2)        //标签相对于虚拟世界原点的垂直偏移量
+                if (((double)e.Y + 14) < MainForm.PPanel[4].Height / 2)        //标签相对于虚拟世界原点的垂直偏移量
                 {
-                    b = 0 - (MainForm.PPanel[4].Height / 2 - (double.Parse(e.Y.ToString()) + 14)) * 45 / (MainForm.PPanel[4].Height / 2);
+                    b = 0 - (MainForm.PPanel[4].Height / 2 - ((double)e.Y + 14)) * 45 / (MainForm.PPanel[4].Height / 2);
                 }
-                else if ((double.Parse(e.Y.ToString()) + 14) > MainForm.PPanel[4].Height / 2)
+                else if (((double)e.Y + 14) > MainForm.PPanel[4].Height / 2)
                 {
                     // Below the midline the offset scales to +45. With Height 400, e.Y 286 gives
                     // (300 - 200) * 45 / 200 = 22.5.
-                    b = (double.Parse(e.Y.ToString()) + 14 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
+                    b = ((double)e.Y + 14 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
                 }
                 else
                 {
@@ -228,12 +228,12 @@ namespace DockSample
                 MainForm.ProShiPingQiang[MainForm.QiangID].全景图方向 = "Front";
                 // X and Y hold the wall's size as a fraction of the panel. With Width 620, 124 /
                 // 620 = 0.2.
-                MainForm.ProShiPingQiang[MainForm.QiangID].X = double.Parse("124") / double.Parse(MainForm.PPanel[4].Width.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].Y = double.Parse("124") / double.Parse(MainForm.PPanel[4].Height.ToString());
+                MainForm.ProShiPingQiang[MainForm.QiangID].X = 124d / MainForm.PPanel[4].Width;
+                MainForm.ProShiPingQiang[MainForm.QiangID].Y = 124d / MainForm.PPanel[4].Height;
                 // X1 and Y1 hold the top-left corner as a fraction of the panel, not the centre.
                 // With Width 620, X轴 310 gives 0.5.
-                MainForm.ProShiPingQiang[MainForm.QiangID].X1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].X轴.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].Y轴.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                MainForm.ProShiPingQiang[MainForm.QiangID].X1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].X轴 / MainForm.PPanel[4].Width;
+                MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].Y轴 / MainForm.PPanel[4].Height;
                 //恢复鼠标指针
                 this.Cursor = Cursors.Default;
                 MainForm.m_toolbox.Cursor = Cursors.Default;
@@ -277,10 +277,10 @@ namespace DockSample
                 MainForm.ProPicWall[MainForm.PicWallID].全景图方向 = "Front";
                 // Same size and corner fractions as the video wall. Both depend on the panel size
                 // at the moment of placement.
-                MainForm.ProPicWall[MainForm.PicWallID].X = double.Parse("124") / double.Parse(MainForm.PPanel[4].Width.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].Y = double.Parse("124") / double.Parse(MainForm.PPanel[4].Height.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].X1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].X轴.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].Y1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].Y轴.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                MainForm.ProPicWall[MainForm.PicWallID].X = 124d / MainForm.PPanel[4].Width;
+                MainForm.ProPicWall[MainForm.PicWallID].Y = 124d / MainForm.PPanel[4].Height;
+                MainForm.ProPicWall[MainForm.PicWallID].X1 = (double)MainForm.ProPicWall[MainForm.PicWallID].X轴 / MainForm.PPanel[4].Width;
+                MainForm.ProPicWall[MainForm.PicWallID].Y1 = (double)MainForm.ProPicWall[MainForm.PicWallID].Y轴 / MainForm.PPanel[4].Height;
                 //恢复鼠标指针
                 this.Cursor = Cursors.Default;
                 MainForm.m_toolbox.Cursor = Cursors.Default;

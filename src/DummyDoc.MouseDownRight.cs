@@ -79,19 +79,19 @@ namespace DockSample
 				// Maps the centre across the face width onto 45..135 degrees. Example: width 400,
 				// e.X 192, centre 200 gives 45 + 200*90/400 = 90. A zero width gives infinity
 				// rather than an exception, because the division is on doubles.
-				double x=45+(double.Parse(e.X.ToString())+MainForm.ProHotspot[MainForm.HotID].宽/2)*90/MainForm.PPanel[1].Width;
+				double x=45+((double)e.X+MainForm.ProHotspot[MainForm.HotID].宽/2)*90/MainForm.PPanel[1].Width;
 				// Maps the centre's offset from mid-height onto -45..45, negative above the
 				// middle. All three branches equal (centre - Height/2)*45/(Height/2). Example:
 				// height 400, e.Y 92, centre 100 gives -(200-100)*45/200 = -22.5. Height/2 is
 				// integer division, so an odd height of 401 uses 200.
-				if(double.Parse(e.Y.ToString())+MainForm.ProHotspot[MainForm.HotID].高/2<MainForm.PPanel[1].Height/2)
+				if((double)e.Y+MainForm.ProHotspot[MainForm.HotID].高/2<MainForm.PPanel[1].Height/2)
 				{
-					y=-(MainForm.PPanel[1].Height/2-(double.Parse(e.Y.ToString())+MainForm.ProHotspot[MainForm.HotID].高/2))*45/(MainForm.PPanel[1].Height/2);
+					y=-(MainForm.PPanel[1].Height/2-((double)e.Y+MainForm.ProHotspot[MainForm.HotID].高/2))*45/(MainForm.PPanel[1].Height/2);
 				}
 				else
 				{
-					if(double.Parse(e.Y.ToString())+MainForm.ProHotspot[MainForm.HotID].高/2>MainForm.PPanel[1].Height/2)
-						y=((double.Parse(e.Y.ToString())+MainForm.ProHotspot[MainForm.HotID].高/2)-MainForm.PPanel[1].Height/2)*45/(MainForm.PPanel[1].Height/2);
+					if((double)e.Y+MainForm.ProHotspot[MainForm.HotID].高/2>MainForm.PPanel[1].Height/2)
+						y=(((double)e.Y+MainForm.ProHotspot[MainForm.HotID].高/2)-MainForm.PPanel[1].Height/2)*45/(MainForm.PPanel[1].Height/2);
 					else
 						y=0;
 				}
@@ -151,15 +151,15 @@ namespace DockSample
 				MainForm.ProLabel[MainForm.LabID].全景图顺序=ProBase.CurPanoIndex;
 				double y=0;
 				// 14 is half of the 28-pixel label box, so the angles refer to the label's centre.
-				double x=45+(double.Parse(e.X.ToString())+14)*90/MainForm.PPanel[1].Width;
-				if(double.Parse(e.Y.ToString())+14<MainForm.PPanel[1].Height/2)
+				double x=45+((double)e.X+14)*90/MainForm.PPanel[1].Width;
+				if((double)e.Y+14<MainForm.PPanel[1].Height/2)
 				{
-					y=-(MainForm.PPanel[1].Height/2-(double.Parse(e.Y.ToString())+14))*45/(MainForm.PPanel[1].Height/2);
+					y=-(MainForm.PPanel[1].Height/2-((double)e.Y+14))*45/(MainForm.PPanel[1].Height/2);
 				}
 				else
 				{
-					if(double.Parse(e.Y.ToString())+14>MainForm.PPanel[1].Height/2)
-						y=((double.Parse(e.Y.ToString())+14)-MainForm.PPanel[1].Height/2)*45/(MainForm.PPanel[1].Height/2);
+					if((double)e.Y+14>MainForm.PPanel[1].Height/2)
+						y=(((double)e.Y+14)-MainForm.PPanel[1].Height/2)*45/(MainForm.PPanel[1].Height/2);
 					else
 						y=0;
 				}
@@ -206,12 +206,12 @@ namespace DockSample
 				MainForm.ProShiPingQiang[MainForm.QiangID].全景图方向="Right";
 				// The wall's size as a fraction of the face. Example: 124 on a 400-wide panel
 				// gives 0.31.
-				MainForm.ProShiPingQiang[MainForm.QiangID].X=double.Parse("124")/double.Parse(MainForm.PPanel[1].Width.ToString());
-				MainForm.ProShiPingQiang[MainForm.QiangID].Y=double.Parse("124")/double.Parse(MainForm.PPanel[1].Height.ToString());
+				MainForm.ProShiPingQiang[MainForm.QiangID].X=124d/MainForm.PPanel[1].Width;
+				MainForm.ProShiPingQiang[MainForm.QiangID].Y=124d/MainForm.PPanel[1].Height;
 				// The top-left corner as a fraction of the face. Example: X轴 100 on a 400-wide
 				// panel gives 0.25.
-				MainForm.ProShiPingQiang[MainForm.QiangID].X1=double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].X轴.ToString())/double.Parse(MainForm.PPanel[1].Width.ToString());
-				MainForm.ProShiPingQiang[MainForm.QiangID].Y1=double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].Y轴.ToString())/double.Parse(MainForm.PPanel[1].Height.ToString());
+				MainForm.ProShiPingQiang[MainForm.QiangID].X1=(double)MainForm.ProShiPingQiang[MainForm.QiangID].X轴/MainForm.PPanel[1].Width;
+				MainForm.ProShiPingQiang[MainForm.QiangID].Y1=(double)MainForm.ProShiPingQiang[MainForm.QiangID].Y轴/MainForm.PPanel[1].Height;
 						this.Cursor=Cursors.Default;
 						MainForm.m_toolbox.Cursor=Cursors.Default;
 						MainForm.m_toolbox.btshiping.BackColor=Color.Black;
@@ -255,10 +255,10 @@ namespace DockSample
 				MainForm.ProPicWall[MainForm.PicWallID].全景图方向="Right";
 				// Same fractions as the video wall: size over panel size, then corner over panel
 				// size.
-				MainForm.ProPicWall[MainForm.PicWallID].X=double.Parse("124")/double.Parse(MainForm.PPanel[1].Width.ToString());
-				MainForm.ProPicWall[MainForm.PicWallID].Y=double.Parse("124")/double.Parse(MainForm.PPanel[1].Height.ToString());
-				MainForm.ProPicWall[MainForm.PicWallID].X1=double.Parse(MainForm.ProPicWall[MainForm.PicWallID].X轴.ToString())/double.Parse(MainForm.PPanel[1].Width.ToString());
-				MainForm.ProPicWall[MainForm.PicWallID].Y1=double.Parse(MainForm.ProPicWall[MainForm.PicWallID].Y轴.ToString())/double.Parse(MainForm.PPanel[1].Height.ToString());
+				MainForm.ProPicWall[MainForm.PicWallID].X=124d/MainForm.PPanel[1].Width;
+				MainForm.ProPicWall[MainForm.PicWallID].Y=124d/MainForm.PPanel[1].Height;
+				MainForm.ProPicWall[MainForm.PicWallID].X1=(double)MainForm.ProPicWall[MainForm.PicWallID].X轴/MainForm.PPanel[1].Width;
+				MainForm.ProPicWall[MainForm.PicWallID].Y1=(double)MainForm.ProPicWall[MainForm.PicWallID].Y轴/MainForm.PPanel[1].Height;
 
 						this.Cursor=Cursors.Default;
 						MainForm.m_toolbox.Cursor=Cursors.Default;

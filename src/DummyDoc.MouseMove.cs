@@ -385,8 +385,8 @@ namespace DockSample
                         //计算出X
                         if (ProBase.CurPanoType == 0)
                         {
-                            double X = (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2)) / MainForm.dummyDoc1.panel2.Width;
-                            double Y = (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2)) / MainForm.dummyDoc1.panel2.Height;
+                            double X = ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2)) / MainForm.dummyDoc1.panel2.Width;
+                            double Y = ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2)) / MainForm.dummyDoc1.panel2.Height;
                             MainForm.ProHotspot1[id].X = X;
                             MainForm.ProHotspot1[id].Y = Y;
                         }
@@ -408,15 +408,15 @@ namespace DockSample
                                 // division, so a 601 px face uses 300 as its half. Example: face
                                 // width 600 and X轴 + 宽/2 = 150 gives 0 - (300 - 150) * 45 / 300 =
                                 // -22.5; a value of 450 gives +22.5.
-                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < MainForm.PPanel[0].Width / 2)
+                                if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < MainForm.PPanel[0].Width / 2)
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[0].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[0].Width / 2);
+                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[0].Width / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > MainForm.PPanel[0].Width / 2)
+                                else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > MainForm.PPanel[0].Width / 2)
                                 {
-                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[0].Width / 2)) * 45) / (MainForm.PPanel[0].Width / 2);
+                                    X = (((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[0].Width / 2)) * 45) / (MainForm.PPanel[0].Width / 2);
                                 }
                                 else
                                 {
@@ -425,15 +425,15 @@ namespace DockSample
                                 // The vertical angle uses the same rule: -45 at the face's top, 0
                                 // at its middle, +45 at its bottom, with PPanel[0].Height halved
                                 // by integer division.
-                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < MainForm.PPanel[0].Height / 2)
+                                if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < MainForm.PPanel[0].Height / 2)
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[0].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > MainForm.PPanel[0].Height / 2)
+                                else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > MainForm.PPanel[0].Height / 2)
                                 {
-                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[0].Height / 2)) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = (((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[0].Height / 2)) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
                                 else
                                 {
@@ -446,29 +446,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[1].Width / 2))
+                                if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[1].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[1].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[1].Width / 2);
+                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[1].Width / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[1].Width / 2))
+                                else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[1].Width / 2))
                                 {
-                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[1].Width / 2)) * 45) / (MainForm.PPanel[1].Width / 2);
+                                    X = (((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[1].Width / 2)) * 45) / (MainForm.PPanel[1].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[1].Height / 2))
+                                if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[1].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[1].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[1].Height / 2))
+                                else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[1].Height / 2))
                                 {
-                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[1].Height / 2)) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = (((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[1].Height / 2)) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
                                 else
                                 {
@@ -481,29 +481,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[2].Width / 2))
+                                if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[2].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[2].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[2].Width / 2);
+                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[2].Width / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[2].Width / 2))
+                                else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[2].Width / 2))
                                 {
-                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[2].Width / 2)) * 45) / (MainForm.PPanel[2].Width / 2);
+                                    X = (((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[2].Width / 2)) * 45) / (MainForm.PPanel[2].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[2].Height / 2))
+                                if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[2].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[2].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[2].Height / 2))
+                                else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[2].Height / 2))
                                 {
-                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[2].Height / 2)) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = (((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[2].Height / 2)) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
                                 else
                                 {
@@ -516,29 +516,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[3].Width / 2))
+                                if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[3].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[3].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[3].Width / 2);
+                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[3].Width / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[3].Width / 2))
+                                else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[3].Width / 2))
                                 {
-                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[3].Width / 2)) * 45) / (MainForm.PPanel[3].Width / 2);
+                                    X = (((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[3].Width / 2)) * 45) / (MainForm.PPanel[3].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[3].Height / 2))
+                                if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[3].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[3].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[3].Height / 2))
+                                else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[3].Height / 2))
                                 {
-                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[3].Height / 2)) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = (((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[3].Height / 2)) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
                                 else
                                 {
@@ -551,29 +551,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[4].Width / 2))
+                                if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[4].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[4].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[4].Width / 2);
+                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[4].Width / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[4].Width / 2))
+                                else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[4].Width / 2))
                                 {
-                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[4].Width / 2)) * 45) / (MainForm.PPanel[4].Width / 2);
+                                    X = (((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[4].Width / 2)) * 45) / (MainForm.PPanel[4].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[4].Height / 2))
+                                if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[4].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[4].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[4].Height / 2))
+                                else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[4].Height / 2))
                                 {
-                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[4].Height / 2)) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = (((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[4].Height / 2)) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
                                 else
                                 {
@@ -586,29 +586,29 @@ namespace DockSample
                             {
                                 double X = 0;
                                 double Y = 0;
-                                if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[5].Width / 2))
+                                if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[5].Width / 2))
                                 {
                                     double a1 = 0;
                                     double b1 = (MainForm.PPanel[5].Width / 2);
-                                    X = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[5].Width / 2);
+                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[5].Width / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[5].Width / 2))
+                                else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[5].Width / 2))
                                 {
-                                    X = ((double.Parse(MainForm.ProHotspot[id].X轴.ToString()) + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[5].Width / 2)) * 45) / (MainForm.PPanel[5].Width / 2);
+                                    X = (((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) - (MainForm.PPanel[5].Width / 2)) * 45) / (MainForm.PPanel[5].Width / 2);
                                 }
                                 else
                                 {
                                     X = 0d;
                                 }
-                                if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[5].Height / 2))
+                                if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[5].Height / 2))
                                 {
                                     double a1 = 0d;
                                     double b1 = (MainForm.PPanel[5].Height / 2);
-                                    Y = a1 - ((b1 - (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[5].Height / 2))
+                                else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[5].Height / 2))
                                 {
-                                    Y = ((double.Parse(MainForm.ProHotspot[id].Y轴.ToString()) + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[5].Height / 2)) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = (((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) - (MainForm.PPanel[5].Height / 2)) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
                                 else
                                 {
@@ -637,45 +637,45 @@ namespace DockSample
                             // 宽 = 150 and X轴 = 300 on a 600 px Left face give X = 0.25 and X1 =
                             // 0.5. A 全景图方向 that matches none of the six strings leaves all four
                             // values unchanged.
-                            MainForm.ProShiPingQiang[id].X = double.Parse(MainForm.ProShiPingQiang[id].宽.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y = double.Parse(MainForm.ProShiPingQiang[id].高.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
-                            MainForm.ProShiPingQiang[id].X1 = double.Parse(MainForm.ProShiPingQiang[id].X轴.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y1 = double.Parse(MainForm.ProShiPingQiang[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                            MainForm.ProShiPingQiang[id].X = (double)MainForm.ProShiPingQiang[id].宽 / MainForm.PPanel[0].Width;
+                            MainForm.ProShiPingQiang[id].Y = (double)MainForm.ProShiPingQiang[id].高 / MainForm.PPanel[0].Height;
+                            MainForm.ProShiPingQiang[id].X1 = (double)MainForm.ProShiPingQiang[id].X轴 / MainForm.PPanel[0].Width;
+                            MainForm.ProShiPingQiang[id].Y1 = (double)MainForm.ProShiPingQiang[id].Y轴 / MainForm.PPanel[0].Height;
                         }
                         else if (MainForm.ProShiPingQiang[id].全景图方向 == "Right")
                         {
-                            MainForm.ProShiPingQiang[id].X = double.Parse(MainForm.ProShiPingQiang[id].宽.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y = double.Parse(MainForm.ProShiPingQiang[id].高.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
-                            MainForm.ProShiPingQiang[id].X1 = double.Parse(MainForm.ProShiPingQiang[id].X轴.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y1 = double.Parse(MainForm.ProShiPingQiang[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
+                            MainForm.ProShiPingQiang[id].X = (double)MainForm.ProShiPingQiang[id].宽 / MainForm.PPanel[1].Width;
+                            MainForm.ProShiPingQiang[id].Y = (double)MainForm.ProShiPingQiang[id].高 / MainForm.PPanel[1].Height;
+                            MainForm.ProShiPingQiang[id].X1 = (double)MainForm.ProShiPingQiang[id].X轴 / MainForm.PPanel[1].Width;
+                            MainForm.ProShiPingQiang[id].Y1 = (double)MainForm.ProShiPingQiang[id].Y轴 / MainForm.PPanel[1].Height;
                         }
                         else if (MainForm.ProShiPingQiang[id].全景图方向 == "UP")
                         {
-                            MainForm.ProShiPingQiang[id].X = double.Parse(MainForm.ProShiPingQiang[id].宽.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y = double.Parse(MainForm.ProShiPingQiang[id].高.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
-                            MainForm.ProShiPingQiang[id].X1 = double.Parse(MainForm.ProShiPingQiang[id].X轴.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y1 = double.Parse(MainForm.ProShiPingQiang[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
+                            MainForm.ProShiPingQiang[id].X = (double)MainForm.ProShiPingQiang[id].宽 / MainForm.PPanel[2].Width;
+                            MainForm.ProShiPingQiang[id].Y = (double)MainForm.ProShiPingQiang[id].高 / MainForm.PPanel[2].Height;
+                            MainForm.ProShiPingQiang[id].X1 = (double)MainForm.ProShiPingQiang[id].X轴 / MainForm.PPanel[2].Width;
+                            MainForm.ProShiPingQiang[id].Y1 = (double)MainForm.ProShiPingQiang[id].Y轴 / MainForm.PPanel[2].Height;
                         }
                         else if (MainForm.ProShiPingQiang[id].全景图方向 == "Bootom")
                         {
-                            MainForm.ProShiPingQiang[id].X = double.Parse(MainForm.ProShiPingQiang[id].宽.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y = double.Parse(MainForm.ProShiPingQiang[id].高.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
-                            MainForm.ProShiPingQiang[id].X1 = double.Parse(MainForm.ProShiPingQiang[id].X轴.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y1 = double.Parse(MainForm.ProShiPingQiang[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
+                            MainForm.ProShiPingQiang[id].X = (double)MainForm.ProShiPingQiang[id].宽 / MainForm.PPanel[3].Width;
+                            MainForm.ProShiPingQiang[id].Y = (double)MainForm.ProShiPingQiang[id].高 / MainForm.PPanel[3].Height;
+                            MainForm.ProShiPingQiang[id].X1 = (double)MainForm.ProShiPingQiang[id].X轴 / MainForm.PPanel[3].Width;
+                            MainForm.ProShiPingQiang[id].Y1 = (double)MainForm.ProShiPingQiang[id].Y轴 / MainForm.PPanel[3].Height;
                         }
                         else if (MainForm.ProShiPingQiang[id].全景图方向 == "Front")
                         {
-                            MainForm.ProShiPingQiang[id].X = double.Parse(MainForm.ProShiPingQiang[id].宽.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y = double.Parse(MainForm.ProShiPingQiang[id].高.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
-                            MainForm.ProShiPingQiang[id].X1 = double.Parse(MainForm.ProShiPingQiang[id].X轴.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y1 = double.Parse(MainForm.ProShiPingQiang[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                            MainForm.ProShiPingQiang[id].X = (double)MainForm.ProShiPingQiang[id].宽 / MainForm.PPanel[4].Width;
+                            MainForm.ProShiPingQiang[id].Y = (double)MainForm.ProShiPingQiang[id].高 / MainForm.PPanel[4].Height;
+                            MainForm.ProShiPingQiang[id].X1 = (double)MainForm.ProShiPingQiang[id].X轴 / MainForm.PPanel[4].Width;
+                            MainForm.ProShiPingQiang[id].Y1 = (double)MainForm.ProShiPingQiang[id].Y轴 / MainForm.PPanel[4].Height;
                         }
                         else if (MainForm.ProShiPingQiang[id].全景图方向 == "Back")
                         {
-                            MainForm.ProShiPingQiang[id].X = double.Parse(MainForm.ProShiPingQiang[id].宽.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y = double.Parse(MainForm.ProShiPingQiang[id].高.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
-                            MainForm.ProShiPingQiang[id].X1 = double.Parse(MainForm.ProShiPingQiang[id].X轴.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
-                            MainForm.ProShiPingQiang[id].Y1 = double.Parse(MainForm.ProShiPingQiang[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                            MainForm.ProShiPingQiang[id].X = (double)MainForm.ProShiPingQiang[id].宽 / MainForm.PPanel[5].Width;
+                            MainForm.ProShiPingQiang[id].Y = (double)MainForm.ProShiPingQiang[id].高 / MainForm.PPanel[5].Height;
+                            MainForm.ProShiPingQiang[id].X1 = (double)MainForm.ProShiPingQiang[id].X轴 / MainForm.PPanel[5].Width;
+                            MainForm.ProShiPingQiang[id].Y1 = (double)MainForm.ProShiPingQiang[id].Y轴 / MainForm.PPanel[5].Height;
                         }
                         MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProShiPingQiang[id]);
                     }
@@ -691,45 +691,45 @@ namespace DockSample
                         {
                             // Same fractions as for the video wall: size into X and Y, top-left
                             // into X1 and Y1, each divided by the face panel chosen by 全景图方向.
-                            MainForm.ProPicWall[id].X = double.Parse(MainForm.ProPicWall[id].宽.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
-                            MainForm.ProPicWall[id].Y = double.Parse(MainForm.ProPicWall[id].高.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
-                            MainForm.ProPicWall[id].X1 = double.Parse(MainForm.ProPicWall[id].X轴.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
-                            MainForm.ProPicWall[id].Y1 = double.Parse(MainForm.ProPicWall[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                            MainForm.ProPicWall[id].X = (double)MainForm.ProPicWall[id].宽 / MainForm.PPanel[0].Width;
+                            MainForm.ProPicWall[id].Y = (double)MainForm.ProPicWall[id].高 / MainForm.PPanel[0].Height;
+                            MainForm.ProPicWall[id].X1 = (double)MainForm.ProPicWall[id].X轴 / MainForm.PPanel[0].Width;
+                            MainForm.ProPicWall[id].Y1 = (double)MainForm.ProPicWall[id].Y轴 / MainForm.PPanel[0].Height;
                         }
                         else if (MainForm.ProPicWall[id].全景图方向 == "Right")
                         {
-                            MainForm.ProPicWall[id].X = double.Parse(MainForm.ProPicWall[id].宽.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
-                            MainForm.ProPicWall[id].Y = double.Parse(MainForm.ProPicWall[id].高.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
-                            MainForm.ProPicWall[id].X1 = double.Parse(MainForm.ProPicWall[id].X轴.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
-                            MainForm.ProPicWall[id].Y1 = double.Parse(MainForm.ProPicWall[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
+                            MainForm.ProPicWall[id].X = (double)MainForm.ProPicWall[id].宽 / MainForm.PPanel[1].Width;
+                            MainForm.ProPicWall[id].Y = (double)MainForm.ProPicWall[id].高 / MainForm.PPanel[1].Height;
+                            MainForm.ProPicWall[id].X1 = (double)MainForm.ProPicWall[id].X轴 / MainForm.PPanel[1].Width;
+                            MainForm.ProPicWall[id].Y1 = (double)MainForm.ProPicWall[id].Y轴 / MainForm.PPanel[1].Height;
                         }
                         else if (MainForm.ProPicWall[id].全景图方向 == "UP")
                         {
-                            MainForm.ProPicWall[id].X = double.Parse(MainForm.ProPicWall[id].宽.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
-                            MainForm.ProPicWall[id].Y = double.Parse(MainForm.ProPicWall[id].高.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
-                            MainForm.ProPicWall[id].X1 = double.Parse(MainForm.ProPicWall[id].X轴.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
-                            MainForm.ProPicWall[id].Y1 = double.Parse(MainForm.ProPicWall[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
+                            MainForm.ProPicWall[id].X = (double)MainForm.ProPicWall[id].宽 / MainForm.PPanel[2].Width;
+                            MainForm.ProPicWall[id].Y = (double)MainForm.ProPicWall[id].高 / MainForm.PPanel[2].Height;
+                            MainForm.ProPicWall[id].X1 = (double)MainForm.ProPicWall[id].X轴 / MainForm.PPanel[2].Width;
+                            MainForm.ProPicWall[id].Y1 = (double)MainForm.ProPicWall[id].Y轴 / MainForm.PPanel[2].Height;
                         }
                         else if (MainForm.ProPicWall[id].全景图方向 == "Bootom")
                         {
-                            MainForm.ProPicWall[id].X = double.Parse(MainForm.ProPicWall[id].宽.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
-                            MainForm.ProPicWall[id].Y = double.Parse(MainForm.ProPicWall[id].高.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
-                            MainForm.ProPicWall[id].X1 = double.Parse(MainForm.ProPicWall[id].X轴.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
-                            MainForm.ProPicWall[id].Y1 = double.Parse(MainForm.ProPicWall[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
+                            MainForm.ProPicWall[id].X = (double)MainForm.ProPicWall[id].宽 / MainForm.PPanel[3].Width;
+                            MainForm.ProPicWall[id].Y = (double)MainForm.ProPicWall[id].高 / MainForm.PPanel[3].Height;
+                            MainForm.ProPicWall[id].X1 = (double)MainForm.ProPicWall[id].X轴 / MainForm.PPanel[3].Width;
+                            MainForm.ProPicWall[id].Y1 = (double)MainForm.ProPicWall[id].Y轴 / MainForm.PPanel[3].Height;
                         }
                         else if (MainForm.ProPicWall[id].全景图方向 == "Front")
                         {
-                            MainForm.ProPicWall[id].X = double.Parse(MainForm.ProPicWall[id].宽.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
-                            MainForm.ProPicWall[id].Y = double.Parse(MainForm.ProPicWall[id].高.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
-                            MainForm.ProPicWall[id].X1 = double.Parse(MainForm.ProPicWall[id].X轴.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
-                            MainForm.ProPicWall[id].Y1 = double.Parse(MainForm.ProPicWall[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                            MainForm.ProPicWall[id].X = (double)MainForm.ProPicWall[id].宽 / MainForm.PPanel[4].Width;
+                            MainForm.ProPicWall[id].Y = (double)MainForm.ProPicWall[id].高 / MainForm.PPanel[4].Height;
+                            MainForm.ProPicWall[id].X1 = (double)MainForm.ProPicWall[id].X轴 / MainForm.PPanel[4].Width;
+                            MainForm.ProPicWall[id].Y1 = (double)MainForm.ProPicWall[id].Y轴 / MainForm.PPanel[4].Height;
                         }
                         else if (MainForm.ProPicWall[id].全景图方向 == "Back")
                         {
-                            MainForm.ProPicWall[id].X = double.Parse(MainForm.ProPicWall[id].宽.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
-                            MainForm.ProPicWall[id].Y = double.Parse(MainForm.ProPicWall[id].高.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
-                            MainForm.ProPicWall[id].X1 = double.Parse(MainForm.ProPicWall[id].X轴.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
-                            MainForm.ProPicWall[id].Y1 = double.Parse(MainForm.ProPicWall[id].Y轴.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                            MainForm.ProPicWall[id].X = (double)MainForm.ProPicWall[id].宽 / MainForm.PPanel[5].Width;
+                            MainForm.ProPicWall[id].Y = (double)MainForm.ProPicWall[id].高 / MainForm.PPanel[5].Height;
+                            MainForm.ProPicWall[id].X1 = (double)MainForm.ProPicWall[id].X轴 / MainForm.PPanel[5].Width;
+                            MainForm.ProPicWall[id].Y1 = (double)MainForm.ProPicWall[id].Y轴 / MainForm.PPanel[5].Height;
                         }
                         MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProPicWall[id]);
                     }
@@ -755,9 +755,9 @@ namespace DockSample
                             // of the hotspot design canvas. Example: X轴 = 186 on an 800 px canvas
                             // gives 200 / 800 = 0.25. A zero-size canvas yields Infinity or NaN
                             // rather than an exception.
-                            double X = (double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) / (MainForm.dummyDoc1.panel2.Width);
+                            double X = ((double)MainForm.ProLabel[id].X轴 + 14) / (MainForm.dummyDoc1.panel2.Width);
                             MainForm.ProLabel[id].X = X;
-                            double Y = (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14) / (MainForm.dummyDoc1.panel2.Height);
+                            double Y = ((double)MainForm.ProLabel[id].Y轴 + 14) / (MainForm.dummyDoc1.panel2.Height);
                             MainForm.ProLabel[id].Y = Y;
                         }
                         else
@@ -770,19 +770,19 @@ namespace DockSample
                                 // at the left edge to 225 at the right edge: 90 degrees spread
                                 // over the face width, offset by 135. Example: X轴 + 14 = 300 on a
                                 // 600 px face gives 135 + 300 * 90 / 600 = 180.
-                                double X = a1 + ((double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) * 90) / MainForm.PPanel[0].Width;
-                                if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[0].Height / 2)
+                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90) / MainForm.PPanel[0].Width;
+                                if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[0].Height / 2)
                                 {
                                     double a2 = 0d;
                                     double b1 = (MainForm.PPanel[0].Height / 2);
-                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[0].Height / 2)
+                                else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[0].Height / 2)
                                 {
                                     // Below the face's middle row, the label's vertical value
                                     // grows from 0 to +45 at the bottom edge. Example: Y轴 + 14 =
                                     // 450 on a 600 px face gives (450 - 300) * 45 / 300 = 22.5.
-                                    Y = ((double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 - MainForm.PPanel[0].Height / 2) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = (((double)MainForm.ProLabel[id].Y轴 + 14 - MainForm.PPanel[0].Height / 2) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
                                 else
                                 {
@@ -795,16 +795,16 @@ namespace DockSample
                             {
                                 double Y = 0;
                                 double a1 = 135;
-                                double X = (a1 + (double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) * 90 / MainForm.PPanel[1].Width);
-                                if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[1].Height / 2)
+                                double X = (a1 + ((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[1].Width);
+                                if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[1].Height / 2)
                                 {
                                     double a2 = 0d;
                                     double b1 = (MainForm.PPanel[1].Height / 2);
-                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[1].Height / 2)
+                                else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[1].Height / 2)
                                 {
-                                    Y = ((double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 - MainForm.PPanel[1].Height / 2) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = (((double)MainForm.ProLabel[id].Y轴 + 14 - MainForm.PPanel[1].Height / 2) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
                                 else
                                 {
@@ -817,16 +817,16 @@ namespace DockSample
                             {
                                 double Y = 0;
                                 double a1 = 135;
-                                double X = a1 + ((double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) * 90 / MainForm.PPanel[2].Width);
-                                if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[2].Height / 2)
+                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[2].Width);
+                                if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[2].Height / 2)
                                 {
                                     double a2 = 0d;
                                     double b1 = (MainForm.PPanel[2].Height / 2);
-                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[2].Height / 2)
+                                else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[2].Height / 2)
                                 {
-                                    Y = ((double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 - MainForm.PPanel[2].Height / 2) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = (((double)MainForm.ProLabel[id].Y轴 + 14 - MainForm.PPanel[2].Height / 2) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
                                 else
                                 {
@@ -839,16 +839,16 @@ namespace DockSample
                             {
                                 double Y = 0;
                                 double a1 = 135;
-                                double X = a1 + ((double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) * 90 / MainForm.PPanel[3].Width);
-                                if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[3].Height / 2)
+                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[3].Width);
+                                if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[3].Height / 2)
                                 {
                                     double a2 = 0d;
                                     double b1 = (MainForm.PPanel[3].Height / 2);
-                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[3].Height / 2)
+                                else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[3].Height / 2)
                                 {
-                                    Y = ((double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 - MainForm.PPanel[3].Height / 2) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = (((double)MainForm.ProLabel[id].Y轴 + 14 - MainForm.PPanel[3].Height / 2) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
                                 else
                                 {
@@ -861,16 +861,16 @@ namespace DockSample
                             {
                                 double Y = 0;
                                 double a1 = 135;
-                                double X = a1 + ((double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) * 90 / MainForm.PPanel[4].Width);
-                                if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[4].Height / 2)
+                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[4].Width);
+                                if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[4].Height / 2)
                                 {
                                     double a2 = 0d;
                                     double b1 = (MainForm.PPanel[4].Height / 2);
-                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[4].Height / 2)
+                                else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[4].Height / 2)
                                 {
-                                    Y = ((double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 - MainForm.PPanel[4].Height / 2) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = (((double)MainForm.ProLabel[id].Y轴 + 14 - MainForm.PPanel[4].Height / 2) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
                                 else
                                 {
@@ -883,16 +883,16 @@ namespace DockSample
                             {
                                 double Y = 0;
                                 double a1 = 135;
-                                double X = a1 + ((double.Parse(MainForm.ProLabel[id].X轴.ToString()) + 14) * 90 / MainForm.PPanel[5].Width);
-                                if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 < MainForm.PPanel[5].Height / 2)
+                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[5].Width);
+                                if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[5].Height / 2)
                                 {
                                     double a2 = 0d;
                                     double b1 = (MainForm.PPanel[5].Height / 2);
-                                    Y = a2 - ((b1 - (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14)) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
-                                else if (double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 > MainForm.PPanel[5].Height / 2)
+                                else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[5].Height / 2)
                                 {
-                                    Y = ((double.Parse(MainForm.ProLabel[id].Y轴.ToString()) + 14 - MainForm.PPanel[5].Height / 2) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = (((double)MainForm.ProLabel[id].Y轴 + 14 - MainForm.PPanel[5].Height / 2) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
                                 else
                                 {

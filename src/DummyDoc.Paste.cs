@@ -342,13 +342,13 @@ namespace DockSample
                         MainForm.ProHotspot1[MainForm.HotID].Backwidth = MainForm.ProHotspot1[index].Backwidth;
                         // The hotspot's X is the horizontal centre of its box as a fraction of the
                         // canvas width, measured on MainForm.dummyDoc1's panel2. X轴 goes through
-                        // double.Parse, so the division is done in floating point. Example: X轴
+                        // a double cast, so the division is done in floating point. Example: X轴
                         // 110, 宽 40 and a panel 1000 wide give (110 + 20) / 1000 = 0.13. A zero
                         // panel width yields Infinity or NaN rather than an exception.
-                        double x = (double.Parse(MainForm.ProHotspot[MainForm.HotID].X轴.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
+                        double x = ((double)MainForm.ProHotspot[MainForm.HotID].X轴 + MainForm.ProHotspot[MainForm.HotID].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
                         // Same rule vertically. Example: Y轴 60, 高 40 and a panel 500 high give (60
                         // + 20) / 500 = 0.16.
-                        double y = (double.Parse(MainForm.ProHotspot[MainForm.HotID].Y轴.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) / MainForm.dummyDoc1.panel2.Height;
+                        double y = ((double)MainForm.ProHotspot[MainForm.HotID].Y轴 + MainForm.ProHotspot[MainForm.HotID].高 / 2) / MainForm.dummyDoc1.panel2.Height;
                         MainForm.ProHotspot1[MainForm.HotID].X = x;
                         MainForm.ProHotspot1[MainForm.HotID].Y = y;
 
@@ -507,13 +507,13 @@ namespace DockSample
                         // position. Example: 宽 200 on a PPanel[5] 800 wide gives X = 0.25. Both
                         // operands are parsed to double, so a zero width or height gives Infinity
                         // or NaN, not an exception.
-                        MainForm.ProShiPingQiang[MainForm.QiangID].X = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].宽.ToString()) / (double.Parse(MainForm.PPanel[5].Width.ToString()));
-                        MainForm.ProShiPingQiang[MainForm.QiangID].Y = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].高.ToString()) / (double.Parse(MainForm.PPanel[5].Height.ToString()));
+                        MainForm.ProShiPingQiang[MainForm.QiangID].X = (double)MainForm.ProShiPingQiang[MainForm.QiangID].宽 / (MainForm.PPanel[5].Width);
+                        MainForm.ProShiPingQiang[MainForm.QiangID].Y = (double)MainForm.ProShiPingQiang[MainForm.QiangID].高 / (MainForm.PPanel[5].Height);
                         // X1 and Y1 hold the top-left corner as a fraction of PPanel[5]. Example:
                         // X轴 110 on a width of 800 gives X1 = 0.1375. They must be read together
                         // with X and Y above, which hold the size.
-                        MainForm.ProShiPingQiang[MainForm.QiangID].X1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].X轴.ToString()) / (double.Parse(MainForm.PPanel[5].Width.ToString()));
-                        MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].Y轴.ToString()) / (double.Parse(MainForm.PPanel[5].Height.ToString()));
+                        MainForm.ProShiPingQiang[MainForm.QiangID].X1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].X轴 / (MainForm.PPanel[5].Width);
+                        MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].Y轴 / (MainForm.PPanel[5].Height);
 
                         this.Cursor = Cursors.Default;
                         MainForm.m_toolbox.Cursor = Cursors.Default;
@@ -563,10 +563,10 @@ namespace DockSample
                         // These are the same fractions as for the video wall. X and Y are size
                         // over PPanel[5], and X1 and Y1 below are the top-left corner over it.
                         // Example: 高 120 on a height of 600 gives Y = 0.2.
-                        MainForm.ProPicWall[MainForm.PicWallID].X = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].宽.ToString()) / (double.Parse(MainForm.PPanel[5].Width.ToString()));
-                        MainForm.ProPicWall[MainForm.PicWallID].Y = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].高.ToString()) / (double.Parse(MainForm.PPanel[5].Height.ToString()));
-                        MainForm.ProPicWall[MainForm.PicWallID].X1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].X轴.ToString()) / (double.Parse(MainForm.PPanel[5].Width.ToString()));
-                        MainForm.ProPicWall[MainForm.PicWallID].Y1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].Y轴.ToString()) / (double.Parse(MainForm.PPanel[5].Height.ToString()));
+                        MainForm.ProPicWall[MainForm.PicWallID].X = (double)MainForm.ProPicWall[MainForm.PicWallID].宽 / (MainForm.PPanel[5].Width);
+                        MainForm.ProPicWall[MainForm.PicWallID].Y = (double)MainForm.ProPicWall[MainForm.PicWallID].高 / (MainForm.PPanel[5].Height);
+                        MainForm.ProPicWall[MainForm.PicWallID].X1 = (double)MainForm.ProPicWall[MainForm.PicWallID].X轴 / (MainForm.PPanel[5].Width);
+                        MainForm.ProPicWall[MainForm.PicWallID].Y1 = (double)MainForm.ProPicWall[MainForm.PicWallID].Y轴 / (MainForm.PPanel[5].Height);
 
                         this.Cursor = Cursors.Default;
                         MainForm.m_toolbox.Cursor = Cursors.Default;
@@ -623,8 +623,8 @@ namespace DockSample
                         MainForm.m_solutionExplorer.treeNode6.Nodes.Add(node);
                         MainForm.m_solutionExplorer.treeNode6.ExpandAll();
 
-                        double x = (double.Parse(MainForm.ProLabel[MainForm.LabID].X轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
-                        double y = (double.Parse(MainForm.ProLabel[MainForm.LabID].Y轴.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
+                        double x = ((double)MainForm.ProLabel[MainForm.LabID].X轴 + 14) / MainForm.dummyDoc1.panel2.Width;
+                        double y = ((double)MainForm.ProLabel[MainForm.LabID].Y轴 + 14) / MainForm.dummyDoc1.panel2.Height;
                         MainForm.ProLabel[MainForm.LabID].X = x;
                         MainForm.ProLabel[MainForm.LabID].Y = y;
 

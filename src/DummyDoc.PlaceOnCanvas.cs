@@ -446,8 +446,8 @@ namespace DockSample
                     MainForm.ProHotspot1[MainForm.HotID].PanoIndex = ProBase.CurPanoIndex;
                     double dbX, dbY;
                     //鼠标中心位置
-                    dbX = (double.Parse(e.X.ToString()) + (MainForm.ProHotspot[MainForm.HotID].宽 / 2)) / MainForm.dummyDoc1.panel2.Width;
-                    dbY = (double.Parse(e.Y.ToString()) + (MainForm.ProHotspot[MainForm.HotID].高 / 2)) / MainForm.dummyDoc1.panel2.Height;
+                    dbX = ((double)e.X + (MainForm.ProHotspot[MainForm.HotID].宽 / 2)) / MainForm.dummyDoc1.panel2.Width;
+                    dbY = ((double)e.Y + (MainForm.ProHotspot[MainForm.HotID].高 / 2)) / MainForm.dummyDoc1.panel2.Height;
                     MainForm.ProHotspot1[MainForm.HotID].X = dbX;
                     MainForm.ProHotspot1[MainForm.HotID].Y = dbY;
                     this.Cursor = Cursors.Default;
@@ -532,8 +532,8 @@ namespace DockSample
                     MainForm.ProLabel[MainForm.LabID].全景图顺序 = ProBase.CurPanoIndex;
                     double dbX, dbY;
                     //鼠标中心位置
-                    dbX = (double.Parse(e.X.ToString()) + 14D) / MainForm.dummyDoc1.panel2.Width;
-                    dbY = (double.Parse(e.Y.ToString()) + 14D) / MainForm.dummyDoc1.panel2.Height;
+                    dbX = ((double)e.X + 14D) / MainForm.dummyDoc1.panel2.Width;
+                    dbY = ((double)e.Y + 14D) / MainForm.dummyDoc1.panel2.Height;
                     MainForm.ProLabel[MainForm.LabID].X = dbX;
                     MainForm.ProLabel[MainForm.LabID].Y = dbY;
                     this.Cursor = Cursors.Default;

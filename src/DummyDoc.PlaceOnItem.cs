@@ -396,8 +396,8 @@ namespace DockSample
                         // panel2 gives (392 + 8) / 800 = 0.5. The numerator is a double, so the
                         // division keeps the fraction. A zero-width panel gives infinity rather
                         // than an exception.
-                        double x = (double.Parse(e.X.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
-                        double y = (double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) / MainForm.dummyDoc1.panel2.Height;
+                        double x = ((double)e.X + MainForm.ProHotspot[MainForm.HotID].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
+                        double y = ((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2) / MainForm.dummyDoc1.panel2.Height;
                         MainForm.ProHotspot1[MainForm.HotID].X = x;
                         MainForm.ProHotspot1[MainForm.HotID].Y = y;
                         this.Cursor = Cursors.Default;
@@ -469,8 +469,8 @@ namespace DockSample
                     // The label is also stored by its centre as a fraction of the canvas. 14 is
                     // half of the 28-pixel label size set above. Example: a click at X 186 on a
                     // 400-pixel-wide panel2 gives (186 + 14) / 400 = 0.5.
-                    double x = (double.Parse(e.X.ToString()) + 14) / MainForm.dummyDoc1.panel2.Width;
-                    double y = (double.Parse(e.Y.ToString()) + 14) / MainForm.dummyDoc1.panel2.Height;
+                    double x = ((double)e.X + 14) / MainForm.dummyDoc1.panel2.Width;
+                    double y = ((double)e.Y + 14) / MainForm.dummyDoc1.panel2.Height;
                     MainForm.ProLabel[MainForm.LabID].X = x;
                     MainForm.ProLabel[MainForm.LabID].Y = y;
                     this.Cursor = Cursors.Default;

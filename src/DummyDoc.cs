@@ -131,20 +131,20 @@ namespace DockSample
                 // The horizontal angle spans 90 degrees across the width of PPanel[1], starting at
                 // 225, measured at the stored 宽/2 = 8 px right of the click. With a width of 900
                 // and a click at X=442, this is 225 + 450*90/900 = 270.
-                X = 225 + ((double.Parse(e.X.ToString()) + MainForm.ProHotspot[MainForm.HotID].宽 / 2) * 90) / (MainForm.PPanel[1].Width);
+                X = 225 + (((double)e.X + MainForm.ProHotspot[MainForm.HotID].宽 / 2) * 90) / (MainForm.PPanel[1].Width);
                 double Y;
                 // Vertical angle runs from -45 at the top edge through 0 at Height/2 to +45 at the
                 // bottom, measured 8 px below the click. Height/2 is integer division. With a
                 // height of 600 and a click at Y=92, the point is 100, giving -(300-100)*45/300 =
                 // -30.
-                if ((double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) < (MainForm.PPanel[0].Height / 2))
+                if (((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2) < (MainForm.PPanel[0].Height / 2))
                 {
-                    Y = 0 - (MainForm.PPanel[0].Height / 2 - (double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                    Y = 0 - (MainForm.PPanel[0].Height / 2 - ((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
 
                 }
-                else if ((double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2) > (MainForm.PPanel[0].Height / 2))
+                else if (((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2) > (MainForm.PPanel[0].Height / 2))
                 {
-                    Y = ((double.Parse(e.Y.ToString()) + MainForm.ProHotspot[MainForm.HotID].高 / 2 - MainForm.PPanel[0].Height / 2) * 45) / (MainForm.PPanel[0].Height / 2);
+                    Y = (((double)e.Y + MainForm.ProHotspot[MainForm.HotID].高 / 2 - MainForm.PPanel[0].Height / 2) * 45) / (MainForm.PPanel[0].Height / 2);
                 }
                 else
                 {
@@ -210,17 +210,17 @@ namespace DockSample
                 // The offset 14 is half the 28 px label box, so the angle is taken at the label's
                 // centre. With a width of 900 and a click at X=436, this is 225 + 450*90/900 =
                 // 270.
-                X = 225 + ((double.Parse(e.X.ToString()) + 14) * 90) / (MainForm.PPanel[1].Width);
+                X = 225 + (((double)e.X + 14) * 90) / (MainForm.PPanel[1].Width);
                 double Y;
                 // Same -45..+45 vertical mapping as hotspots, with a 14 px offset. With a height
                 // of 600 and a click at Y=436, this is (450-300)*45/300 = +22.5.
-                if ((double.Parse(e.Y.ToString()) + 14) < (MainForm.PPanel[0].Height / 2))
+                if (((double)e.Y + 14) < (MainForm.PPanel[0].Height / 2))
                 {
-                    Y = 0 - (((double)(MainForm.PPanel[0].Height / 2) - (double.Parse(e.Y.ToString()) + 14)) * 45) / ((double)(MainForm.PPanel[0].Height / 2));
+                    Y = 0 - (((MainForm.PPanel[0].Height / 2) - ((double)e.Y + 14)) * 45) / ((MainForm.PPanel[0].Height / 2));
                 }
-                else if ((double.Parse(e.Y.ToString()) + 14) > (double)(MainForm.PPanel[0].Height / 2))
+                else if (((double)e.Y + 14) > (MainForm.PPanel[0].Height / 2))
                 {
-                    Y = ((double.Parse(e.Y.ToString()) + 14 - (double)(MainForm.PPanel[0].Height / 2)) * 45) / ((MainForm.PPanel[0].Height / 2));
+                    Y = (((double)e.Y + 14 - (MainForm.PPanel[0].Height / 2)) * 45) / ((MainForm.PPanel[0].Height / 2));
                 }
                 else
                 {
@@ -271,10 +271,10 @@ namespace DockSample
                 // X and Y hold the 124 px wall size as a fraction of the panel, and X1 and Y1 hold
                 // the click position as a fraction. On an 800x600 panel with a click at (200,150),
                 // this gives X=0.155, Y≈0.207, X1=0.25 and Y1=0.25.
-                MainForm.ProShiPingQiang[MainForm.QiangID].X = double.Parse("124") / double.Parse(MainForm.PPanel[0].Width.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].Y = double.Parse("124") / double.Parse(MainForm.PPanel[0].Height.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].X1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].X轴.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
-                MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = double.Parse(MainForm.ProShiPingQiang[MainForm.QiangID].Y轴.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                MainForm.ProShiPingQiang[MainForm.QiangID].X = 124d / MainForm.PPanel[0].Width;
+                MainForm.ProShiPingQiang[MainForm.QiangID].Y = 124d / MainForm.PPanel[0].Height;
+                MainForm.ProShiPingQiang[MainForm.QiangID].X1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].X轴 / MainForm.PPanel[0].Width;
+                MainForm.ProShiPingQiang[MainForm.QiangID].Y1 = (double)MainForm.ProShiPingQiang[MainForm.QiangID].Y轴 / MainForm.PPanel[0].Height;
 
   
                 this.Cursor = Cursors.Default;
@@ -320,10 +320,10 @@ namespace DockSample
 
                 // Same fractional size and position as video walls. The 124 here must match the
                 // Size set above.
-                MainForm.ProPicWall[MainForm.PicWallID].X = double.Parse("124") / double.Parse(MainForm.PPanel[0].Width.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].Y = double.Parse("124") / double.Parse(MainForm.PPanel[0].Height.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].X1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].X轴.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
-                MainForm.ProPicWall[MainForm.PicWallID].Y1 = double.Parse(MainForm.ProPicWall[MainForm.PicWallID].Y轴.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                MainForm.ProPicWall[MainForm.PicWallID].X = 124d / MainForm.PPanel[0].Width;
+                MainForm.ProPicWall[MainForm.PicWallID].Y = 124d / MainForm.PPanel[0].Height;
+                MainForm.ProPicWall[MainForm.PicWallID].X1 = (double)MainForm.ProPicWall[MainForm.PicWallID].X轴 / MainForm.PPanel[0].Width;
+                MainForm.ProPicWall[MainForm.PicWallID].Y1 = (double)MainForm.ProPicWall[MainForm.PicWallID].Y轴 / MainForm.PPanel[0].Height;
 
 
                 this.Cursor = Cursors.Default;

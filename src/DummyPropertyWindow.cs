@@ -472,7 +472,7 @@ namespace DockSample
                             // scaled by the thumbnail size plus a 1-pixel margin. For example,
                             // with 3 per row, 80 x 60 thumbnails and i = 4, the position is (81,
                             // 61).
-                            MainForm.ctrThumImage[i].Location = new Point(i % MainForm.ProThum.每行数量 * MainForm.ProThum.图片宽度 + 1, Convert.ToInt32(i / MainForm.ProThum.每行数量 * MainForm.ProThum.图片高度) + 1);
+                            MainForm.ctrThumImage[i].Location = new Point(i % MainForm.ProThum.每行数量 * MainForm.ProThum.图片宽度 + 1, i / MainForm.ProThum.每行数量 * MainForm.ProThum.图片高度 + 1);
                         }
                     }
                 }
@@ -490,7 +490,7 @@ namespace DockSample
                         }
                         else
                         {
-                            MainForm.ctrThumImage[i].Location = new Point(i % MainForm.ProThum.每行数量 * MainForm.ProThum.图片宽度 + 1, Convert.ToInt32(i / MainForm.ProThum.每行数量 * MainForm.ProThum.图片高度) + 1);
+                            MainForm.ctrThumImage[i].Location = new Point(i % MainForm.ProThum.每行数量 * MainForm.ProThum.图片宽度 + 1, i / MainForm.ProThum.每行数量 * MainForm.ProThum.图片高度 + 1);
                         }
                     }
                 }
@@ -509,7 +509,7 @@ namespace DockSample
                         }
                         else
                         {
-                            MainForm.ctrThumImage[i].Location = new Point(i % MainForm.ProThum.每行数量 * MainForm.ProThum.图片宽度 + 1, Convert.ToInt32(i / MainForm.ProThum.每行数量 * MainForm.ProThum.图片高度) + 1);
+                            MainForm.ctrThumImage[i].Location = new Point(i % MainForm.ProThum.每行数量 * MainForm.ProThum.图片宽度 + 1, i / MainForm.ProThum.每行数量 * MainForm.ProThum.图片高度 + 1);
                         }
                     }
                 }
@@ -732,27 +732,27 @@ namespace DockSample
                     {
                         // X holds the width fraction. For example, 宽 100 on a 400-wide face gives
                         // 0.25.
-                        MainForm.ProPicWall[n].X = double.Parse(MainForm.ProPicWall[n].宽.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
+                        MainForm.ProPicWall[n].X = (double)MainForm.ProPicWall[n].宽 / MainForm.PPanel[0].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Right")
                     {
-                        MainForm.ProPicWall[n].X = double.Parse(MainForm.ProPicWall[n].宽.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
+                        MainForm.ProPicWall[n].X = (double)MainForm.ProPicWall[n].宽 / MainForm.PPanel[1].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "UP")
                     {
-                        MainForm.ProPicWall[n].X = double.Parse(MainForm.ProPicWall[n].宽.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
+                        MainForm.ProPicWall[n].X = (double)MainForm.ProPicWall[n].宽 / MainForm.PPanel[2].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProPicWall[n].X = double.Parse(MainForm.ProPicWall[n].宽.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
+                        MainForm.ProPicWall[n].X = (double)MainForm.ProPicWall[n].宽 / MainForm.PPanel[3].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Front")
                     {
-                        MainForm.ProPicWall[n].X = double.Parse(MainForm.ProPicWall[n].宽.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
+                        MainForm.ProPicWall[n].X = (double)MainForm.ProPicWall[n].宽 / MainForm.PPanel[4].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Back")
                     {
-                        MainForm.ProPicWall[n].X = double.Parse(MainForm.ProPicWall[n].宽.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
+                        MainForm.ProPicWall[n].X = (double)MainForm.ProPicWall[n].宽 / MainForm.PPanel[5].Width;
                     }
                 }
                 else if (e.ChangedItem.Label == "高")
@@ -761,27 +761,27 @@ namespace DockSample
                     if (MainForm.ProPicWall[n].全景图方向 == "Left")
                     {
                         // Y holds the height fraction: 高 divided by the face height.
-                        MainForm.ProPicWall[n].Y = double.Parse(MainForm.ProPicWall[n].高.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                        MainForm.ProPicWall[n].Y = (double)MainForm.ProPicWall[n].高 / MainForm.PPanel[0].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Right")
                     {
-                        MainForm.ProPicWall[n].Y = double.Parse(MainForm.ProPicWall[n].高.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
+                        MainForm.ProPicWall[n].Y = (double)MainForm.ProPicWall[n].高 / MainForm.PPanel[1].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "UP")
                     {
-                        MainForm.ProPicWall[n].Y = double.Parse(MainForm.ProPicWall[n].高.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
+                        MainForm.ProPicWall[n].Y = (double)MainForm.ProPicWall[n].高 / MainForm.PPanel[2].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProPicWall[n].Y = double.Parse(MainForm.ProPicWall[n].高.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
+                        MainForm.ProPicWall[n].Y = (double)MainForm.ProPicWall[n].高 / MainForm.PPanel[3].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Front")
                     {
-                        MainForm.ProPicWall[n].Y = double.Parse(MainForm.ProPicWall[n].高.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                        MainForm.ProPicWall[n].Y = (double)MainForm.ProPicWall[n].高 / MainForm.PPanel[4].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Back")
                     {
-                        MainForm.ProPicWall[n].Y = double.Parse(MainForm.ProPicWall[n].高.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                        MainForm.ProPicWall[n].Y = (double)MainForm.ProPicWall[n].高 / MainForm.PPanel[5].Height;
                     }
                 }
                 else if (e.ChangedItem.Label == "X轴")
@@ -791,27 +791,27 @@ namespace DockSample
                     {
                         // X1 holds the left-edge fraction, which is X轴 over the face width. For
                         // example, X轴 200 on a 400-wide face gives 0.5.
-                        MainForm.ProPicWall[n].X1 = double.Parse(MainForm.ProPicWall[n].X轴.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
+                        MainForm.ProPicWall[n].X1 = (double)MainForm.ProPicWall[n].X轴 / MainForm.PPanel[0].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Right")
                     {
-                        MainForm.ProPicWall[n].X1 = double.Parse(MainForm.ProPicWall[n].X轴.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
+                        MainForm.ProPicWall[n].X1 = (double)MainForm.ProPicWall[n].X轴 / MainForm.PPanel[1].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "UP")
                     {
-                        MainForm.ProPicWall[n].X1 = double.Parse(MainForm.ProPicWall[n].X轴.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
+                        MainForm.ProPicWall[n].X1 = (double)MainForm.ProPicWall[n].X轴 / MainForm.PPanel[2].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProPicWall[n].X1 = double.Parse(MainForm.ProPicWall[n].X轴.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
+                        MainForm.ProPicWall[n].X1 = (double)MainForm.ProPicWall[n].X轴 / MainForm.PPanel[3].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Front")
                     {
-                        MainForm.ProPicWall[n].X1 = double.Parse(MainForm.ProPicWall[n].X轴.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
+                        MainForm.ProPicWall[n].X1 = (double)MainForm.ProPicWall[n].X轴 / MainForm.PPanel[4].Width;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Back")
                     {
-                        MainForm.ProPicWall[n].X1 = double.Parse(MainForm.ProPicWall[n].X轴.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
+                        MainForm.ProPicWall[n].X1 = (double)MainForm.ProPicWall[n].X轴 / MainForm.PPanel[5].Width;
                     }
                 }
                 else if (e.ChangedItem.Label == "Y轴")
@@ -820,27 +820,27 @@ namespace DockSample
                     if (MainForm.ProPicWall[n].全景图方向 == "Left")
                     {
                         // Y1 holds the top-edge fraction: Y轴 divided by the face height.
-                        MainForm.ProPicWall[n].Y1 = double.Parse(MainForm.ProPicWall[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                        MainForm.ProPicWall[n].Y1 = (double)MainForm.ProPicWall[n].Y轴 / MainForm.PPanel[0].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Right")
                     {
-                        MainForm.ProPicWall[n].Y1 = double.Parse(MainForm.ProPicWall[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
+                        MainForm.ProPicWall[n].Y1 = (double)MainForm.ProPicWall[n].Y轴 / MainForm.PPanel[1].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "UP")
                     {
-                        MainForm.ProPicWall[n].Y1 = double.Parse(MainForm.ProPicWall[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
+                        MainForm.ProPicWall[n].Y1 = (double)MainForm.ProPicWall[n].Y轴 / MainForm.PPanel[2].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProPicWall[n].Y1 = double.Parse(MainForm.ProPicWall[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
+                        MainForm.ProPicWall[n].Y1 = (double)MainForm.ProPicWall[n].Y轴 / MainForm.PPanel[3].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Front")
                     {
-                        MainForm.ProPicWall[n].Y1 = double.Parse(MainForm.ProPicWall[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                        MainForm.ProPicWall[n].Y1 = (double)MainForm.ProPicWall[n].Y轴 / MainForm.PPanel[4].Height;
                     }
                     else if (MainForm.ProPicWall[n].全景图方向 == "Back")
                     {
-                        MainForm.ProPicWall[n].Y1 = double.Parse(MainForm.ProPicWall[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                        MainForm.ProPicWall[n].Y1 = (double)MainForm.ProPicWall[n].Y轴 / MainForm.PPanel[5].Height;
                     }
                 }
             }
@@ -855,27 +855,27 @@ namespace DockSample
                     // face selected by 全景图方向.
                     if (MainForm.ProShiPingQiang[n].全景图方向 == "Left")
                     {
-                        MainForm.ProShiPingQiang[n].X = double.Parse(MainForm.ProShiPingQiang[n].宽.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X = (double)MainForm.ProShiPingQiang[n].宽 / MainForm.PPanel[0].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Right")
                     {
-                        MainForm.ProShiPingQiang[n].X = double.Parse(MainForm.ProShiPingQiang[n].宽.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X = (double)MainForm.ProShiPingQiang[n].宽 / MainForm.PPanel[1].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "UP")
                     {
-                        MainForm.ProShiPingQiang[n].X = double.Parse(MainForm.ProShiPingQiang[n].宽.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X = (double)MainForm.ProShiPingQiang[n].宽 / MainForm.PPanel[2].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProShiPingQiang[n].X = double.Parse(MainForm.ProShiPingQiang[n].宽.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X = (double)MainForm.ProShiPingQiang[n].宽 / MainForm.PPanel[3].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Front")
                     {
-                        MainForm.ProShiPingQiang[n].X = double.Parse(MainForm.ProShiPingQiang[n].宽.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X = (double)MainForm.ProShiPingQiang[n].宽 / MainForm.PPanel[4].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Back")
                     {
-                        MainForm.ProShiPingQiang[n].X = double.Parse(MainForm.ProShiPingQiang[n].宽.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X = (double)MainForm.ProShiPingQiang[n].宽 / MainForm.PPanel[5].Width;
                     }
                 }
                 else if (e.ChangedItem.Label == "高")
@@ -883,27 +883,27 @@ namespace DockSample
                     MainForm.ShiPingQiang[n].Height = MainForm.ProShiPingQiang[n].高;
                     if (MainForm.ProShiPingQiang[n].全景图方向 == "Left")
                     {
-                        MainForm.ProShiPingQiang[n].Y = double.Parse(MainForm.ProShiPingQiang[n].高.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y = (double)MainForm.ProShiPingQiang[n].高 / MainForm.PPanel[0].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Right")
                     {
-                        MainForm.ProShiPingQiang[n].Y = double.Parse(MainForm.ProShiPingQiang[n].高.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y = (double)MainForm.ProShiPingQiang[n].高 / MainForm.PPanel[1].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "UP")
                     {
-                        MainForm.ProShiPingQiang[n].Y = double.Parse(MainForm.ProShiPingQiang[n].高.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y = (double)MainForm.ProShiPingQiang[n].高 / MainForm.PPanel[2].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProShiPingQiang[n].Y = double.Parse(MainForm.ProShiPingQiang[n].高.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y = (double)MainForm.ProShiPingQiang[n].高 / MainForm.PPanel[3].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Front")
                     {
-                        MainForm.ProShiPingQiang[n].Y = double.Parse(MainForm.ProShiPingQiang[n].高.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y = (double)MainForm.ProShiPingQiang[n].高 / MainForm.PPanel[4].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Back")
                     {
-                        MainForm.ProShiPingQiang[n].Y = double.Parse(MainForm.ProShiPingQiang[n].高.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y = (double)MainForm.ProShiPingQiang[n].高 / MainForm.PPanel[5].Height;
                     }
                 }
                 else if (e.ChangedItem.Label == "X轴")
@@ -911,27 +911,27 @@ namespace DockSample
                     MainForm.ShiPingQiang[n].Left = MainForm.ProShiPingQiang[n].X轴;
                     if (MainForm.ProShiPingQiang[n].全景图方向 == "Left")
                     {
-                        MainForm.ProShiPingQiang[n].X1 = double.Parse(MainForm.ProShiPingQiang[n].X轴.ToString()) / double.Parse(MainForm.PPanel[0].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X1 = (double)MainForm.ProShiPingQiang[n].X轴 / MainForm.PPanel[0].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Right")
                     {
-                        MainForm.ProShiPingQiang[n].X1 = double.Parse(MainForm.ProShiPingQiang[n].X轴.ToString()) / double.Parse(MainForm.PPanel[1].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X1 = (double)MainForm.ProShiPingQiang[n].X轴 / MainForm.PPanel[1].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "UP")
                     {
-                        MainForm.ProShiPingQiang[n].X1 = double.Parse(MainForm.ProShiPingQiang[n].X轴.ToString()) / double.Parse(MainForm.PPanel[2].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X1 = (double)MainForm.ProShiPingQiang[n].X轴 / MainForm.PPanel[2].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProShiPingQiang[n].X1 = double.Parse(MainForm.ProShiPingQiang[n].X轴.ToString()) / double.Parse(MainForm.PPanel[3].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X1 = (double)MainForm.ProShiPingQiang[n].X轴 / MainForm.PPanel[3].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Front")
                     {
-                        MainForm.ProShiPingQiang[n].X1 = double.Parse(MainForm.ProShiPingQiang[n].X轴.ToString()) / double.Parse(MainForm.PPanel[4].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X1 = (double)MainForm.ProShiPingQiang[n].X轴 / MainForm.PPanel[4].Width;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Back")
                     {
-                        MainForm.ProShiPingQiang[n].X1 = double.Parse(MainForm.ProShiPingQiang[n].X轴.ToString()) / double.Parse(MainForm.PPanel[5].Width.ToString());
+                        MainForm.ProShiPingQiang[n].X1 = (double)MainForm.ProShiPingQiang[n].X轴 / MainForm.PPanel[5].Width;
                     }
                 }
                 else if (e.ChangedItem.Label == "Y轴")
@@ -939,27 +939,27 @@ namespace DockSample
                     MainForm.ShiPingQiang[n].Top = MainForm.ProShiPingQiang[n].Y轴;
                     if (MainForm.ProShiPingQiang[n].全景图方向 == "Left")
                     {
-                        MainForm.ProShiPingQiang[n].Y1 = double.Parse(MainForm.ProShiPingQiang[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[0].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y1 = (double)MainForm.ProShiPingQiang[n].Y轴 / MainForm.PPanel[0].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Right")
                     {
-                        MainForm.ProShiPingQiang[n].Y1 = double.Parse(MainForm.ProShiPingQiang[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[1].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y1 = (double)MainForm.ProShiPingQiang[n].Y轴 / MainForm.PPanel[1].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "UP")
                     {
-                        MainForm.ProShiPingQiang[n].Y1 = double.Parse(MainForm.ProShiPingQiang[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[2].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y1 = (double)MainForm.ProShiPingQiang[n].Y轴 / MainForm.PPanel[2].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Bottom")
                     {
-                        MainForm.ProShiPingQiang[n].Y1 = double.Parse(MainForm.ProShiPingQiang[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[3].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y1 = (double)MainForm.ProShiPingQiang[n].Y轴 / MainForm.PPanel[3].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Front")
                     {
-                        MainForm.ProShiPingQiang[n].Y1 = double.Parse(MainForm.ProShiPingQiang[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[4].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y1 = (double)MainForm.ProShiPingQiang[n].Y轴 / MainForm.PPanel[4].Height;
                     }
                     else if (MainForm.ProShiPingQiang[n].全景图方向 == "Back")
                     {
-                        MainForm.ProShiPingQiang[n].Y1 = double.Parse(MainForm.ProShiPingQiang[n].Y轴.ToString()) / double.Parse(MainForm.PPanel[5].Height.ToString());
+                        MainForm.ProShiPingQiang[n].Y1 = (double)MainForm.ProShiPingQiang[n].Y轴 / MainForm.PPanel[5].Height;
                     }
                 }
             }
@@ -974,12 +974,12 @@ namespace DockSample
                     // chosen by PanoDirect.
                     if (ProBase.CurPanoType == 0)
                     {
-                        double x = double.Parse(MainForm.ProHotspot[n].X轴.ToString());
+                        double x = (double)MainForm.ProHotspot[n].X轴;
                         // The fraction is taken at the hotspot center, not its left edge. For
                         // example, X轴 100 and 宽 40 on a 640-wide panel give (100 + 20) / 640 =
                         // 0.1875. That is the same value the display-ratio code multiplies back by
                         // the panel width.
-                        double x1 = (x + double.Parse(MainForm.ProHotspot[n].宽.ToString()) / 2) / MainForm.dummyDoc1.panel2.Width;
+                        double x1 = (x + (double)MainForm.ProHotspot[n].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
                         MainForm.ProHotspot1[n].X = x1;
                     }
                     else
@@ -995,7 +995,7 @@ namespace DockSample
                             // division. It is compared with half the face width, also
                             // integer-divided, to decide which side of the center it lies on. The
                             // exact-center case falls to the last branch and yields 0.
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
                                 // Each axis is mapped linearly from the center of the face panel
                                 // to an angle, so the panel edge gives about 45 and the center
@@ -1004,25 +1004,25 @@ namespace DockSample
                                 // 200) * 45 / 200 = 22.5. A center of 100 gives -22.5 instead.
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else
                             {
@@ -1036,29 +1036,29 @@ namespace DockSample
                             double x = 0;
                             double y = 0;
 
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else
                             {
@@ -1072,29 +1072,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else
                             {
@@ -1107,29 +1107,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else
                             {
@@ -1142,29 +1142,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else
                             {
@@ -1177,32 +1177,32 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else
@@ -1219,10 +1219,10 @@ namespace DockSample
                     MainForm.PHotspot[n].Top = MainForm.ProHotspot[n].Y轴;
                     if (ProBase.CurPanoType == 0)
                     {
-                        double y = double.Parse(MainForm.ProHotspot[n].Y轴.ToString());
+                        double y = (double)MainForm.ProHotspot[n].Y轴;
                         // This is the vertical counterpart of the stored X fraction: (Y轴 + 高/2)
                         // divided by the panel height. For example, 50 + 10 over 400 gives 0.15.
-                        double y1 = (y + double.Parse(MainForm.ProHotspot[n].高.ToString()) / 2) / MainForm.dummyDoc1.panel2.Height;
+                        double y1 = (y + (double)MainForm.ProHotspot[n].高 / 2) / MainForm.dummyDoc1.panel2.Height;
                         MainForm.ProHotspot1[n].Y = y1;
                     }
                     else
@@ -1234,29 +1234,29 @@ namespace DockSample
                             // This recomputes the same X and Y angles as the X轴 branch. Both
                             // coordinates are rewritten even though only Y轴 changed, so the stored
                             // pair stays consistent with the control's current position.
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else
                             {
@@ -1269,29 +1269,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else
                             {
@@ -1305,29 +1305,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else
                             {
@@ -1340,29 +1340,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else
                             {
@@ -1375,29 +1375,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else
                             {
@@ -1410,32 +1410,32 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else
@@ -1455,8 +1455,8 @@ namespace DockSample
                         // The width change alters the center fraction even though X轴 is unchanged.
                         // For example, X轴 100 with 宽 going from 40 to 60 moves X from 120/640 to
                         // 130/640.
-                        double x = double.Parse(MainForm.ProHotspot[n].X轴.ToString());
-                        double x1 = (x + double.Parse(MainForm.ProHotspot[n].宽.ToString()) / 2) / MainForm.dummyDoc1.panel2.Width;
+                        double x = (double)MainForm.ProHotspot[n].X轴;
+                        double x1 = (x + (double)MainForm.ProHotspot[n].宽 / 2) / MainForm.dummyDoc1.panel2.Width;
                         MainForm.ProHotspot1[n].X = x1;
                     }
                     else
@@ -1467,29 +1467,29 @@ namespace DockSample
                             double y = 0;
                             // Changing the width moves the hotspot center, which is X轴 + 宽/2. The
                             // angles are recomputed from the new center.
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else
                             {
@@ -1502,29 +1502,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else
                             {
@@ -1538,29 +1538,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else
                             {
@@ -1573,29 +1573,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else
                             {
@@ -1608,29 +1608,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else
                             {
@@ -1643,32 +1643,32 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else
@@ -1687,8 +1687,8 @@ namespace DockSample
                     {
                         // The height change shifts the stored vertical fraction the same way a
                         // width change shifts X.
-                        double y = double.Parse(MainForm.ProHotspot[n].Y轴.ToString());
-                        double y1 = (y + double.Parse(MainForm.ProHotspot[n].高.ToString()) / 2) / MainForm.dummyDoc1.panel2.Height;
+                        double y = (double)MainForm.ProHotspot[n].Y轴;
+                        double y1 = (y + (double)MainForm.ProHotspot[n].高 / 2) / MainForm.dummyDoc1.panel2.Height;
                         MainForm.ProHotspot1[n].Y = y1;
                     }
                     else
@@ -1699,29 +1699,29 @@ namespace DockSample
                             double y = 0;
                             // Changing the height moves the vertical center, which is Y轴 + 高/2.
                             // Both angles are recomputed here.
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[0].Width / 2) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[0].Height / 2) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else
                             {
@@ -1734,29 +1734,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[1].Width / 2) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[1].Height / 2) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else
                             {
@@ -1770,29 +1770,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[2].Width / 2) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[2].Height / 2) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else
                             {
@@ -1805,29 +1805,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[3].Width / 2) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[3].Height / 2) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else
                             {
@@ -1840,29 +1840,29 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[4].Width / 2) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[4].Height / 2) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else
                             {
@@ -1875,32 +1875,32 @@ namespace DockSample
                         {
                             double x = 0;
                             double y = 0;
-                            if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
+                            if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
+                            else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
                             {
-                                x = (double.Parse(MainForm.ProHotspot[n].X轴.ToString()) + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 - MainForm.PPanel[5].Width / 2) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else
                             {
                                 x = 0;
                             }
-                            if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
+                            if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
                                 double a = 0;
                                 double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
-                            else if (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
+                            else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
                             {
-                                y = (double.Parse(MainForm.ProHotspot[n].Y轴.ToString()) + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else
@@ -2198,7 +2198,7 @@ namespace DockSample
                 if (e.ChangedItem.Label == "X轴")
                 {
                     MainForm.Ulabel[n].Left = MainForm.ProLabel[n].X轴;
-                    double x = double.Parse(MainForm.ProLabel[n].X轴.ToString());
+                    double x = (double)MainForm.ProLabel[n].X轴;
                     // The stored label X is the anchor point, which is the left edge plus 14, as a
                     // fraction of the design panel. For example, X轴 306 on a 640-wide panel gives
                     // 320 / 640 = 0.5.
@@ -2208,7 +2208,7 @@ namespace DockSample
                 else if (e.ChangedItem.Label == "Y轴")
                 {
                     MainForm.Ulabel[n].Top = MainForm.ProLabel[n].Y轴;
-                    double y = double.Parse(MainForm.ProLabel[n].Y轴.ToString());
+                    double y = (double)MainForm.ProLabel[n].Y轴;
                     // The label Y is stored the same way: (Y轴 + 14) divided by the panel height.
                     double y1 = (y + 14) / MainForm.dummyDoc1.panel2.Height;
                     MainForm.ProLabel[n].Y = y1;

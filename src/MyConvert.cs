@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing.Design;
 
@@ -26,8 +25,7 @@ namespace DockSample
             //获取该属性描述器附加的特性
             ListIndexPano2 indexSource = (ListIndexPano2)context.PropertyDescriptor.Attributes[typeof(ListIndexPano2)];
             //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
-            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
-            return temp;
+            return new TypeConverter.StandardValuesCollection(indexSource.lists);
         }
         /// <summary>
         /// Reports conversion to any destination type as possible.
@@ -59,8 +57,7 @@ namespace DockSample
             //获取该属性描述器附加的特性
             ListAttribute1 indexSource = (ListAttribute1)context.PropertyDescriptor.Attributes[typeof(ListAttribute1)];
             //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
-            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
-            return temp;
+            return new TypeConverter.StandardValuesCollection(indexSource.lists);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
@@ -88,8 +85,7 @@ namespace DockSample
             //获取该属性描述器附加的特性
             ListIndexPano indexSource = (ListIndexPano)context.PropertyDescriptor.Attributes[typeof(ListIndexPano)];
             //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
-            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
-            return temp;
+            return new TypeConverter.StandardValuesCollection(indexSource.lists);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
@@ -117,8 +113,7 @@ namespace DockSample
             //获取该属性描述器附加的特性
             ListIndexPano3 indexSource = (ListIndexPano3)context.PropertyDescriptor.Attributes[typeof(ListIndexPano3)];
             //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
-            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
-            return temp;
+            return new TypeConverter.StandardValuesCollection(indexSource.lists);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
@@ -146,8 +141,7 @@ namespace DockSample
             //获取该属性描述器附加的特性
             ListAttribute2 indexSource = (ListAttribute2)context.PropertyDescriptor.Attributes[typeof(ListAttribute2)];
             //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
-            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
-            return temp;
+            return new TypeConverter.StandardValuesCollection(indexSource.lists);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
@@ -175,8 +169,7 @@ namespace DockSample
             //获取该属性描述器附加的特性
             ListAttribute3 indexSource = (ListAttribute3)context.PropertyDescriptor.Attributes[typeof(ListAttribute3)];
             //最终返回的值需要存放在StandardValuesCollection中，所以将索引列表放到该集合中返回
-            TypeConverter.StandardValuesCollection temp = new TypeConverter.StandardValuesCollection(indexSource.lists);
-            return temp;
+            return new TypeConverter.StandardValuesCollection(indexSource.lists);
         }
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
         {
@@ -206,8 +199,7 @@ namespace DockSample
             // Every property that uses this converter must carry a ListSize attribute. Without it,
             // the cast yields null and reading lists throws.
             ListSize attribute = (ListSize) propertyDescriptor.Attributes[typeof (ListSize)];
-            TypeConverter.StandardValuesCollection values2 = new TypeConverter.StandardValuesCollection(attribute.lists);
-            return values2;
+            return new TypeConverter.StandardValuesCollection(attribute.lists);
         }
 
         public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
@@ -248,9 +240,7 @@ namespace DockSample
             // and the next line throws.
             ListAttribute attr = (ListAttribute)context.PropertyDescriptor.Attributes[typeof(ListAttribute)];//获得调用方法绑定的特性，由特性提供列表
 
-            TypeConverter.StandardValuesCollection sCol = new TypeConverter.StandardValuesCollection((ICollection)attr.lists);//使用特性中的列表创建StandardValuesCollection对象
-            
-            return sCol;
+            return new TypeConverter.StandardValuesCollection(attr.lists);//使用特性中的列表创建StandardValuesCollection对象
 
         }
 

@@ -18,7 +18,7 @@ namespace DockSample
 		}
 
 		private  string  name="视频墙";//名称
-		private int width = (int)0;//宽度
+		private int width = 0;//宽度
 
 		/// <summary>
 		/// ReadOnly(true) makes the grid show this value without letting the user edit it; code can
@@ -37,7 +37,7 @@ namespace DockSample
 		[Browsable(true), CategoryAttribute("坐标"), Description("宽度")]
 		public int 不透明度 { get { return alpha; } set { alpha = value; } }
 
-		private int height = (int)0;//高度
+		private int height = 0;//高度
 		[CategoryAttribute("坐标"), Description("高度"), Browsable(true)]
 		public int 高 { get { return height; } set { height = value; } }
 
@@ -57,7 +57,7 @@ namespace DockSample
 		[CategoryAttribute("全景图方向"), Description("全景图方向"), Browsable(false), ReadOnly(true)]
 		public string 全景图方向 { get { return panoDirect; } set { panoDirect = value; } }
 
-		private int y = (int)0;
+		private int y = 0;
 		[Browsable(true), Description("Y"), CategoryAttribute("坐标")]
 		public int Y轴 { get { return y; } set { y = value; } }
 
@@ -65,19 +65,19 @@ namespace DockSample
 		/// The double pairs X/Y and X1/Y1 are hidden from the grid and are separate from the
 		/// integer X轴/Y轴 shown to the user; writing one never updates the other.
 		/// </summary>
-		private double y1 = (double)0;
+		private double y1 = 0;
 		[Description("Y"), Browsable(false), ReadOnly(true), CategoryAttribute("坐标")]
 		public double Y { get { return y1; } set { y1 = value; } }
 
-		private double x1 = (double)0;
+		private double x1 = 0;
 		[CategoryAttribute("坐标"), Description("X"), Browsable(false), ReadOnly(true)]
 		public double X { get { return x1; } set { x1 = value; } }
 
-		private double y2 = (double)0;
+		private double y2 = 0;
 		[Description("Y1"), Browsable(false), ReadOnly(true), CategoryAttribute("坐标")]
 		public double Y1 { get { return y2; } set { y2 = value; } }
 
-		private double x2 = (double)0;
+		private double x2 = 0;
 		[CategoryAttribute("坐标"), Browsable(false), ReadOnly(true), Description("X1")]
 		public double X1 { get { return x2; } set { x2 = value; } }
 
