@@ -410,9 +410,7 @@ namespace DockSample
                                 // -22.5; a value of 450 gives +22.5.
                                 if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < MainForm.PPanel[0].Width / 2)
                                 {
-                                    double a1 = 0;
-                                    double b1 = (MainForm.PPanel[0].Width / 2);
-                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[0].Width / 2);
+                                    X = 0 - (((MainForm.PPanel[0].Width / 2) - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[0].Width / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > MainForm.PPanel[0].Width / 2)
                                 {
@@ -427,9 +425,7 @@ namespace DockSample
                                 // by integer division.
                                 if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < MainForm.PPanel[0].Height / 2)
                                 {
-                                    double a1 = 0d;
-                                    double b1 = (MainForm.PPanel[0].Height / 2);
-                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[0].Height / 2) - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > MainForm.PPanel[0].Height / 2)
                                 {
@@ -448,9 +444,7 @@ namespace DockSample
                                 double Y = 0;
                                 if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[1].Width / 2))
                                 {
-                                    double a1 = 0;
-                                    double b1 = (MainForm.PPanel[1].Width / 2);
-                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[1].Width / 2);
+                                    X = 0 - (((MainForm.PPanel[1].Width / 2) - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[1].Width / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[1].Width / 2))
                                 {
@@ -462,9 +456,7 @@ namespace DockSample
                                 }
                                 if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[1].Height / 2))
                                 {
-                                    double a1 = 0d;
-                                    double b1 = (MainForm.PPanel[1].Height / 2);
-                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[1].Height / 2) - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[1].Height / 2))
                                 {
@@ -483,9 +475,7 @@ namespace DockSample
                                 double Y = 0;
                                 if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[2].Width / 2))
                                 {
-                                    double a1 = 0;
-                                    double b1 = (MainForm.PPanel[2].Width / 2);
-                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[2].Width / 2);
+                                    X = 0 - (((MainForm.PPanel[2].Width / 2) - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[2].Width / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[2].Width / 2))
                                 {
@@ -497,9 +487,7 @@ namespace DockSample
                                 }
                                 if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[2].Height / 2))
                                 {
-                                    double a1 = 0d;
-                                    double b1 = (MainForm.PPanel[2].Height / 2);
-                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[2].Height / 2) - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[2].Height / 2))
                                 {
@@ -518,9 +506,7 @@ namespace DockSample
                                 double Y = 0;
                                 if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[3].Width / 2))
                                 {
-                                    double a1 = 0;
-                                    double b1 = (MainForm.PPanel[3].Width / 2);
-                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[3].Width / 2);
+                                    X = 0 - (((MainForm.PPanel[3].Width / 2) - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[3].Width / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[3].Width / 2))
                                 {
@@ -532,9 +518,7 @@ namespace DockSample
                                 }
                                 if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[3].Height / 2))
                                 {
-                                    double a1 = 0d;
-                                    double b1 = (MainForm.PPanel[3].Height / 2);
-                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[3].Height / 2) - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[3].Height / 2))
                                 {
@@ -553,9 +537,7 @@ namespace DockSample
                                 double Y = 0;
                                 if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[4].Width / 2))
                                 {
-                                    double a1 = 0;
-                                    double b1 = (MainForm.PPanel[4].Width / 2);
-                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[4].Width / 2);
+                                    X = 0 - (((MainForm.PPanel[4].Width / 2) - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[4].Width / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[4].Width / 2))
                                 {
@@ -567,9 +549,7 @@ namespace DockSample
                                 }
                                 if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[4].Height / 2))
                                 {
-                                    double a1 = 0d;
-                                    double b1 = (MainForm.PPanel[4].Height / 2);
-                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[4].Height / 2) - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[4].Height / 2))
                                 {
@@ -588,9 +568,7 @@ namespace DockSample
                                 double Y = 0;
                                 if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) < (MainForm.PPanel[5].Width / 2))
                                 {
-                                    double a1 = 0;
-                                    double b1 = (MainForm.PPanel[5].Width / 2);
-                                    X = a1 - ((b1 - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[5].Width / 2);
+                                    X = 0 - (((MainForm.PPanel[5].Width / 2) - ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2))) * 45) / (MainForm.PPanel[5].Width / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].X轴 + (MainForm.ProHotspot[id].宽 / 2) > (MainForm.PPanel[5].Width / 2))
                                 {
@@ -602,9 +580,7 @@ namespace DockSample
                                 }
                                 if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) < (MainForm.PPanel[5].Height / 2))
                                 {
-                                    double a1 = 0d;
-                                    double b1 = (MainForm.PPanel[5].Height / 2);
-                                    Y = a1 - ((b1 - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[5].Height / 2) - ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2))) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
                                 else if ((double)MainForm.ProHotspot[id].Y轴 + (MainForm.ProHotspot[id].高 / 2) > (MainForm.PPanel[5].Height / 2))
                                 {
@@ -765,17 +741,14 @@ namespace DockSample
                             if (MainForm.ProLabel[id].PanoDirect == "Left")
                             {
                                 double Y = 0;
-                                double a1 = 135;
                                 // Across a cube face, the label's horizontal value runs from 135
                                 // at the left edge to 225 at the right edge: 90 degrees spread
                                 // over the face width, offset by 135. Example: X轴 + 14 = 300 on a
                                 // 600 px face gives 135 + 300 * 90 / 600 = 180.
-                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90) / MainForm.PPanel[0].Width;
+                                double X = 135 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90) / MainForm.PPanel[0].Width;
                                 if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[0].Height / 2)
                                 {
-                                    double a2 = 0d;
-                                    double b1 = (MainForm.PPanel[0].Height / 2);
-                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[0].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[0].Height / 2) - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[0].Height / 2);
                                 }
                                 else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[0].Height / 2)
                                 {
@@ -794,13 +767,10 @@ namespace DockSample
                             if (MainForm.ProLabel[id].PanoDirect == "Right")
                             {
                                 double Y = 0;
-                                double a1 = 135;
-                                double X = (a1 + ((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[1].Width);
+                                double X = (135 + ((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[1].Width);
                                 if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[1].Height / 2)
                                 {
-                                    double a2 = 0d;
-                                    double b1 = (MainForm.PPanel[1].Height / 2);
-                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[1].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[1].Height / 2) - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[1].Height / 2);
                                 }
                                 else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[1].Height / 2)
                                 {
@@ -816,13 +786,10 @@ namespace DockSample
                             if (MainForm.ProLabel[id].PanoDirect == "UP")
                             {
                                 double Y = 0;
-                                double a1 = 135;
-                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[2].Width);
+                                double X = 135 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[2].Width);
                                 if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[2].Height / 2)
                                 {
-                                    double a2 = 0d;
-                                    double b1 = (MainForm.PPanel[2].Height / 2);
-                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[2].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[2].Height / 2) - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[2].Height / 2);
                                 }
                                 else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[2].Height / 2)
                                 {
@@ -838,13 +805,10 @@ namespace DockSample
                             if (MainForm.ProLabel[id].PanoDirect == "Bootom")
                             {
                                 double Y = 0;
-                                double a1 = 135;
-                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[3].Width);
+                                double X = 135 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[3].Width);
                                 if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[3].Height / 2)
                                 {
-                                    double a2 = 0d;
-                                    double b1 = (MainForm.PPanel[3].Height / 2);
-                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[3].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[3].Height / 2) - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[3].Height / 2);
                                 }
                                 else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[3].Height / 2)
                                 {
@@ -860,13 +824,10 @@ namespace DockSample
                             if (MainForm.ProLabel[id].PanoDirect == "Front")
                             {
                                 double Y = 0;
-                                double a1 = 135;
-                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[4].Width);
+                                double X = 135 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[4].Width);
                                 if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[4].Height / 2)
                                 {
-                                    double a2 = 0d;
-                                    double b1 = (MainForm.PPanel[4].Height / 2);
-                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[4].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[4].Height / 2) - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[4].Height / 2);
                                 }
                                 else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[4].Height / 2)
                                 {
@@ -882,13 +843,10 @@ namespace DockSample
                             if (MainForm.ProLabel[id].PanoDirect == "Back")
                             {
                                 double Y = 0;
-                                double a1 = 135;
-                                double X = a1 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[5].Width);
+                                double X = 135 + (((double)MainForm.ProLabel[id].X轴 + 14) * 90 / MainForm.PPanel[5].Width);
                                 if ((double)MainForm.ProLabel[id].Y轴 + 14 < MainForm.PPanel[5].Height / 2)
                                 {
-                                    double a2 = 0d;
-                                    double b1 = (MainForm.PPanel[5].Height / 2);
-                                    Y = a2 - ((b1 - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[5].Height / 2);
+                                    Y = 0d - (((MainForm.PPanel[5].Height / 2) - ((double)MainForm.ProLabel[id].Y轴 + 14)) * 45) / (MainForm.PPanel[5].Height / 2);
                                 }
                                 else if ((double)MainForm.ProLabel[id].Y轴 + 14 > MainForm.PPanel[5].Height / 2)
                                 {

@@ -1002,9 +1002,7 @@ namespace DockSample
                                 // gives 0. For example, with a panel 400 wide, X轴 290 and 宽 20,
                                 // the hotspot center is 300. Half the panel is 200, so x = (300 -
                                 // 200) * 45 / 200 = 22.5. A center of 100 gives -22.5 instead.
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = 0 - (MainForm.PPanel[0].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
@@ -1016,9 +1014,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = 0 - (MainForm.PPanel[0].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
@@ -1038,9 +1034,7 @@ namespace DockSample
 
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = 0 - (MainForm.PPanel[1].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
@@ -1052,9 +1046,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = 0 - (MainForm.PPanel[1].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
@@ -1074,9 +1066,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = 0 - (MainForm.PPanel[2].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
@@ -1088,9 +1078,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = 0 - (MainForm.PPanel[2].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
@@ -1109,9 +1097,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = 0 - (MainForm.PPanel[3].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
@@ -1123,9 +1109,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = 0 - (MainForm.PPanel[3].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
@@ -1144,9 +1128,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = 0 - (MainForm.PPanel[4].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
@@ -1158,9 +1140,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = 0 - (MainForm.PPanel[4].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
@@ -1179,9 +1159,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = 0 - (MainForm.PPanel[5].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
@@ -1195,9 +1173,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = 0 - (MainForm.PPanel[5].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
@@ -1236,9 +1212,7 @@ namespace DockSample
                             // pair stays consistent with the control's current position.
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = 0 - (MainForm.PPanel[0].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
@@ -1250,9 +1224,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = 0 - (MainForm.PPanel[0].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
@@ -1271,9 +1243,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = 0 - (MainForm.PPanel[1].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
@@ -1285,9 +1255,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = 0 - (MainForm.PPanel[1].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
@@ -1307,9 +1275,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = 0 - (MainForm.PPanel[2].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
@@ -1321,9 +1287,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = 0 - (MainForm.PPanel[2].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
@@ -1342,9 +1306,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = 0 - (MainForm.PPanel[3].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
@@ -1356,9 +1318,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = 0 - (MainForm.PPanel[3].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
@@ -1377,9 +1337,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = 0 - (MainForm.PPanel[4].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
@@ -1391,9 +1349,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = 0 - (MainForm.PPanel[4].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
@@ -1412,9 +1368,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = 0 - (MainForm.PPanel[5].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
@@ -1428,9 +1382,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = 0 - (MainForm.PPanel[5].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
@@ -1469,9 +1421,7 @@ namespace DockSample
                             // angles are recomputed from the new center.
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = 0 - (MainForm.PPanel[0].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
@@ -1483,9 +1433,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = 0 - (MainForm.PPanel[0].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
@@ -1504,9 +1452,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = 0 - (MainForm.PPanel[1].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
@@ -1518,9 +1464,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = 0 - (MainForm.PPanel[1].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
@@ -1540,9 +1484,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = 0 - (MainForm.PPanel[2].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
@@ -1554,9 +1496,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = 0 - (MainForm.PPanel[2].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
@@ -1575,9 +1515,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = 0 - (MainForm.PPanel[3].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
@@ -1589,9 +1527,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = 0 - (MainForm.PPanel[3].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
@@ -1610,9 +1546,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = 0 - (MainForm.PPanel[4].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
@@ -1624,9 +1558,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = 0 - (MainForm.PPanel[4].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
@@ -1645,9 +1577,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = 0 - (MainForm.PPanel[5].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
@@ -1661,9 +1591,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = 0 - (MainForm.PPanel[5].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
@@ -1701,9 +1629,7 @@ namespace DockSample
                             // Both angles are recomputed here.
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[0].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
+                                x = 0 - (MainForm.PPanel[0].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[0].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[0].Width / 2)
                             {
@@ -1715,9 +1641,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[0].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[0].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
+                                y = 0 - (MainForm.PPanel[0].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[0].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[0].Height / 2)
                             {
@@ -1736,9 +1660,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[1].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
+                                x = 0 - (MainForm.PPanel[1].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[1].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[1].Width / 2)
                             {
@@ -1750,9 +1672,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[1].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[1].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
+                                y = 0 - (MainForm.PPanel[1].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[1].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[1].Height / 2)
                             {
@@ -1772,9 +1692,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[2].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
+                                x = 0 - (MainForm.PPanel[2].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[2].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[2].Width / 2)
                             {
@@ -1786,9 +1704,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[2].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[2].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
+                                y = 0 - (MainForm.PPanel[2].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[2].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[2].Height / 2)
                             {
@@ -1807,9 +1723,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[3].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
+                                x = 0 - (MainForm.PPanel[3].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[3].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[3].Width / 2)
                             {
@@ -1821,9 +1735,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[3].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[3].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
+                                y = 0 - (MainForm.PPanel[3].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[3].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[3].Height / 2)
                             {
@@ -1842,9 +1754,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[4].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
+                                x = 0 - (MainForm.PPanel[4].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[4].Width / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[4].Width / 2)
                             {
@@ -1856,9 +1766,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[4].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[4].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
+                                y = 0 - (MainForm.PPanel[4].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[4].Height / 2);
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[4].Height / 2)
                             {
@@ -1877,9 +1785,7 @@ namespace DockSample
                             double y = 0;
                             if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 < MainForm.PPanel[5].Width / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Width / 2;
-                                x = a - (b - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
+                                x = 0 - (MainForm.PPanel[5].Width / 2 - ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2)) * 45 / (MainForm.PPanel[5].Width / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].X轴 + MainForm.ProHotspot[n].宽 / 2 > MainForm.PPanel[5].Width / 2)
@@ -1893,9 +1799,7 @@ namespace DockSample
                             }
                             if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 < MainForm.PPanel[5].Height / 2)
                             {
-                                double a = 0;
-                                double b = MainForm.PPanel[5].Height / 2;
-                                y = a - (b - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                                y = 0 - (MainForm.PPanel[5].Height / 2 - ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                             }
                             else if ((double)MainForm.ProHotspot[n].Y轴 + MainForm.ProHotspot[n].高 / 2 > MainForm.PPanel[5].Height / 2)
