@@ -71,7 +71,7 @@ namespace DockSample
                 // the file.
                 ProBase.DirectXML.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?><images>");
             }
-            int myShunXu2 = 0;
+            int mapSearchDone = 0;
             // The Map.xml header is appended unconditionally, but the closing tag and the write
             // happen only when ProBase.MapImages is non-empty.
             ProBase.Map1XML.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?><imgList>");
@@ -409,21 +409,17 @@ namespace DockSample
                     // havegif and the names that reach the r, r1 and r2 attributes are cleared per
                     // radar below.
                     int havegif = 0;
-                    int havegifmp3 = 0;
-                    string filetypeRadar = "";
-                    string filetypeRadarO = "";
-                    string filetypeRadarD = "";
-                    string filetypeRadar_u = "";
-                    string filetypeRadar1_yun = "";
+                    string radarRestUrl = "";
+                    string radarTurningFile = "";
 
-                    string yunradarfilename = "";
-                    string yunradarOfilename = "";
-                    string yunradarDfilename = "";
-                    string yunradar_u_filename = "";
-                    string yunradar1_yun_filename = "";
+                    string radarHoverFile = "";
+                    string radarHoverUrl = "";
+                    string radarPressedUrl = "";
+                    string radarPressedFile = "";
+                    string radarTurningUrl = "";
 
                     //判断第几个全景图触发地图的加载
-                    if (myShunXu2 == 0)
+                    if (mapSearchDone == 0)
                     {
                         int zz = 0;
                         for (zz = 0; zz < ProBase.RDirectImages.Count; zz++)
@@ -469,7 +465,7 @@ namespace DockSample
                     }
                     // Set after the first pass whether or not a map was found, so the search above
                     // never runs for later panoramas.
-                    myShunXu2 = 1;
+                    mapSearchDone = 1;
 
                     for (int z = 0; z < ProBase.RDirectImages.Count; z++)
                     {
@@ -483,9 +479,9 @@ namespace DockSample
                                 // Cleared per radar so one radar's images never reach the next
                                 // one's entry, and a radar without images gets its default GIF.
                                 havegif = 0;
-                                filetypeRadar = "";
-                                yunradarOfilename = "";
-                                yunradarDfilename = "";
+                                radarRestUrl = "";
+                                radarHoverUrl = "";
+                                radarPressedUrl = "";
 
                                 //计算轴
                                 int radarx = ProDirect[int.Parse(ProBase.RDirectImages[z])].X轴;
@@ -615,7 +611,7 @@ namespace DockSample
                                     }
 
                                     // The rest path goes into the r attribute.
-                                    filetypeRadar = "mirarex/Radar" + z.ToString() + fileEx;
+                                    radarRestUrl = "mirarex/Radar" + z.ToString() + fileEx;
 
                                     if (ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片 != null && ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片 != "")
                                     {
@@ -625,24 +621,24 @@ namespace DockSample
                                         // Each state image has two names: the backslash form is
                                         // joined to path for disk access, and the slash form,
                                         // later prefixed with "mirarex", goes into the XML. Here
-                                        // yunradarfilename is the disk name and yunradarOfilename
+                                        // radarHoverFile is the disk name and radarHoverUrl
                                         // the XML name.
-                                        yunradarfilename = "\\RadarO" + z.ToString() + fileEx;
-                                        yunradarOfilename = "/RadarO" + z.ToString() + fileEx;
+                                        radarHoverFile = "\\RadarO" + z.ToString() + fileEx;
+                                        radarHoverUrl = "/RadarO" + z.ToString() + fileEx;
 
-                                        if (File.Exists(path + yunradarfilename))
+                                        if (File.Exists(path + radarHoverFile))
                                         {
-                                            File.Delete(path + yunradarfilename);
+                                            File.Delete(path + radarHoverFile);
                                         }
 
                                         try
                                         {
                                             using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片))
                                             if (Image1.Width == 24 && Image1.Height == 24)
-                                                File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片, path + yunradarfilename);
+                                                File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片, path + radarHoverFile);
                                             else
                                                 CommonFunction.SmallPic(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标选中时图片, //原图文件 
-                                                    path + yunradarfilename, //保存的图片名称
+                                                    path + radarHoverFile, //保存的图片名称
                                                     24, //设置缩略图的宽度 
                                                     24 //设置缩略图高度 
 
@@ -651,7 +647,7 @@ namespace DockSample
                                         catch
                                         {
                                         }
-                                        yunradarOfilename = "mirarex" + yunradarOfilename;
+                                        radarHoverUrl = "mirarex" + radarHoverUrl;
                                     }
 
                                     if (ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片 != null && ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片 != "")
@@ -659,24 +655,24 @@ namespace DockSample
                                         start = ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片.LastIndexOf(".");
                                         fileEx = ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片.Remove(0, start);
 
-                                        // For the pressed image, yunradar_u_filename is the disk
-                                        // name and yunradarDfilename the XML name.
-                                        yunradar_u_filename = "\\RadarD" + z.ToString() + fileEx;
-                                        yunradarDfilename = "/RadarD" + z.ToString() + fileEx;
+                                        // For the pressed image, radarPressedFile is the disk
+                                        // name and radarPressedUrl the XML name.
+                                        radarPressedFile = "\\RadarD" + z.ToString() + fileEx;
+                                        radarPressedUrl = "/RadarD" + z.ToString() + fileEx;
 
-                                        if (File.Exists(path + yunradar_u_filename))
+                                        if (File.Exists(path + radarPressedFile))
                                         {
-                                            File.Delete(path + yunradar_u_filename);
+                                            File.Delete(path + radarPressedFile);
                                         }
 
                                         try
                                         {
                                             using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片))
                                             if (Image1.Width == 24 && Image1.Height == 24)
-                                                File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片, path + yunradar_u_filename);
+                                                File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片, path + radarPressedFile);
                                             else
                                                 CommonFunction.SmallPic(ProDirect[int.Parse(ProBase.RDirectImages[z])].鼠标按下时图片, //原图文件 
-                                                    path + yunradar_u_filename, //保存的图片名称
+                                                    path + radarPressedFile, //保存的图片名称
                                                     24, //设置缩略图的宽度 
                                                     24 //设置缩略图高度 
                                                     );
@@ -684,7 +680,7 @@ namespace DockSample
                                         catch
                                         {
                                         }
-                                        yunradarDfilename = "mirarex" + yunradarDfilename;
+                                        radarPressedUrl = "mirarex" + radarPressedUrl;
                                     }
 
                                     if (ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片 != "" && ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片 != null)
@@ -694,22 +690,22 @@ namespace DockSample
 
                                         // The rotating image is written as RadarY{z} and goes into
                                         // the u attribute.
-                                        filetypeRadar1_yun = "\\RadarY" + z.ToString() + fileEx;
-                                        yunradar1_yun_filename = "/RadarY" + z.ToString() + fileEx;
+                                        radarTurningFile = "\\RadarY" + z.ToString() + fileEx;
+                                        radarTurningUrl = "/RadarY" + z.ToString() + fileEx;
 
-                                        if (File.Exists(path + filetypeRadar1_yun))
+                                        if (File.Exists(path + radarTurningFile))
                                         {
-                                            File.Delete(path + filetypeRadar1_yun);
+                                            File.Delete(path + radarTurningFile);
                                         }
 
                                         try
                                         {
                                             using (Image Image1 = Image.FromFile(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片))
                                             if (Image1.Width == 24 && Image1.Height == 24)
-                                                File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片, path + filetypeRadar1_yun);
+                                                File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片, path + radarTurningFile);
                                             else
                                                 CommonFunction.SmallPic(ProDirect[int.Parse(ProBase.RDirectImages[z])].运行时图片, //原图文件 
-                                                    path + filetypeRadar1_yun, //保存的图片名称
+                                                    path + radarTurningFile, //保存的图片名称
                                                     24, //设置缩略图的宽度 
                                                     24 //设置缩略图高度 
                                                     );
@@ -717,7 +713,7 @@ namespace DockSample
                                         catch
                                         {
                                         }
-                                        yunradar1_yun_filename = "mirarex" + yunradar1_yun_filename;
+                                        radarTurningUrl = "mirarex" + radarTurningUrl;
                                     }
                                     else
                                     {
@@ -728,7 +724,7 @@ namespace DockSample
                                         {
                                             DockSample.Properties.Resources.r3_11.Save((path + "\\r.gif").Replace('\\', Path.DirectorySeparatorChar));
                                         }
-                                        yunradar1_yun_filename = "mirarex/r.gif";
+                                        radarTurningUrl = "mirarex/r.gif";
                                     }
                                 }
                                 else
@@ -739,10 +735,10 @@ namespace DockSample
                                     // u2 and u3 in row 0. A missing table throws and the per-radar
                                     // catch skips this radar.
                                     int count = int.Parse(ds.Tables["MyRadars"].Rows[0]["Radars"].ToString());
-                                    string myradar = "";//选中状态的图片
-                                    string myradar1 = "";//移上去的图片
-                                    string myradar2 = "";//按下的图片
-                                    string myradar3 = "";//转动时的图片
+                                    string presetRest = "";//选中状态的图片
+                                    string presetHover = "";//移上去的图片
+                                    string presetPressed = "";//按下的图片
+                                    string presetTurning = "";//转动时的图片
                                     for (int i2 = 0; i2 < count; i2++)
                                     {
                                         // The loop has no break, so if two presets share a name
@@ -752,26 +748,26 @@ namespace DockSample
                                             // Preset paths go through
                                             // CommonFunction.ToPhysicalPath with the startup
                                             // folder before use.
-                                            myradar = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
-                                            myradar1 = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
-                                            myradar2 = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
-                                            myradar3 = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u3"].ToString(), Application.StartupPath);
+                                            presetRest = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
+                                            presetHover = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
+                                            presetPressed = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
+                                            presetTurning = CommonFunction.ToPhysicalPath(ds.Tables["radar" + i2].Rows[0]["u3"].ToString(), Application.StartupPath);
                                         }
                                     }
 
-                                    if (myradar != "" && myradar != null)
+                                    if (presetRest != "" && presetRest != null)
                                     {
                                         // Preset files keep their own file names in the output
                                         // folder, so presets sharing a file name share one output
                                         // file.
-                                        start = myradar.LastIndexOf(Path.DirectorySeparatorChar);
+                                        start = presetRest.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
-                                            fileEx = myradar.Remove(0, start + 1);
+                                            fileEx = presetRest.Remove(0, start + 1);
                                         }
                                         else
                                         {
-                                            fileEx = myradar;
+                                            fileEx = presetRest;
                                         }
 
                                         if (File.Exists(path + "\\" + fileEx))
@@ -781,22 +777,22 @@ namespace DockSample
 
                                         // This copy has no own try. A missing preset file skips
                                         // the whole radar entry through the per-radar catch.
-                                        File.Copy(myradar, path + "\\" + fileEx);
+                                        File.Copy(presetRest, path + "\\" + fileEx);
                                         havegif = 1;
-                                        filetypeRadar = "mirarex/" + fileEx;
+                                        radarRestUrl = "mirarex/" + fileEx;
                                     }
                                     else
                                     {
-                                        if (myradar1 != null && myradar1 != "")
+                                        if (presetHover != null && presetHover != "")
                                         {
-                                            start = myradar1.LastIndexOf(Path.DirectorySeparatorChar);
+                                            start = presetHover.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
-                                                fileEx = myradar1.Remove(0, start + 1);
+                                                fileEx = presetHover.Remove(0, start + 1);
                                             }
                                             else
                                             {
-                                                fileEx = myradar1;
+                                                fileEx = presetHover;
                                             }
                                             if (File.Exists(path + "\\" + fileEx))
                                             {
@@ -805,25 +801,25 @@ namespace DockSample
 
                                             try
                                             {
-                                                File.Copy(myradar1, path + "\\" + fileEx);
+                                                File.Copy(presetHover, path + "\\" + fileEx);
                                             }
                                             catch
                                             {
                                             }
                                             havegif = 1;
-                                            filetypeRadar = "mirarex/" + fileEx;
+                                            radarRestUrl = "mirarex/" + fileEx;
 
                                         }
-                                        else if (myradar2 != null && myradar2 != "")
+                                        else if (presetPressed != null && presetPressed != "")
                                         {
-                                            start = myradar2.LastIndexOf(Path.DirectorySeparatorChar);
+                                            start = presetPressed.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
-                                                fileEx = myradar2.Remove(0, start + 1);
+                                                fileEx = presetPressed.Remove(0, start + 1);
                                             }
                                             else
                                             {
-                                                fileEx = myradar2;
+                                                fileEx = presetPressed;
                                             }
 
                                             if (File.Exists(path + "\\" + fileEx))
@@ -832,94 +828,94 @@ namespace DockSample
                                             }
                                             try
                                             {
-                                                File.Copy(myradar2, path + "\\" + fileEx);
+                                                File.Copy(presetPressed, path + "\\" + fileEx);
                                             }
                                             catch
                                             {
                                             }
                                             havegif = 1;
-                                            filetypeRadar = "mirarex/" + fileEx;
+                                            radarRestUrl = "mirarex/" + fileEx;
                                         }
                                         else if (havegif == 0)
                                         {
                                             DockSample.Properties.Resources.r3_11.Save((path + "\\Radar" + z.ToString() + ".gif").Replace('\\', Path.DirectorySeparatorChar));
                                             fileEx = ".gif";
-                                            filetypeRadar = "mirarex/Radar" + z.ToString() + ".gif";
+                                            radarRestUrl = "mirarex/Radar" + z.ToString() + ".gif";
                                         }
                                     }
 
-                                    if (myradar1 != null && myradar1 != "")
+                                    if (presetHover != null && presetHover != "")
                                     {
                                         // With no directory separator, LastIndexOf returns -1 and Remove(0,
                                         // 0) keeps the bare name.
-                                        start = myradar1.LastIndexOf(Path.DirectorySeparatorChar);
-                                        fileEx = myradar1.Remove(0, start + 1);
+                                        start = presetHover.LastIndexOf(Path.DirectorySeparatorChar);
+                                        fileEx = presetHover.Remove(0, start + 1);
 
-                                        yunradarfilename = "\\" + fileEx;
-                                        yunradarOfilename = "/" + fileEx;
+                                        radarHoverFile = "\\" + fileEx;
+                                        radarHoverUrl = "/" + fileEx;
 
-                                        if (File.Exists(path + yunradarfilename))
+                                        if (File.Exists(path + radarHoverFile))
                                         {
-                                            File.Delete(path + yunradarfilename);
+                                            File.Delete(path + radarHoverFile);
                                         }
 
                                         try
                                         {
-                                            File.Copy(myradar1, path + yunradarfilename);
+                                            File.Copy(presetHover, path + radarHoverFile);
                                         }
                                         catch
                                         {
                                         }
 
-                                        yunradarOfilename = "mirarex" + yunradarOfilename;
+                                        radarHoverUrl = "mirarex" + radarHoverUrl;
                                     }
 
-                                    if (myradar2 != null && myradar2 != "")
+                                    if (presetPressed != null && presetPressed != "")
                                     {
-                                        start = myradar2.LastIndexOf(Path.DirectorySeparatorChar);
-                                        fileEx = myradar2.Remove(0, start + 1);
+                                        start = presetPressed.LastIndexOf(Path.DirectorySeparatorChar);
+                                        fileEx = presetPressed.Remove(0, start + 1);
 
-                                        yunradar_u_filename = "\\" + fileEx;
-                                        yunradarDfilename = "/" + fileEx;
+                                        radarPressedFile = "\\" + fileEx;
+                                        radarPressedUrl = "/" + fileEx;
 
-                                        if (File.Exists(path + yunradar_u_filename))
+                                        if (File.Exists(path + radarPressedFile))
                                         {
-                                            File.Delete(path + yunradar_u_filename);
+                                            File.Delete(path + radarPressedFile);
                                         }
 
                                         try
                                         {
-                                            File.Copy(myradar2, path + yunradar_u_filename);
+                                            File.Copy(presetPressed, path + radarPressedFile);
                                         }
                                         catch
                                         {
                                         }
 
-                                        yunradarDfilename = "mirarex" + yunradarDfilename;
+                                        radarPressedUrl = "mirarex" + radarPressedUrl;
                                     }
 
-                                    if (myradar3 != "" && myradar3 != null)
+                                    if (presetTurning != "" && presetTurning != null)
                                     {
-                                        start = myradar3.LastIndexOf(Path.DirectorySeparatorChar);
-                                        fileEx = myradar3.Remove(0, start + 1);
+                                        start = presetTurning.LastIndexOf(Path.DirectorySeparatorChar);
+                                        fileEx = presetTurning.Remove(0, start + 1);
 
-                                        filetypeRadar1_yun = "\\" + fileEx;
-                                        yunradar1_yun_filename = "/" + fileEx;
+                                        radarTurningFile = "\\" + fileEx;
+                                        radarTurningUrl = "/" + fileEx;
 
-                                        if (File.Exists(path + filetypeRadar1_yun))
+                                        if (File.Exists(path + radarTurningFile))
                                         {
-                                            File.Delete(path + filetypeRadar1_yun);
+                                            File.Delete(path + radarTurningFile);
                                         }
 
                                         try
                                         {
-                                            File.Copy(myradar3, path + filetypeRadar1_yun);
+                                            File.Copy(presetTurning, path + radarTurningFile);
                                         }
                                         catch
                                         {
                                         }
 
-                                        yunradar1_yun_filename = "mirarex" + yunradar1_yun_filename;
+                                        radarTurningUrl = "mirarex" + radarTurningUrl;
                                     }
                                     else
                                     {
@@ -927,46 +923,46 @@ namespace DockSample
                                         {
                                             DockSample.Properties.Resources.r3_11.Save((path + "\\r.gif").Replace('\\', Path.DirectorySeparatorChar));
                                         }
-                                        yunradar1_yun_filename = "mirarex/r.gif";
+                                        radarTurningUrl = "mirarex/r.gif";
                                     }
                                 }
 
-                                // MapSame becomes the map's index in SaveMapImages and is written
+                                // mapIndex becomes the map's index in SaveMapImages and is written
                                 // as mapid. The loop has no break, but entries are only added when
                                 // absent, so at most one matches.
-                                int MapSame = 0;
-                                int MapCuiFa = 0;
+                                int mapIndex = 0;
+                                int mapFound = 0;
                                 for (int imap = 0; imap < ProBase.SaveMapImages.Count; imap++)
                                 {
                                     if (ProBase.SaveMapImages[imap] == ProDirect[int.Parse(ProBase.RDirectImages[z])].所在地图)
                                     {
-                                        MapCuiFa = 1;
-                                        MapSame = imap;
+                                        mapFound = 1;
+                                        mapIndex = imap;
                                     }
                                 }
 
-                                if (MapCuiFa == 0)
+                                if (mapFound == 0)
                                 {
                                     // A new map takes the next index, and its file is "map" +
                                     // index + extension, so the second map is map1.jpg.
-                                    MapSame = ProBase.SaveMapImages.Count;
+                                    mapIndex = ProBase.SaveMapImages.Count;
                                     ProBase.SaveMapImages.Add(ProDirect[int.Parse(ProBase.RDirectImages[z])].所在地图);
                                     start = ProDirect[int.Parse(ProBase.RDirectImages[z])].所在地图.LastIndexOf(".");
                                     fileEx = ProDirect[int.Parse(ProBase.RDirectImages[z])].所在地图.Remove(0, start);
 
-                                    if (File.Exists(path + "\\map" + MapSame + fileEx))
+                                    if (File.Exists(path + "\\map" + mapIndex + fileEx))
                                     {
-                                        File.Delete(path + "\\map" + MapSame + fileEx);
+                                        File.Delete(path + "\\map" + mapIndex + fileEx);
                                     }
 
                                     try
                                     {
-                                        File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].所在地图, path + "\\map" + MapSame + fileEx);
+                                        File.Copy(ProDirect[int.Parse(ProBase.RDirectImages[z])].所在地图, path + "\\map" + mapIndex + fileEx);
                                     }
                                     catch
                                     {
                                     }
-                                    ProBase.Map1XML.Append("<img u=\"mirarex/map" + MapSame + fileEx + "\"/>");
+                                    ProBase.Map1XML.Append("<img u=\"mirarex/map" + mapIndex + fileEx + "\"/>");
                                 }
 
                                 
@@ -974,7 +970,7 @@ namespace DockSample
                                 // the hover image, r2 the pressed image, t carries X轴, p carries
                                 // Y轴, x the description, n the export position and Rotion the
                                 // heading.
-                                ProBase.DirectXML.Append("<img u=\"" + yunradar1_yun_filename + "\" r=\"" + filetypeRadar + "\"  r1=\"" + yunradarOfilename + "\"  r2=\"" + yunradarDfilename + "\"  t=\"" + radarx + "\" x=\"" + SecurityElement.Escape(ProDirect[int.Parse(ProBase.RDirectImages[z])].描述) + "\" p=\"" + radary + "\" n=\"" + i + "\" Rotion=\"" + radarFangXiang + "\"  mapid=\"" + MapSame + "\"/>");
+                                ProBase.DirectXML.Append("<img u=\"" + radarTurningUrl + "\" r=\"" + radarRestUrl + "\"  r1=\"" + radarHoverUrl + "\"  r2=\"" + radarPressedUrl + "\"  t=\"" + radarx + "\" x=\"" + SecurityElement.Escape(ProDirect[int.Parse(ProBase.RDirectImages[z])].描述) + "\" p=\"" + radary + "\" n=\"" + i + "\" Rotion=\"" + radarFangXiang + "\"  mapid=\"" + mapIndex + "\"/>");
                             }
                         }
                         catch
@@ -1211,16 +1207,13 @@ namespace DockSample
                     // havePic is per panorama pass. The first hotspot in this pass that needs the
                     // default image writes Hotspot.png from its own PHotspot control; later ones
                     // only reference that file.
-                    int haveButton = 0;
-                    string fileTypeButtonD = "";
-                    string fileTypeButtonO = "";
-                    string fileTypeButton = "";
-                    string fileTypeButton_u = "";
+                    string hotspotPressedUrl = "";
+                    string hotspotHoverUrl = "";
+                    string hotspotKind = "";
+                    string hotspotImageUrl = "";
 
-                    string buttonfilename = "";
-                    string buttonOfilename = "";
-                    string buttonDfilename = "";
-                    string button_u_filename = "";
+                    string hotspotHoverFile = "";
+                    string hotspotPressedFile = "";
                     // j is the position in HotspotImages and numbers every per-hotspot file:
                     // Hotspot{j}, HotspotO{j}, HotspotD{j}, pribezaImage{j} and close{j}.
                     for (int j = 0; j < ProBase.HotspotImages.Count; j++)
@@ -1229,12 +1222,12 @@ namespace DockSample
                         {
                             //设置热点图片
 
-                            fileTypeButtonD = "";
+                            hotspotPressedUrl = "";
                             // These four are cleared per hotspot so one hotspot's u, u1, u2 and y
                             // values never leak into the next one's XML.
-                            fileTypeButtonO = "";
-                            fileTypeButton = "";
-                            fileTypeButton_u = "";
+                            hotspotHoverUrl = "";
+                            hotspotKind = "";
+                            hotspotImageUrl = "";
                             // "不使用", empty or null means the hotspot uses its own file. Otherwise
                             // the name selects a preset from Hotspot.xml in the startup folder.
                             if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].使用预设图片 == "" || ProHotspot[int.Parse(ProBase.HotspotImages[j])].使用预设图片 == null || ProHotspot[int.Parse(ProBase.HotspotImages[j])].使用预设图片 == "不使用")
@@ -1251,19 +1244,18 @@ namespace DockSample
                                         }
 
                                         File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].选择视频文件, path + "\\Hotspot" + j + ".flv");
-                                        fileTypeButton = "f";
-                                        fileTypeButton_u = "mirarex/Hotspot" + j + ".flv";
+                                        hotspotKind = "f";
+                                        hotspotImageUrl = "mirarex/Hotspot" + j + ".flv";
                                     }
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
                                         PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
-                                        haveButton = 1;
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                     else if (havePic == 1)
                                     {
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                 }
                                 else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置文件类型 == "图片")
@@ -1282,7 +1274,7 @@ namespace DockSample
                                         }
                                         // y is set to "p" only on this branch. A picture hotspot
                                         // with only hover or press images keeps y empty.
-                                        fileTypeButton = "p";
+                                        hotspotKind = "p";
 
                                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                         using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标离开时图片))
@@ -1299,7 +1291,7 @@ namespace DockSample
                                                 ProHotspot[int.Parse(ProBase.HotspotImages[j])].高 //设置缩略图高度 
                                                 );
 
-                                        fileTypeButton_u = "mirarex/Hotspot" + j.ToString() + fileEx;
+                                        hotspotImageUrl = "mirarex/Hotspot" + j.ToString() + fileEx;
                                     }
                                     else
                                     {
@@ -1333,7 +1325,7 @@ namespace DockSample
                                             {
                                             }
 
-                                            fileTypeButton_u = "mirarex/Hotspot" + j.ToString() + fileEx;
+                                            hotspotImageUrl = "mirarex/Hotspot" + j.ToString() + fileEx;
                                         }
                                         else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片 != null && ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片 != "")
                                         {
@@ -1363,18 +1355,17 @@ namespace DockSample
                                             {
                                             }
 
-                                            fileTypeButton_u = "mirarex/Hotspot" + j.ToString() + fileEx;
+                                            hotspotImageUrl = "mirarex/Hotspot" + j.ToString() + fileEx;
                                         }
                                         else if (havePic == 0)
                                         {
                                             havePic = 1;
                                             PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
-                                            haveButton = 1;
-                                            fileTypeButton_u = "mirarex/Hotspot.png";
+                                            hotspotImageUrl = "mirarex/Hotspot.png";
                                         }
                                         else if (havePic == 1)
                                         {
-                                            fileTypeButton_u = "mirarex/Hotspot.png";
+                                            hotspotImageUrl = "mirarex/Hotspot.png";
                                         }
                                     }
 
@@ -1386,15 +1377,15 @@ namespace DockSample
                                         start = ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片.LastIndexOf(".");
                                         fileEx = ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片.Remove(0, start);
 
-                                        // buttonOfilename is the disk name and fileTypeButtonO the
+                                        // hotspotHoverFile is the disk name and hotspotHoverUrl the
                                         // XML name for u1.
-                                        buttonOfilename = "\\HotspotO" + j.ToString() + fileEx;
-                                        fileTypeButtonO = "/HotspotO" + j.ToString() + fileEx;
+                                        hotspotHoverFile = "\\HotspotO" + j.ToString() + fileEx;
+                                        hotspotHoverUrl = "/HotspotO" + j.ToString() + fileEx;
 
 
-                                        if (File.Exists(path + buttonOfilename))
+                                        if (File.Exists(path + hotspotHoverFile))
                                         {
-                                            File.Delete(path + buttonOfilename);
+                                            File.Delete(path + hotspotHoverFile);
                                         }
                                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                         try
@@ -1402,10 +1393,10 @@ namespace DockSample
                                             using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片))
 
                                             if (Image1.Width == PHotspot[int.Parse(ProBase.HotspotImages[j])].Width && Image1.Height == PHotspot[int.Parse(ProBase.HotspotImages[j])].Height)
-                                                File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片, path + buttonOfilename);
+                                                File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片, path + hotspotHoverFile);
                                             else
                                                 CommonFunction.SmallPic(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标选中时图片, //原图文件 
-                                                path + buttonOfilename, //保存的图片名称
+                                                path + hotspotHoverFile, //保存的图片名称
                                                 PHotspot[int.Parse(ProBase.HotspotImages[j])].Width, //设置缩略图的宽度 
                                                 PHotspot[int.Parse(ProBase.HotspotImages[j])].Height //设置缩略图高度 
                                                 );
@@ -1413,7 +1404,7 @@ namespace DockSample
                                         catch
                                         {
                                         }
-                                        fileTypeButtonO = "mirarex" + fileTypeButtonO;
+                                        hotspotHoverUrl = "mirarex" + hotspotHoverUrl;
                                     }
 
                                     //鼠标按下时图片
@@ -1422,14 +1413,13 @@ namespace DockSample
                                         start = ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片.LastIndexOf(".");
                                         fileEx = ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片.Remove(0, start);
 
-                                        // button_u_filename mirrors the disk name, but u2 is taken
-                                        // from fileTypeButtonD, set a few lines down.
-                                        buttonDfilename = "\\HotspotD" + j.ToString() + fileEx;
-                                        button_u_filename = "/HotspotD" + j.ToString() + fileEx;
+                                        // hotspotPressedFile is the disk name; u2 is taken from
+                                        // hotspotPressedUrl, set a few lines down.
+                                        hotspotPressedFile = "\\HotspotD" + j.ToString() + fileEx;
 
-                                        if (File.Exists(path + buttonDfilename))
+                                        if (File.Exists(path + hotspotPressedFile))
                                         {
-                                            File.Delete(path + buttonDfilename);
+                                            File.Delete(path + hotspotPressedFile);
                                         }
                                         //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
                                         try
@@ -1437,10 +1427,10 @@ namespace DockSample
                                             using (Image Image1 = Image.FromFile(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片))
 
                                             if (Image1.Width == PHotspot[int.Parse(ProBase.HotspotImages[j])].Width && Image1.Height == PHotspot[int.Parse(ProBase.HotspotImages[j])].Height)
-                                                File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片, path + buttonDfilename);
+                                                File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片, path + hotspotPressedFile);
                                             else
                                                 CommonFunction.SmallPic(ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标按下时图片, //原图文件 
-                                                path + buttonDfilename, //保存的图片名称
+                                                path + hotspotPressedFile, //保存的图片名称
                                                 PHotspot[int.Parse(ProBase.HotspotImages[j])].Width, //设置缩略图的宽度 
                                                 PHotspot[int.Parse(ProBase.HotspotImages[j])].Height //设置缩略图高度 
                                                 );
@@ -1448,9 +1438,8 @@ namespace DockSample
                                         catch
                                         {
                                         }
-                                        button_u_filename = "mirarex" + button_u_filename;
 
-                                        fileTypeButtonD = "mirarex/HotspotD" + j.ToString() + fileEx;
+                                        hotspotPressedUrl = "mirarex/HotspotD" + j.ToString() + fileEx;
 
                                     }
                                 }
@@ -1465,19 +1454,18 @@ namespace DockSample
                                             File.Delete(path + "\\Hotspot" + j.ToString() + ".swf");
                                         }
                                         File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].选择Flash文件, path + "\\Hotspot" + j.ToString() + ".swf");
-                                        fileTypeButton = "s";
-                                        fileTypeButton_u = "mirarex/Hotspot" + j.ToString() + ".swf";
+                                        hotspotKind = "s";
+                                        hotspotImageUrl = "mirarex/Hotspot" + j.ToString() + ".swf";
                                     }
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
                                         PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
-                                        haveButton = 1;
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                     else if (havePic == 1)
                                     {
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                 }
                             }
@@ -1488,22 +1476,22 @@ namespace DockSample
                                 // Hotpot0 … Hotpot{count-1}. Each has name, u, u1, u2, type, Width
                                 // and Height in row 0.
                                 int count = int.Parse(ds2.Tables["MyHotpots"].Rows[0]["Hotpots"].ToString());
-                                string myhtospot = "";//选中状态的图片
-                                string myhtospot1 = "";//移上去的图片
-                                string myhtospot2 = "";//按下的图片
-                                string HotpotType = "";//类型
-                                string myhtospotWidth = "";//宽
-                                string myhtospotHeight = "";//高
+                                string presetImage = "";//选中状态的图片
+                                string presetHoverImage = "";//移上去的图片
+                                string presetPressedImage = "";//按下的图片
+                                string presetType = "";//类型
+                                string presetWidth = "";//宽
+                                string presetHeight = "";//高
                                 for (int i2 = 0; i2 < count; i2++)
                                 {
                                     if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].使用预设图片 == ds2.Tables["Hotpot" + i2].Rows[0]["name"].ToString())
                                     {
-                                        myhtospot = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
-                                        myhtospot1 = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
-                                        myhtospot2 = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
-                                        HotpotType = ds2.Tables["Hotpot" + i2].Rows[0]["type"].ToString();
-                                        myhtospotWidth = ds2.Tables["Hotpot" + i2].Rows[0]["Width"].ToString();
-                                        myhtospotHeight = ds2.Tables["Hotpot" + i2].Rows[0]["Height"].ToString();
+                                        presetImage = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u"].ToString(), Application.StartupPath);
+                                        presetHoverImage = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u1"].ToString(), Application.StartupPath);
+                                        presetPressedImage = CommonFunction.ToPhysicalPath(ds2.Tables["Hotpot" + i2].Rows[0]["u2"].ToString(), Application.StartupPath);
+                                        presetType = ds2.Tables["Hotpot" + i2].Rows[0]["type"].ToString();
+                                        presetWidth = ds2.Tables["Hotpot" + i2].Rows[0]["Width"].ToString();
+                                        presetHeight = ds2.Tables["Hotpot" + i2].Rows[0]["Height"].ToString();
                                         // Unlike the radar lookup, the first preset with a
                                         // matching name wins.
                                         break;
@@ -1513,18 +1501,18 @@ namespace DockSample
                                 // Preset type "2" is written like a video hotspot (y="f"), "1"
                                 // like a picture (y="p") and "3" like Flash (y="s"). Any other
                                 // type leaves u empty.
-                                if (HotpotType == "2")
+                                if (presetType == "2")
                                 {
-                                    if (myhtospot != "" && myhtospot != null)
+                                    if (presetImage != "" && presetImage != null)
                                     {
-                                        start = myhtospot.LastIndexOf(Path.DirectorySeparatorChar);
+                                        start = presetImage.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
-                                            fileEx = myhtospot.Remove(0, start + 1);
+                                            fileEx = presetImage.Remove(0, start + 1);
                                         }
                                         else
                                         {
-                                            fileEx = myhtospot;
+                                            fileEx = presetImage;
                                         }
 
                                         if (File.Exists(path + "\\" + fileEx))
@@ -1534,56 +1522,55 @@ namespace DockSample
 
                                         // No own try: a missing preset file throws here, and the
                                         // hotspot section has no enclosing catch.
-                                        File.Copy(myhtospot, path + "\\" + fileEx);
-                                        fileTypeButton = "f";
-                                        fileTypeButton_u = "mirarex/" + fileEx;
+                                        File.Copy(presetImage, path + "\\" + fileEx);
+                                        hotspotKind = "f";
+                                        hotspotImageUrl = "mirarex/" + fileEx;
                                     }
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
                                         PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
-                                        haveButton = 1;
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                     else if (havePic == 1)
                                     {
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                 }
-                                else if (HotpotType == "1")
+                                else if (presetType == "1")
                                 {
-                                    if (myhtospot != "" && myhtospot != null)
+                                    if (presetImage != "" && presetImage != null)
                                     {
-                                        start = myhtospot.LastIndexOf(Path.DirectorySeparatorChar);
+                                        start = presetImage.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
-                                            fileEx = myhtospot.Remove(0, start + 1);
+                                            fileEx = presetImage.Remove(0, start + 1);
                                         }
                                         else
                                         {
-                                            fileEx = myhtospot;
+                                            fileEx = presetImage;
                                         }
 
                                         if (File.Exists(path + "\\" + fileEx))
                                         {
                                             File.Delete(path + "\\" + fileEx);
                                         }
-                                        fileTypeButton = "p";
-                                        File.Copy(myhtospot, path + "\\" + fileEx);
-                                        fileTypeButton_u = "mirarex/" + fileEx;
+                                        hotspotKind = "p";
+                                        File.Copy(presetImage, path + "\\" + fileEx);
+                                        hotspotImageUrl = "mirarex/" + fileEx;
                                     }
                                     else
                                     {
-                                        if (myhtospot1 != null && myhtospot1 != "")
+                                        if (presetHoverImage != null && presetHoverImage != "")
                                         {
-                                            start = myhtospot1.LastIndexOf(Path.DirectorySeparatorChar);
+                                            start = presetHoverImage.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
-                                                fileEx = myhtospot1.Remove(0, start + 1);
+                                                fileEx = presetHoverImage.Remove(0, start + 1);
                                             }
                                             else
                                             {
-                                                fileEx = myhtospot1;
+                                                fileEx = presetHoverImage;
                                             }
                                             if (File.Exists(path + "\\" + fileEx))
                                             {
@@ -1592,24 +1579,24 @@ namespace DockSample
 
                                             try
                                             {
-                                                File.Copy(myhtospot1, path + "\\" + fileEx);
+                                                File.Copy(presetHoverImage, path + "\\" + fileEx);
                                             }
                                             catch
                                             {
                                             }
 
-                                            fileTypeButton_u = "mirarex/" + fileEx;
+                                            hotspotImageUrl = "mirarex/" + fileEx;
                                         }
-                                        else if (myhtospot2 != null && myhtospot2 != "")
+                                        else if (presetPressedImage != null && presetPressedImage != "")
                                         {
-                                            start = myhtospot2.LastIndexOf(Path.DirectorySeparatorChar);
+                                            start = presetPressedImage.LastIndexOf(Path.DirectorySeparatorChar);
                                             if (start > 0)
                                             {
-                                                fileEx = myhtospot2.Remove(0, start + 1);
+                                                fileEx = presetPressedImage.Remove(0, start + 1);
                                             }
                                             else
                                             {
-                                                fileEx = myhtospot2;
+                                                fileEx = presetPressedImage;
                                             }
 
                                             if (File.Exists(path + "\\" + fileEx))
@@ -1618,105 +1605,102 @@ namespace DockSample
                                             }
                                             try
                                             {
-                                                File.Copy(myhtospot2, path + "\\" + fileEx);
+                                                File.Copy(presetPressedImage, path + "\\" + fileEx);
                                             }
                                             catch
                                             {
                                             }
 
-                                            fileTypeButton_u = "mirarex/" + fileEx;
+                                            hotspotImageUrl = "mirarex/" + fileEx;
                                         }
                                         else if (havePic == 0)
                                         {
                                             havePic = 1;
                                             PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
-                                            haveButton = 1;
-                                            fileTypeButton_u = "mirarex/Hotspot.png";
+                                            hotspotImageUrl = "mirarex/Hotspot.png";
                                         }
                                         else if (havePic == 1)
                                         {
-                                            fileTypeButton_u = "mirarex/Hotspot.png";
+                                            hotspotImageUrl = "mirarex/Hotspot.png";
                                         }
                                     }
 
-                                    if (myhtospot1 != null && myhtospot1 != "")
+                                    if (presetHoverImage != null && presetHoverImage != "")
                                     {
-                                        start = myhtospot1.LastIndexOf(Path.DirectorySeparatorChar);
+                                        start = presetHoverImage.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
-                                            fileEx = myhtospot1.Remove(0, start + 1);
+                                            fileEx = presetHoverImage.Remove(0, start + 1);
                                         }
                                         else
                                         {
-                                            fileEx = myhtospot1;
+                                            fileEx = presetHoverImage;
                                         }
 
-                                        buttonOfilename = "\\" + fileEx;
-                                        fileTypeButtonO = "/" + fileEx;
+                                        hotspotHoverFile = "\\" + fileEx;
+                                        hotspotHoverUrl = "/" + fileEx;
 
 
-                                        if (File.Exists(path + buttonOfilename))
+                                        if (File.Exists(path + hotspotHoverFile))
                                         {
-                                            File.Delete(path + buttonOfilename);
+                                            File.Delete(path + hotspotHoverFile);
                                         }
 
                                         try
                                         {
-                                            File.Copy(myhtospot1, path + buttonOfilename);
+                                            File.Copy(presetHoverImage, path + hotspotHoverFile);
                                         }
                                         catch
                                         {
                                         }
-                                        fileTypeButtonO = "mirarex" + fileTypeButtonO;
+                                        hotspotHoverUrl = "mirarex" + hotspotHoverUrl;
                                     }
 
-                                    if (myhtospot2 != null && myhtospot2 != "")
+                                    if (presetPressedImage != null && presetPressedImage != "")
                                     {
-                                        start = myhtospot2.LastIndexOf(Path.DirectorySeparatorChar);
+                                        start = presetPressedImage.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
-                                            fileEx = myhtospot2.Remove(0, start + 1);
+                                            fileEx = presetPressedImage.Remove(0, start + 1);
                                         }
                                         else
                                         {
-                                            fileEx = myhtospot2;
+                                            fileEx = presetPressedImage;
                                         }
 
-                                        buttonDfilename = "\\" + fileEx;
-                                        button_u_filename = "/" + fileEx;
+                                        hotspotPressedFile = "\\" + fileEx;
 
-                                        if (File.Exists(path + buttonDfilename))
+                                        if (File.Exists(path + hotspotPressedFile))
                                         {
-                                            File.Delete(path + buttonDfilename);
+                                            File.Delete(path + hotspotPressedFile);
                                         }
 
                                         try
                                         {
-                                            File.Copy(myhtospot2, path + buttonDfilename);
+                                            File.Copy(presetPressedImage, path + hotspotPressedFile);
                                         }
                                         catch
                                         {
                                         }
 
-                                        button_u_filename = "mirarex" + button_u_filename;
 
-                                        fileTypeButtonD = "mirarex/" + fileEx;
+                                        hotspotPressedUrl = "mirarex/" + fileEx;
 
                                     }
 
                                 }
-                                else if (HotpotType == "3")
+                                else if (presetType == "3")
                                 {
-                                    if (myhtospot != "" && myhtospot != null)
+                                    if (presetImage != "" && presetImage != null)
                                     {
-                                        start = myhtospot.LastIndexOf(Path.DirectorySeparatorChar);
+                                        start = presetImage.LastIndexOf(Path.DirectorySeparatorChar);
                                         if (start > 0)
                                         {
-                                            fileEx = myhtospot.Remove(0, start + 1);
+                                            fileEx = presetImage.Remove(0, start + 1);
                                         }
                                         else
                                         {
-                                            fileEx = myhtospot;
+                                            fileEx = presetImage;
                                         }
 
                                         if (File.Exists(path + "\\" + fileEx))
@@ -1724,20 +1708,19 @@ namespace DockSample
                                             File.Delete(path + "\\" + fileEx);
                                         }
 
-                                        File.Copy(myhtospot, path + "\\" + fileEx);
-                                        fileTypeButton = "s";
-                                        fileTypeButton_u = "mirarex/" + fileEx;
+                                        File.Copy(presetImage, path + "\\" + fileEx);
+                                        hotspotKind = "s";
+                                        hotspotImageUrl = "mirarex/" + fileEx;
                                     }
                                     else if (havePic == 0)
                                     {
                                         havePic = 1;
                                         PHotspot[int.Parse(ProBase.HotspotImages[j])].Image.Save((path + "\\Hotspot.png").Replace('\\', Path.DirectorySeparatorChar));
-                                        haveButton = 1;
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                     else if (havePic == 1)
                                     {
-                                        fileTypeButton_u = "mirarex/Hotspot.png";
+                                        hotspotImageUrl = "mirarex/Hotspot.png";
                                     }
                                 }
                             }
@@ -1754,13 +1737,11 @@ namespace DockSample
                                     // (0.8 - 0.75) × 360 = 18, and X = 0.5 gives -90. The two
                                     // branches both yield (X - 0.75) × 360 rounded; the split only
                                     // keeps the sign explicit.
-                                    double caiPX = (ProHotspot1[int.Parse(ProBase.HotspotImages[j])].X - 0.75) * 360.0;
-                                    PHotspotX = System.Convert.ToInt32(caiPX);
+                                    PHotspotX = System.Convert.ToInt32((ProHotspot1[int.Parse(ProBase.HotspotImages[j])].X - 0.75) * 360.0);
                                 }
                                 else
                                 {
-                                    double caiPX = (0.75 - ProHotspot1[int.Parse(ProBase.HotspotImages[j])].X) * 360.0;
-                                    PHotspotX = -System.Convert.ToInt32(caiPX);
+                                    PHotspotX = -System.Convert.ToInt32((0.75 - ProHotspot1[int.Parse(ProBase.HotspotImages[j])].X) * 360.0);
                                 }
 
                                 if (ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Y > 0.5)
@@ -1768,13 +1749,11 @@ namespace DockSample
                                     // Y = 0.5 maps to 0 and one full height spans 180. Y = 0.6
                                     // gives +18 and Y = 0.4 gives -18. Hotspots keep this sign,
                                     // while labels further down invert it.
-                                    double caiPY = (ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Y - 0.5) * 180.0;
-                                    PHotspotY = System.Convert.ToInt32(caiPY);
+                                    PHotspotY = System.Convert.ToInt32((ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Y - 0.5) * 180.0);
                                 }
                                 else
                                 {
-                                    double caiPY = (0.5 - ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Y) * 180.0;
-                                    PHotspotY = -System.Convert.ToInt32(caiPY);
+                                    PHotspotY = -System.Convert.ToInt32((0.5 - ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Y) * 180.0);
                                 }
                             }
                             else
@@ -1789,14 +1768,14 @@ namespace DockSample
                             // linkType 100 means no usable link. 0 links a panorama, 1 a picture,
                             // 2 a video, 3 a URL and 4 a Flash file. Each branch falls back to 100
                             // when its target is missing.
-                            string HotspotFileType = "100";
-                            string HotspotPanoIndex = "";
-                            string HotspotFile1 = "";
-                            string HotspotFile1back = "";
-                            string HotspotFile1Close = "";
-                            string HotspotFile1CloseO = "";
-                            string HotspotFile1CloseD = "";
-                            string HotspotFile1_Target = "";
+                            string linkType = "100";
+                            string linkPanoIndex = "";
+                            string linkUrl = "";
+                            string linkBackImage = "";
+                            string closeUrl = "";
+                            string closeHoverUrl = "";
+                            string closePressedUrl = "";
+                            string linkOpenTarget = "";
 
                             if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接目标类型 == "链接全景图")
                             {
@@ -1804,16 +1783,16 @@ namespace DockSample
                                 {
                                     // If no PanoImages entry matches, linkType stays "0" with an
                                     // empty i attribute.
-                                    HotspotFileType = "0";
-                                    for (int iii = 0; iii < ProBase.PanoImages.Count; iii++)
+                                    linkType = "0";
+                                    for (int panoPos = 0; panoPos < ProBase.PanoImages.Count; panoPos++)
                                     {
                                         // The hotspot stores the whole PanoImages entry, including
                                         // any "|index" suffix, and the match is on the full
-                                        // string. The value written is iii, the export position,
+                                        // string. The value written is panoPos, the export position,
                                         // which is what the player uses as a <set> id.
-                                        if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].选择全景图 == ProBase.PanoImages[iii])
+                                        if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].选择全景图 == ProBase.PanoImages[panoPos])
                                         {
-                                            HotspotPanoIndex = iii.ToString();
+                                            linkPanoIndex = panoPos.ToString();
                                             break;
                                         }
                                     }
@@ -1821,14 +1800,14 @@ namespace DockSample
                                 }
                                 else
                                 {
-                                    HotspotFileType = "100";
+                                    linkType = "100";
                                 }
                             }
                             else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接目标类型 == "链接图片")
                             {
                                 if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接图片文件 != "" && ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接图片文件 != null)
                                 {
-                                    HotspotFileType = "1";
+                                    linkType = "1";
 
                                     if (File.Exists(path + "\\pribezaImage" + j + ".jpg"))
                                     {
@@ -1861,14 +1840,14 @@ namespace DockSample
                                     CommonFunction.BuildImageClose(ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackColor, path + "\\closeO" + j + ".jpg", 1);
                                     CommonFunction.BuildImageClose(ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackColor, path + "\\closeD" + j + ".jpg", 2);
 
-                                    HotspotFile1back = "mirarex/pribezaImage" + j + ".jpg";
-                                    HotspotFile1Close = "mirarex/close" + j + ".jpg";
-                                    HotspotFile1CloseO = "mirarex/closeO" + j + ".jpg";
-                                    HotspotFile1CloseD = "mirarex/closeD" + j + ".jpg";
+                                    linkBackImage = "mirarex/pribezaImage" + j + ".jpg";
+                                    closeUrl = "mirarex/close" + j + ".jpg";
+                                    closeHoverUrl = "mirarex/closeO" + j + ".jpg";
+                                    closePressedUrl = "mirarex/closeD" + j + ".jpg";
                                 }
                                 else
                                 {
-                                    HotspotFileType = "100";
+                                    linkType = "100";
                                 }
                             }
                             else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接目标类型 == "链接视频")
@@ -1889,7 +1868,7 @@ namespace DockSample
                                     catch
                                     {
                                     }
-                                    HotspotFile1 = "mirarex/pribezaVideo" + j.ToString() + linkVideoEx;
+                                    linkUrl = "mirarex/pribezaVideo" + j.ToString() + linkVideoEx;
 
                                     if (File.Exists(path + "\\close" + j + ".jpg"))
                                     {
@@ -1912,38 +1891,38 @@ namespace DockSample
                                     CommonFunction.BuildImageClose(ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackColor, path + "\\closeO" + j + ".jpg", 1);
                                     CommonFunction.BuildImageClose(ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackColor, path + "\\closeD" + j + ".jpg", 2);
 
-                                    HotspotFile1back = "mirarex/pribezaImage" + j + ".jpg";
-                                    HotspotFileType = "2";
-                                    HotspotFile1Close = "mirarex/close" + j + ".jpg";
-                                    HotspotFile1CloseO = "mirarex/closeO" + j + ".jpg";
-                                    HotspotFile1CloseD = "mirarex/closeD" + j + ".jpg";
+                                    linkBackImage = "mirarex/pribezaImage" + j + ".jpg";
+                                    linkType = "2";
+                                    closeUrl = "mirarex/close" + j + ".jpg";
+                                    closeHoverUrl = "mirarex/closeO" + j + ".jpg";
+                                    closePressedUrl = "mirarex/closeD" + j + ".jpg";
                                 }
                                 else
                                 {
-                                    HotspotFileType = "100";
+                                    linkType = "100";
                                 }
                             }
                             else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接目标类型 == "链接网址")
                             {
                                 if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址 != "" && ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址 != "http://" && ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址 != null)
                                 {
-                                    HotspotFileType = "3";
-                                    HotspotFile1 = SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址);
+                                    linkType = "3";
+                                    linkUrl = SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接网址);
 
                                     // "_frame/iframe name" is a marker choice: the target written
                                     // is the name in 设置打开名称 rather than the option itself.
                                     if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开方式 != "_frame/iframe name")
                                     {
-                                        HotspotFile1_Target = ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开方式;
+                                        linkOpenTarget = ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开方式;
                                     }
                                     else
                                     {
-                                        HotspotFile1_Target = SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开名称);
+                                        linkOpenTarget = SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置打开名称);
                                     }
                                 }
                                 else
                                 {
-                                    HotspotFileType = "100";
+                                    linkType = "100";
                                 }
                             }
                             else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].链接目标类型 == "链接Flash")
@@ -1955,7 +1934,7 @@ namespace DockSample
                                         File.Delete(path + "\\pribezaFlash" + j.ToString() + ".swf");
                                     }
                                     File.Copy(ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置Flash文件, path + "\\pribezaFlash" + j.ToString() + ".swf");
-                                    HotspotFile1 = "mirarex/pribezaFlash" + j.ToString() + ".swf";
+                                    linkUrl = "mirarex/pribezaFlash" + j.ToString() + ".swf";
 
                                     if (File.Exists(path + "\\close" + j + ".jpg"))
                                     {
@@ -1977,24 +1956,24 @@ namespace DockSample
                                     CommonFunction.BuildImageClose(ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackColor, path + "\\closeO" + j + ".jpg", 1);
                                     CommonFunction.BuildImageClose(ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackColor, path + "\\closeD" + j + ".jpg", 2);
 
-                                    HotspotFile1back = "mirarex/pribezaImage" + j + ".jpg";
-                                    HotspotFileType = "4";
-                                    HotspotFile1Close = "mirarex/close" + j + ".jpg";
-                                    HotspotFile1CloseO = "mirarex/closeO" + j + ".jpg";
-                                    HotspotFile1CloseD = "mirarex/closeD" + j + ".jpg";
+                                    linkBackImage = "mirarex/pribezaImage" + j + ".jpg";
+                                    linkType = "4";
+                                    closeUrl = "mirarex/close" + j + ".jpg";
+                                    closeHoverUrl = "mirarex/closeO" + j + ".jpg";
+                                    closePressedUrl = "mirarex/closeD" + j + ".jpg";
                                 }
                                 else
                                 {
-                                    HotspotFileType = "100";
+                                    linkType = "100";
                                 }
                             }
 
-                            float yEmA1 = ProHotspot[int.Parse(ProBase.HotspotImages[j])].不透明度 / 100f;
+                            float alpha = ProHotspot[int.Parse(ProBase.HotspotImages[j])].不透明度 / 100f;
 
                             // index carries the export position i, t the pitch and p the pan
                             // computed above. The fragments are joined as plain strings and
                             // wrapped in the header and <imgList> once after the loop.
-                            ProBase.HotspotXML = ProBase.HotspotXML + "<img Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + fileTypeButton_u + "\" u1=\"" + fileTypeButtonO + "\"  u2=\"" + fileTypeButtonD + "\"  backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Backwidth + "\" backheight=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackHeight + "\" linkType=\"" + HotspotFileType + "\"  y=\"" + fileTypeButton + "\" i=\"" + HotspotPanoIndex + "\" index=\"" + i + "\" t=\"" + PHotspotY + "\" p=\"" + PHotspotX + "\" w=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].宽 + "\" h=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].高 + "\" txt=\"" + SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].描述) + "\" alpha=\"" + yEmA1 + "\" />";
+                            ProBase.HotspotXML = ProBase.HotspotXML + "<img Target=\"" + linkOpenTarget + "\" close=\"" + closeUrl + "\" close1=\"" + closeHoverUrl + "\" close2=\"" + closePressedUrl + "\" u=\"" + hotspotImageUrl + "\" u1=\"" + hotspotHoverUrl + "\"  u2=\"" + hotspotPressedUrl + "\"  backImage=\"" + linkBackImage + "\" Image=\"" + linkUrl + "\" backwidth=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].Backwidth + "\" backheight=\"" + ProHotspot1[int.Parse(ProBase.HotspotImages[j])].BackHeight + "\" linkType=\"" + linkType + "\"  y=\"" + hotspotKind + "\" i=\"" + linkPanoIndex + "\" index=\"" + i + "\" t=\"" + PHotspotY + "\" p=\"" + PHotspotX + "\" w=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].宽 + "\" h=\"" + ProHotspot[int.Parse(ProBase.HotspotImages[j])].高 + "\" txt=\"" + SecurityElement.Escape(ProHotspot[int.Parse(ProBase.HotspotImages[j])].描述) + "\" alpha=\"" + alpha + "\" />";
                         }
                     }
                 }
@@ -2088,8 +2067,8 @@ namespace DockSample
                             // "D:\pano\hall.jpg|3" yields 3. A cube entry such as "3" has no pipe,
                             // so IndexOf returns -1 and Remove(0, 0) leaves "3". The same parse
                             // therefore works for both panorama types.
-                            int myLabelImage = ProBase.PanoImages[i3].IndexOf("|");
-                            int shunxu2 = int.Parse(ProBase.PanoImages[i3].Remove(0, myLabelImage + 1));
+                            int pipeIndex = ProBase.PanoImages[i3].IndexOf("|");
+                            int shunxu2 = int.Parse(ProBase.PanoImages[i3].Remove(0, pipeIndex + 1));
                             if (shunxu2 == ProLabel[int.Parse(ProBase.Ulabels[i])].全景图顺序)
                             {
                                 theShunxu = i3;
@@ -2106,27 +2085,23 @@ namespace DockSample
                             {
                                 // Same pan rule as hotspots: X = 0.8 gives yaw 18 and X = 0.5
                                 // gives yaw -90.
-                                double caiPX = (ProLabel[int.Parse(ProBase.Ulabels[i])].X - 0.75) * 360.0;
-                                labelx = System.Convert.ToInt32(caiPX);
+                                labelx = System.Convert.ToInt32((ProLabel[int.Parse(ProBase.Ulabels[i])].X - 0.75) * 360.0);
                             }
                             else
                             {
-                                double caiPX = (0.75 - ProLabel[int.Parse(ProBase.Ulabels[i])].X) * 360.0;
-                                labelx = -System.Convert.ToInt32(caiPX);
+                                labelx = -System.Convert.ToInt32((0.75 - ProLabel[int.Parse(ProBase.Ulabels[i])].X) * 360.0);
                             }
 
                             if (ProLabel[int.Parse(ProBase.Ulabels[i])].Y > 0.5)
                             {
-                                double caiPY = (ProLabel[int.Parse(ProBase.Ulabels[i])].Y - 0.5) * 180.0;
                                 // The label sign is the opposite of the hotspot rule. Y = 0.6
                                 // gives pitch -18 here, where a hotspot at the same Y gets t =
                                 // +18.
-                                labely = -System.Convert.ToInt32(caiPY);
+                                labely = -System.Convert.ToInt32((ProLabel[int.Parse(ProBase.Ulabels[i])].Y - 0.5) * 180.0);
                             }
                             else
                             {
-                                double caiPY = (0.5 - ProLabel[int.Parse(ProBase.Ulabels[i])].Y) * 180.0;
-                                labely = System.Convert.ToInt32(caiPY);
+                                labely = System.Convert.ToInt32((0.5 - ProLabel[int.Parse(ProBase.Ulabels[i])].Y) * 180.0);
                             }
                         }
                         else
@@ -2169,9 +2144,9 @@ namespace DockSample
                     {
                         // Each thumbnail entry is "image path|project panorama index". The text
                         // after the first "|" is the index and everything before it the image.
-                        int myLabelImage2 = ProBase.ThumImages[i].IndexOf("|");
-                        int shunxu2 = int.Parse(ProBase.ThumImages[i].Remove(0, myLabelImage2 + 1));
-                        string thumPicPath = ProBase.ThumImages[i].Substring(0, myLabelImage2);
+                        int thumbPipeIndex = ProBase.ThumImages[i].IndexOf("|");
+                        int shunxu2 = int.Parse(ProBase.ThumImages[i].Remove(0, thumbPipeIndex + 1));
+                        string thumPicPath = ProBase.ThumImages[i].Substring(0, thumbPipeIndex);
                         start = thumPicPath.LastIndexOf(".");
                         fileEx = thumPicPath.Remove(0, start);
 
@@ -2209,8 +2184,8 @@ namespace DockSample
                         theShunxu2 = 0;
                         for (int i3 = 0; i3 < ProBase.PanoImages.Count; i3++)
                         {
-                            int myLabelImage = ProBase.PanoImages[i3].IndexOf("|");
-                            int shunxu3 = int.Parse(ProBase.PanoImages[i3].Remove(0, myLabelImage + 1));
+                            int pipeIndex = ProBase.PanoImages[i3].IndexOf("|");
+                            int shunxu3 = int.Parse(ProBase.PanoImages[i3].Remove(0, pipeIndex + 1));
                             if (shunxu3 == shunxu2)
                             {
                                 theShunxu2 = i3;
@@ -2242,9 +2217,9 @@ namespace DockSample
                 {
                     string myBackColor = CommonFunction.ConvertColorFormat0x(ProText[int.Parse(ProBase.RTextBox[i])].背景颜色);
                     string myFontColor = CommonFunction.ConvertColorFormat0x(ProText[int.Parse(ProBase.RTextBox[i])].文字颜色);
-                    float yEmA1 = ProText[int.Parse(ProBase.RTextBox[i])].不透明度 / 100f;
+                    float alpha = ProText[int.Parse(ProBase.RTextBox[i])].不透明度 / 100f;
                     // k carries X轴, g carries Y轴 and x the text itself. i is fixed at 0.
-                    ProBase.TxtXml.Append("<txt alpha=\"" + yEmA1 + "\" back=\"" + myBackColor + "\" font=\"" + myFontColor + "\" fontname=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Name + "\" fontSize=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Size + "\" x=\"" + SecurityElement.Escape(ProText[int.Parse(ProBase.RTextBox[i])].文字内容) + "\" k=\"" + ProText[int.Parse(ProBase.RTextBox[i])].X轴 + "\" g=\"" + ProText[int.Parse(ProBase.RTextBox[i])].Y轴 + "\"  width=\"" + ProText[int.Parse(ProBase.RTextBox[i])].宽 + "\" height=\"" + ProText[int.Parse(ProBase.RTextBox[i])].高 + "\" i=\"0\"/>");
+                    ProBase.TxtXml.Append("<txt alpha=\"" + alpha + "\" back=\"" + myBackColor + "\" font=\"" + myFontColor + "\" fontname=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Name + "\" fontSize=\"" + ProText[int.Parse(ProBase.RTextBox[i])].字体.Size + "\" x=\"" + SecurityElement.Escape(ProText[int.Parse(ProBase.RTextBox[i])].文字内容) + "\" k=\"" + ProText[int.Parse(ProBase.RTextBox[i])].X轴 + "\" g=\"" + ProText[int.Parse(ProBase.RTextBox[i])].Y轴 + "\"  width=\"" + ProText[int.Parse(ProBase.RTextBox[i])].宽 + "\" height=\"" + ProText[int.Parse(ProBase.RTextBox[i])].高 + "\" i=\"0\"/>");
                 }
                 ProBase.TxtXml.Append("</imgList>");
                 CreateFile(path + "\\txt.xml", ProBase.TxtXml.ToString());
@@ -2256,7 +2231,7 @@ namespace DockSample
             if (ProBase.BButton.Count > 0 || ProBase.VideoFiles.Count > 0 || ProBase.SwfFiles.Count > 0 || ProBase.PicImages.Count > 0 || SoundStatus == "1" || (ProMovie.背景图片 != "" && ProMovie.背景图片 != null))
             {
                 //保存按钮到button.xml
-                string myButtonI = "";
+                string picKind = "";
 
                 ProBase.ButtonXML.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                 ProBase.ButtonXML.Append("<imgList>");
@@ -2284,9 +2259,9 @@ namespace DockSample
 
                 if (SoundStatus == "1")
                 {
-                    myButtonI = "p";
-                    string SoundFiel1 = "";
-                    string SoundFiel2 = "";
+                    picKind = "p";
+                    string soundPlayUrl = "";
+                    string soundStopUrl = "";
                     //save播放图片
                     if (ProSound.播放图片文件 != "" && ProSound.播放图片文件 != null)
                     {
@@ -2298,7 +2273,7 @@ namespace DockSample
                             {
                                 File.Delete(path + "\\SoundPlay" + fileEx);
                             }
-                            SoundFiel1 = "mirarex/SoundPlay" + fileEx;
+                            soundPlayUrl = "mirarex/SoundPlay" + fileEx;
 
                             using (Image Image1 = Image.FromFile(ProSound.播放图片文件))
                             // Play and stop images are matched against the Sound control's Width
@@ -2326,7 +2301,7 @@ namespace DockSample
                                 {
                                     File.Delete(path + "\\SoundStop" + fileEx);
                                 }
-                                SoundFiel2 = "mirarex/SoundStop" + fileEx;
+                                soundStopUrl = "mirarex/SoundStop" + fileEx;
 
                                 using (Image Image1 = Image.FromFile(ProSound.停止播放图片))
                                 if (Image1.Width == Sound.Width && Image1.Height == Sound.Height)
@@ -2349,21 +2324,21 @@ namespace DockSample
                             File.Delete(path + "\\Sound.mp3");
                         }
 
-                        float yEmA1 = ProSound.不透明度 / 100f;
+                        float alpha = ProSound.不透明度 / 100f;
                         // The sound is always saved as Sound.mp3 whatever the source extension.
                         // The copy has no try, so a missing sound file ends the export.
                         File.Copy(ProSound.声音文件, path + "\\Sound.mp3");
-                        // pic falls back to "0" when the play image step failed before SoundFiel1
+                        // pic falls back to "0" when the play image step failed before soundPlayUrl
                         // was assigned.
-                        if (SoundFiel1 == "")
+                        if (soundPlayUrl == "")
                         {
-                            myButtonI = "0";
+                            picKind = "0";
                         }
 
 
                         // Sound is fixed at Type 2, i 12 and At 2; u is the play image and u2 the
                         // stop image.
-                        ProBase.ButtonXML.Append("<img u=\"" + SoundFiel1 + "\"  u1=\"\"  u2=\"" + SoundFiel2 + "\" alpha=\"" + yEmA1 + "\" x=\"\" k=\"" + ProSound.X轴 + "\" g=\"" + ProSound.Y轴 + "\"  width=\"" + ProSound.宽 + "\" height=\"" + ProSound.高 + "\" Type=\"2\" i=\"12\" At=\"2\" pic=\"" + myButtonI + "\"/>");
+                        ProBase.ButtonXML.Append("<img u=\"" + soundPlayUrl + "\"  u1=\"\"  u2=\"" + soundStopUrl + "\" alpha=\"" + alpha + "\" x=\"\" k=\"" + ProSound.X轴 + "\" g=\"" + ProSound.Y轴 + "\"  width=\"" + ProSound.宽 + "\" height=\"" + ProSound.高 + "\" Type=\"2\" i=\"12\" At=\"2\" pic=\"" + picKind + "\"/>");
                     }
                 }
 
@@ -2371,34 +2346,34 @@ namespace DockSample
                 for (i = 0; i < ProBase.BButton.Count; i++)
                 {
                     //save按钮开始
-                    string myButtonType = ProBase.ConvertType(ProButton[int.Parse(ProBase.BButton[i])].命令方式);
-                    string myButtonType1 = "1";//保存的类型
-                    string myfile1 = "";//保存的图片1
-                    string myfile2 = "";//保存的图片2
-                    string myfile3 = "";
-                    string myfile4 = "";
-                    string myfile5 = "";
-                    string myfile6 = "";
+                    string buttonCommand = ProBase.ConvertType(ProButton[int.Parse(ProBase.BButton[i])].命令方式);
+                    string buttonTypeAttr = "1";//保存的类型
+                    string restFile = "";//保存的图片1
+                    string restUrl = "";//保存的图片2
+                    string hoverFile = "";
+                    string hoverUrl = "";
+                    string pressedFile = "";
+                    string pressedUrl = "";
 
-                    myButtonI = "";
+                    picKind = "";
                     // Map and thumbnail toggle buttons use Type 2 with two images: the shown-state
                     // image goes to button{i} (u) and the hidden-state image to buttonD{i} (u2).
                     // All other buttons use Type 1.
                     if (ProButton[int.Parse(ProBase.BButton[i])].命令方式 == "地图显示/隐藏" || ProButton[int.Parse(ProBase.BButton[i])].命令方式 == "微缩图显示/隐藏")
                     {
-                        myButtonType1 = "2";
-                        myButtonI = "p";
+                        buttonTypeAttr = "2";
+                        picKind = "p";
 
                         if (ProButton[int.Parse(ProBase.BButton[i])].显示时图片 != null && ProButton[int.Parse(ProBase.BButton[i])].显示时图片 != "")
                         {
                             start = ProButton[int.Parse(ProBase.BButton[i])].显示时图片.LastIndexOf(".");
                             fileEx = ProButton[int.Parse(ProBase.BButton[i])].显示时图片.Remove(0, start);
-                            myfile1 = "\\button" + i + fileEx;
-                            myfile2 = "/button" + i + fileEx;
+                            restFile = "\\button" + i + fileEx;
+                            restUrl = "/button" + i + fileEx;
 
-                            if (File.Exists(path + myfile1))
+                            if (File.Exists(path + restFile))
                             {
-                                File.Delete(path + myfile1);
+                                File.Delete(path + restFile);
                             }
 
                             //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
@@ -2409,10 +2384,10 @@ namespace DockSample
                                 // Button images are matched against the size of the BButton
                                 // control at the same index.
                                 if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
-                                    File.Copy(ProButton[int.Parse(ProBase.BButton[i])].显示时图片, path + myfile1);
+                                    File.Copy(ProButton[int.Parse(ProBase.BButton[i])].显示时图片, path + restFile);
                                 else
                                     CommonFunction.SmallPic(ProButton[int.Parse(ProBase.BButton[i])].显示时图片, //原图文件 
-                                    path + myfile1, //保存的图片名称
+                                    path + restFile, //保存的图片名称
                                     BButton[int.Parse(ProBase.BButton[i])].Width, //设置缩略图的宽度 
                                     BButton[int.Parse(ProBase.BButton[i])].Height //设置缩略图高度 
                                     );
@@ -2420,19 +2395,19 @@ namespace DockSample
                             catch
                             {
                             }
-                            myfile2 = "mirarex" + myfile2;
+                            restUrl = "mirarex" + restUrl;
                         }
 
                         if (ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片 != null && ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片 != "")
                         {
                             start = ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片.LastIndexOf(".");
                             fileEx = ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片.Remove(0, start);
-                            myfile5 = "\\buttonD" + i + fileEx;
-                            myfile6 = "/buttonD" + i + fileEx;
+                            pressedFile = "\\buttonD" + i + fileEx;
+                            pressedUrl = "/buttonD" + i + fileEx;
 
-                            if (File.Exists(path + myfile5))
+                            if (File.Exists(path + pressedFile))
                             {
-                                File.Delete(path + myfile5);
+                                File.Delete(path + pressedFile);
                             }
 
                             //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
@@ -2441,10 +2416,10 @@ namespace DockSample
                                 using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片))
 
                                 if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
-                                    File.Copy(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片, path + myfile5);
+                                    File.Copy(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片, path + pressedFile);
                                 else
                                     CommonFunction.SmallPic(ProButton[int.Parse(ProBase.BButton[i])].隐藏时图片, //原图文件 
-                                    path + myfile5, //保存的图片名称
+                                    path + pressedFile, //保存的图片名称
                                     BButton[int.Parse(ProBase.BButton[i])].Width, //设置缩略图的宽度 
                                     BButton[int.Parse(ProBase.BButton[i])].Height //设置缩略图高度 
                                     );
@@ -2453,7 +2428,7 @@ namespace DockSample
                             catch
                             {
                             }
-                            myfile6 = "mirarex" + myfile6;
+                            pressedUrl = "mirarex" + pressedUrl;
                         }
                     }
                     else
@@ -2461,17 +2436,17 @@ namespace DockSample
                         //设置按钮图片开始
                         if (ProButton[int.Parse(ProBase.BButton[i])].设置文件类型 == "图片")
                         {
-                            myButtonI = "p";//分隔一下图片路径和flv路径不让它们出现连带问题
+                            picKind = "p";//分隔一下图片路径和flv路径不让它们出现连带问题
                             //鼠标选中时图片----左
                             if (ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片 != null && ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片 != "")
                             {
                                 start = ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片.LastIndexOf(".");
                                 fileEx = ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片.Remove(0, start);
-                                myfile1 = "\\button" + i + fileEx;
-                                myfile2 = "/button" + i + fileEx;
-                                if (File.Exists(path + myfile1))
+                                restFile = "\\button" + i + fileEx;
+                                restUrl = "/button" + i + fileEx;
+                                if (File.Exists(path + restFile))
                                 {
-                                    File.Delete(path + myfile1);
+                                    File.Delete(path + restFile);
                                 }
 
                                 //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
@@ -2480,10 +2455,10 @@ namespace DockSample
                                     using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片))
 
                                     if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
-                                        File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片, path + myfile1);
+                                        File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片, path + restFile);
                                     else
                                         CommonFunction.SmallPic(ProButton[int.Parse(ProBase.BButton[i])].鼠标离开时图片, //原图文件 
-                                        path + myfile1, //保存的图片名称
+                                        path + restFile, //保存的图片名称
                                         BButton[int.Parse(ProBase.BButton[i])].Width, //设置缩略图的宽度 
                                         BButton[int.Parse(ProBase.BButton[i])].Height //设置缩略图高度 
                                         );
@@ -2492,7 +2467,7 @@ namespace DockSample
                                 {
                                 }
 
-                                myfile2 = "mirarex" + myfile2;
+                                restUrl = "mirarex" + restUrl;
                             }
 
 
@@ -2501,11 +2476,11 @@ namespace DockSample
                             {
                                 start = ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片.LastIndexOf(".");
                                 fileEx = ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片.Remove(0, start);
-                                myfile3 = "\\buttonO" + i + fileEx;
-                                myfile4 = "/buttonO" + i + fileEx;
-                                if (File.Exists(path + myfile3))
+                                hoverFile = "\\buttonO" + i + fileEx;
+                                hoverUrl = "/buttonO" + i + fileEx;
+                                if (File.Exists(path + hoverFile))
                                 {
-                                    File.Delete(path + myfile3);
+                                    File.Delete(path + hoverFile);
                                 }
 
                                 //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
@@ -2514,10 +2489,10 @@ namespace DockSample
                                     using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片))
 
                                     if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
-                                        File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片, path + myfile3);
+                                        File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片, path + hoverFile);
                                     else
                                         CommonFunction.SmallPic(ProButton[int.Parse(ProBase.BButton[i])].鼠标选中时图片, //原图文件 
-                                        path + myfile3, //保存的图片名称
+                                        path + hoverFile, //保存的图片名称
                                         BButton[int.Parse(ProBase.BButton[i])].Width, //设置缩略图的宽度 
                                         BButton[int.Parse(ProBase.BButton[i])].Height //设置缩略图高度 
                                         );
@@ -2526,7 +2501,7 @@ namespace DockSample
                                 {
                                 }
 
-                                myfile4 = "mirarex" + myfile4;
+                                hoverUrl = "mirarex" + hoverUrl;
                             }
                             //鼠标选中时图片----右
 
@@ -2536,11 +2511,11 @@ namespace DockSample
                             {
                                 start = ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片.LastIndexOf(".");
                                 fileEx = ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片.Remove(0, start);
-                                myfile5 = "\\buttonD" + i + fileEx;
-                                myfile6 = "/buttonD" + i + fileEx;
-                                if (File.Exists(path + myfile5))
+                                pressedFile = "\\buttonD" + i + fileEx;
+                                pressedUrl = "/buttonD" + i + fileEx;
+                                if (File.Exists(path + pressedFile))
                                 {
-                                    File.Delete(path + myfile5);
+                                    File.Delete(path + pressedFile);
                                 }
 
                                 //判断热点缓存出来时图片的尺寸是否一致不一致就压缩图片
@@ -2549,10 +2524,10 @@ namespace DockSample
                                     using (Image Image1 = Image.FromFile(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片))
 
                                     if (Image1.Width == BButton[int.Parse(ProBase.BButton[i])].Width && Image1.Height == BButton[int.Parse(ProBase.BButton[i])].Height)
-                                        File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片, path + myfile5);
+                                        File.Copy(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片, path + pressedFile);
                                     else
                                         CommonFunction.SmallPic(ProButton[int.Parse(ProBase.BButton[i])].鼠标按下时图片, //原图文件 
-                                        path + myfile5, //保存的图片名称
+                                        path + pressedFile, //保存的图片名称
                                         BButton[int.Parse(ProBase.BButton[i])].Width, //设置缩略图的宽度 
                                         BButton[int.Parse(ProBase.BButton[i])].Height //设置缩略图高度 
                                         );
@@ -2560,7 +2535,7 @@ namespace DockSample
                                 catch
                                 {
                                 }
-                                myfile6 = "mirarex" + myfile6;
+                                pressedUrl = "mirarex" + pressedUrl;
                             }
                         }
                         else if (ProButton[int.Parse(ProBase.BButton[i])].设置文件类型 == "Flash")
@@ -2574,8 +2549,8 @@ namespace DockSample
                                     File.Delete(path + "\\button" + i + ".swf");
                                 }
                                 File.Copy(ProButton[int.Parse(ProBase.BButton[i])].选择Flash文件, path + "\\button" + i + ".swf");
-                                myfile2 = "mirarex/button" + i + ".swf";
-                                myButtonI = "s";
+                                restUrl = "mirarex/button" + i + ".swf";
+                                picKind = "s";
                             }
                         }
                         else if (ProButton[int.Parse(ProBase.BButton[i])].设置文件类型 == "视频")
@@ -2589,8 +2564,8 @@ namespace DockSample
                                     File.Delete(path + "\\button" + i + fileEx);
                                 }
                                 File.Copy(ProButton[int.Parse(ProBase.BButton[i])].视频文件, path + "\\button" + i + fileEx);
-                                myfile2 = "mirarex/button" + i + fileEx;
-                                myButtonI = "f";
+                                restUrl = "mirarex/button" + i + fileEx;
+                                picKind = "f";
                             }
                         }
                         //设置按钮图片结束
@@ -2614,22 +2589,21 @@ namespace DockSample
                         }
                         else
                         {
-                            myButtonType = "0";
+                            buttonCommand = "0";
                         }
                     }
                     // pic is "0" whenever no primary image or file was produced, whatever type was
                     // chosen above.
-                    if (myfile2 == "")
+                    if (restUrl == "")
                     {
-                        myButtonI = "0";
+                        picKind = "0";
                     }
-                    string HotspotFileType = "100";
-                    string HotspotFile1 = "";
-                    string HotspotFile1back = "";
-                    string HotspotFile1Close = "";
-                    string HotspotFile1CloseO = "";
-                    string HotspotFile1CloseD = "";
-                    string HotspotFile1_Target = "";
+                    string linkUrl = "";
+                    string linkBackImage = "";
+                    string closeUrl = "";
+                    string closeHoverUrl = "";
+                    string closePressedUrl = "";
+                    string linkOpenTarget = "";
 
                     if (ProButton[int.Parse(ProBase.BButton[i])].命令方式 == "链接图片")
                     {
@@ -2664,14 +2638,14 @@ namespace DockSample
                             CommonFunction.BuildImageClose(ProButton1[int.Parse(ProBase.BButton[i])].BackColor, path + "\\closeOb" + i + ".jpg", 1);
                             CommonFunction.BuildImageClose(ProButton1[int.Parse(ProBase.BButton[i])].BackColor, path + "\\closeDb" + i + ".jpg", 2);
 
-                            HotspotFile1back = "mirarex/pribezaImageb" + i + ".jpg";
-                            HotspotFile1Close = "mirarex/closeb" + i + ".jpg";
-                            HotspotFile1CloseO = "mirarex/closeOb" + i + ".jpg";
-                            HotspotFile1CloseD = "mirarex/closeDb" + i + ".jpg";
+                            linkBackImage = "mirarex/pribezaImageb" + i + ".jpg";
+                            closeUrl = "mirarex/closeb" + i + ".jpg";
+                            closeHoverUrl = "mirarex/closeOb" + i + ".jpg";
+                            closePressedUrl = "mirarex/closeDb" + i + ".jpg";
                         }
                         else
                         {
-                            myButtonType = "0";
+                            buttonCommand = "0";
                         }
                     }
                     // The link picture, video and Flash branches read ProButton1 at this index
@@ -2695,7 +2669,7 @@ namespace DockSample
                             {
                             }
 
-                            HotspotFile1 = "mirarex/pribezaVideob" + i.ToString() + linkVideoEx;
+                            linkUrl = "mirarex/pribezaVideob" + i.ToString() + linkVideoEx;
 
 
                             if (File.Exists(path + "\\closeb" + i + ".jpg"))
@@ -2718,34 +2692,34 @@ namespace DockSample
                             CommonFunction.BuildImageClose(ProButton1[int.Parse(ProBase.BButton[i])].BackColor, path + "\\closeOb" + i + ".jpg", 1);
                             CommonFunction.BuildImageClose(ProButton1[int.Parse(ProBase.BButton[i])].BackColor, path + "\\closeDb" + i + ".jpg", 2);
 
-                            HotspotFile1back = "mirarex/pribezaImageb" + i + ".jpg";
-                            HotspotFile1Close = "mirarex/closeb" + i + ".jpg";
-                            HotspotFile1CloseO = "mirarex/closeOb" + i + ".jpg";
-                            HotspotFile1CloseD = "mirarex/closeDb" + i + ".jpg";
+                            linkBackImage = "mirarex/pribezaImageb" + i + ".jpg";
+                            closeUrl = "mirarex/closeb" + i + ".jpg";
+                            closeHoverUrl = "mirarex/closeOb" + i + ".jpg";
+                            closePressedUrl = "mirarex/closeDb" + i + ".jpg";
                         }
                         else
                         {
-                            myButtonType = "0";
+                            buttonCommand = "0";
                         }
                     }
                     if (ProButton[int.Parse(ProBase.BButton[i])].命令方式 == "链接网址")
                     {
                         if (ProButton[int.Parse(ProBase.BButton[i])].设置链接网址 != "" && ProButton[int.Parse(ProBase.BButton[i])].设置链接网址 != "http://" && ProButton[int.Parse(ProBase.BButton[i])].设置链接网址 != null)
                         {
-                            HotspotFile1 = SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].设置链接网址);
+                            linkUrl = SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].设置链接网址);
 
                             if (ProButton[int.Parse(ProBase.BButton[i])].设置打开方式 != "_frame/iframe name")
                             {
-                                HotspotFile1_Target = ProButton[int.Parse(ProBase.BButton[i])].设置打开方式;
+                                linkOpenTarget = ProButton[int.Parse(ProBase.BButton[i])].设置打开方式;
                             }
                             else
                             {
-                                HotspotFile1_Target = SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].设置打开名称);
+                                linkOpenTarget = SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].设置打开名称);
                             }
                         }
                         else
                         {
-                            myButtonType = "0";
+                            buttonCommand = "0";
                         }
                     }
                     if (ProButton[int.Parse(ProBase.BButton[i])].命令方式 == "链接Flash")
@@ -2757,7 +2731,7 @@ namespace DockSample
                                 File.Delete(path + "\\pribezaFlashb" + i.ToString() + ".swf");
                             }
                             File.Copy(ProButton[int.Parse(ProBase.BButton[i])].设置Flash文件, path + "\\pribezaFlashb" + i.ToString() + ".swf");
-                            HotspotFile1 = "mirarex/pribezaFlashb" + i.ToString() + ".swf";
+                            linkUrl = "mirarex/pribezaFlashb" + i.ToString() + ".swf";
 
 
                             if (File.Exists(path + "\\closeb" + i + ".jpg"))
@@ -2780,14 +2754,14 @@ namespace DockSample
                             CommonFunction.BuildImageClose(ProButton1[int.Parse(ProBase.BButton[i])].BackColor, path + "\\closeOb" + i + ".jpg", 1);
                             CommonFunction.BuildImageClose(ProButton1[int.Parse(ProBase.BButton[i])].BackColor, path + "\\closeDb" + i + ".jpg", 2);
 
-                            HotspotFile1back = "mirarex/pribezaImageb" + i + ".jpg";
-                            HotspotFile1Close = "mirarex/closeb" + i + ".jpg";
-                            HotspotFile1CloseO = "mirarex/closeOb" + i + ".jpg";
-                            HotspotFile1CloseD = "mirarex/closeDb" + i + ".jpg";
+                            linkBackImage = "mirarex/pribezaImageb" + i + ".jpg";
+                            closeUrl = "mirarex/closeb" + i + ".jpg";
+                            closeHoverUrl = "mirarex/closeOb" + i + ".jpg";
+                            closePressedUrl = "mirarex/closeDb" + i + ".jpg";
                         }
                         else
                         {
-                            myButtonType = "0";
+                            buttonCommand = "0";
                         }
                     }
 
@@ -2815,10 +2789,10 @@ namespace DockSample
                     }
 
 
-                    float yEmA1 = ProButton[int.Parse(ProBase.BButton[i])].不透明度 / 100f;
+                    float alpha = ProButton[int.Parse(ProBase.BButton[i])].不透明度 / 100f;
                     // Button attributes: u, u1 and u2 are the three state images, k and g carry X轴
                     // and Y轴, x the 表述 text and At is fixed at 2.
-                    ProBase.ButtonXML.Append("<img backImage=\"" + HotspotFile1back + "\" Image=\"" + HotspotFile1 + "\" backwidth=\"" + myButtonBackwidth + "\" backheight=\"" + myButtonBackheight + "\" Target=\"" + HotspotFile1_Target + "\" close=\"" + HotspotFile1Close + "\" close1=\"" + HotspotFile1CloseO + "\" close2=\"" + HotspotFile1CloseD + "\" u=\"" + myfile2 + "\" u1=\"" + myfile4 + "\"  u2=\"" + myfile6 + "\" alpha=\"" + yEmA1 + "\" x=\"" + SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].表述) + "\" k=\"" + ProButton[int.Parse(ProBase.BButton[i])].X轴 + "\" g=\"" + ProButton[int.Parse(ProBase.BButton[i])].Y轴 + "\" width=\"" + ProButton[int.Parse(ProBase.BButton[i])].宽度 + "\" height=\"" + ProButton[int.Parse(ProBase.BButton[i])].高度 + "\" Type=\"" + myButtonType1 + "\" i=\"" + myButtonType + "\" At=\"2\" " + rightMenuLinkPano + "pic=\"" + myButtonI + "\"/>");
+                    ProBase.ButtonXML.Append("<img backImage=\"" + linkBackImage + "\" Image=\"" + linkUrl + "\" backwidth=\"" + myButtonBackwidth + "\" backheight=\"" + myButtonBackheight + "\" Target=\"" + linkOpenTarget + "\" close=\"" + closeUrl + "\" close1=\"" + closeHoverUrl + "\" close2=\"" + closePressedUrl + "\" u=\"" + restUrl + "\" u1=\"" + hoverUrl + "\"  u2=\"" + pressedUrl + "\" alpha=\"" + alpha + "\" x=\"" + SecurityElement.Escape(ProButton[int.Parse(ProBase.BButton[i])].表述) + "\" k=\"" + ProButton[int.Parse(ProBase.BButton[i])].X轴 + "\" g=\"" + ProButton[int.Parse(ProBase.BButton[i])].Y轴 + "\" width=\"" + ProButton[int.Parse(ProBase.BButton[i])].宽度 + "\" height=\"" + ProButton[int.Parse(ProBase.BButton[i])].高度 + "\" Type=\"" + buttonTypeAttr + "\" i=\"" + buttonCommand + "\" At=\"2\" " + rightMenuLinkPano + "pic=\"" + picKind + "\"/>");
                 }
 
 
@@ -2829,7 +2803,7 @@ namespace DockSample
                         start = ProPic[int.Parse(ProBase.PicImages[i])].图片文件.LastIndexOf(".");
                         fileEx = ProPic[int.Parse(ProBase.PicImages[i])].图片文件.Remove(0, start);
 
-                        float yEmA3 = ProPic[int.Parse(ProBase.PicImages[i])].不透明度 / 100f;
+                        float alpha = ProPic[int.Parse(ProBase.PicImages[i])].不透明度 / 100f;
                         if (File.Exists(path + "\\Pic" + i + fileEx))
                         {
                             File.Delete(path + "\\Pic" + i + fileEx);
@@ -2851,7 +2825,7 @@ namespace DockSample
                             );
                         // Static pictures, Flash and video share At = 1, Type 0 and i 0 and differ
                         // only in pic: "p", "s" or "f".
-                        ProBase.ButtonXML.Append("<img u=\"mirarex/Pic" + i + fileEx + "\"  u1=\"\" u2=\"\" alpha=\"" + yEmA3 + "\" x=\"\" k=\"" + ProPic[int.Parse(ProBase.PicImages[i])].X轴 + "\" g=\"" + ProPic[int.Parse(ProBase.PicImages[i])].Y轴 + "\" width=\"" + ProPic[int.Parse(ProBase.PicImages[i])].宽 + "\" height=\"" + ProPic[int.Parse(ProBase.PicImages[i])].高 + "\" Type=\"0\" i=\"0\" At=\"1\" pic=\"p\"/>");
+                        ProBase.ButtonXML.Append("<img u=\"mirarex/Pic" + i + fileEx + "\"  u1=\"\" u2=\"\" alpha=\"" + alpha + "\" x=\"\" k=\"" + ProPic[int.Parse(ProBase.PicImages[i])].X轴 + "\" g=\"" + ProPic[int.Parse(ProBase.PicImages[i])].Y轴 + "\" width=\"" + ProPic[int.Parse(ProBase.PicImages[i])].宽 + "\" height=\"" + ProPic[int.Parse(ProBase.PicImages[i])].高 + "\" Type=\"0\" i=\"0\" At=\"1\" pic=\"p\"/>");
                     }
                 }
 
@@ -2860,7 +2834,7 @@ namespace DockSample
                 {
                     if (ProSwf[int.Parse(ProBase.SwfFiles[i])].Flash文件 != "" && ProSwf[int.Parse(ProBase.SwfFiles[i])].Flash文件 != null)
                     {
-                        float yEmA3 = ProSwf[int.Parse(ProBase.SwfFiles[i])].不透明度 / 100f;
+                        float alpha = ProSwf[int.Parse(ProBase.SwfFiles[i])].不透明度 / 100f;
                         if (File.Exists(path + "\\Flash" + i + ".swf"))
                         {
                             File.Delete(path + "\\Flash" + i + ".swf");
@@ -2869,7 +2843,7 @@ namespace DockSample
                         // their source extension.
                         File.Copy(ProSwf[int.Parse(ProBase.SwfFiles[i])].Flash文件, path + "\\Flash" + i + ".swf");                        
 
-                        ProBase.ButtonXML.Append("<img u=\"mirarex/Flash" + i + ".swf\"  u1=\"\" u2=\"\" alpha=\"" + yEmA3 + "\" x=\"\" k=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].X轴 + "\" g=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].Y轴 + "\" width=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].宽 + "\" height=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].高 + "\" Type=\"0\" i=\"0\" At=\"1\" pic=\"s\"/>");
+                        ProBase.ButtonXML.Append("<img u=\"mirarex/Flash" + i + ".swf\"  u1=\"\" u2=\"\" alpha=\"" + alpha + "\" x=\"\" k=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].X轴 + "\" g=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].Y轴 + "\" width=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].宽 + "\" height=\"" + ProSwf[int.Parse(ProBase.SwfFiles[i])].高 + "\" Type=\"0\" i=\"0\" At=\"1\" pic=\"s\"/>");
 
                     }
                 }
@@ -2880,7 +2854,7 @@ namespace DockSample
                     {
                         start = ProVideo[int.Parse(ProBase.VideoFiles[i])].视频文件.LastIndexOf(".");
                         fileEx = ProVideo[int.Parse(ProBase.VideoFiles[i])].视频文件.Remove(0, start);
-                        float yEmA3 = ProVideo[int.Parse(ProBase.VideoFiles[i])].不透明度 / 100f;
+                        float alpha = ProVideo[int.Parse(ProBase.VideoFiles[i])].不透明度 / 100f;
                         if (File.Exists(path + "\\Video" + i + fileEx))
                         {
                             File.Delete(path + "\\Video" + i + fileEx);
@@ -2888,7 +2862,7 @@ namespace DockSample
                         File.Copy(ProVideo[int.Parse(ProBase.VideoFiles[i])].视频文件, path + "\\Video" + i + fileEx);
 
                         ProBase.ButtonXML.Append("<img u=\"mirarex/Video" + i + fileEx +
-                                                 "\"  u1=\"\" u2=\"\" alpha=\"" + yEmA3 + "\" x=\"\" k=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].X轴 + "\" g=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].Y轴 + "\" width=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].宽 + "\" height=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].高 + "\" Type=\"0\" i=\"0\" At=\"1\" pic=\"f\"/>");
+                                                 "\"  u1=\"\" u2=\"\" alpha=\"" + alpha + "\" x=\"\" k=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].X轴 + "\" g=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].Y轴 + "\" width=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].宽 + "\" height=\"" + ProVideo[int.Parse(ProBase.VideoFiles[i])].高 + "\" Type=\"0\" i=\"0\" At=\"1\" pic=\"f\"/>");
                         
                     }
                 }                
