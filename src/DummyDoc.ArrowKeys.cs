@@ -26,7 +26,7 @@ namespace DockSample
             }
             // The key is matched by its enum name, so only the plain Left, Right, Up and Down keys
             // act. A held key auto-repeats and moves the element one pixel per repeat.
-            if (e.KeyCode.ToString() == "Left")
+            if (e.KeyCode == Keys.Left)
             {
                 // Single-instance elements are matched by their exact name first. The indexed
                 // kinds below are matched by prefix, so a new prefix must not be the start of an
@@ -173,7 +173,7 @@ namespace DockSample
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProPicWall[i]);
                 }
             }
-            else if (e.KeyCode.ToString() == "Right")
+            else if (e.KeyCode == Keys.Right)
             {
                 // Mirrors the Left branch with +1 on the X coordinate. The same name and index
                 // rules apply.
@@ -295,7 +295,7 @@ namespace DockSample
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProPicWall[i]);
                 }
             }
-            else if (e.KeyCode.ToString() == "Up")
+            else if (e.KeyCode == Keys.Up)
             {
                 // Vertical moves change Y轴 and the control's Top. Up subtracts one pixel because
                 // screen Y grows downward.
@@ -415,7 +415,7 @@ namespace DockSample
                     MainForm.m_propertyWindow.SetSelectedObject(MainForm.ProPicWall[i]);
                 }
             }
-            else if (e.KeyCode.ToString() == "Down")
+            else if (e.KeyCode == Keys.Down)
             {
                 // Down adds one pixel to Y轴, mirroring Up.
                 if (m_seletedCtrl.Name == "picView")

@@ -156,11 +156,11 @@ namespace DockSample {
                         }
                         // Clamp to 10 pixels so that dragging past the opposite edge never leaves
                         // a zero or negative size.
-                        if (this.panel2.Width < 10) {
-                            this.panel2.Width = 10;
+                        if (this.panel2.Width < MinWidth) {
+                            this.panel2.Width = MinWidth;
                         }
-                        if (this.panel2.Height < 10) {
-                            this.panel2.Height = 10;
+                        if (this.panel2.Height < MinHeight) {
+                            this.panel2.Height = MinHeight;
                         }
                         // Copy the final clamped size back so the stored width and height always
                         // match the panel.

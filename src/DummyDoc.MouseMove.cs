@@ -253,8 +253,8 @@ namespace DockSample
                     }
                     // Every mode ends with a 10 x 10 px minimum size, and this includes a plain
                     // drag. Left and Top are not readjusted when the size is raised.
-                    if (ctrl.Width < 10) ctrl.Width = 10;
-                    if (ctrl.Height < 10) ctrl.Height = 10;
+                    if (ctrl.Width < MinWidth) ctrl.Width = MinWidth;
+                    if (ctrl.Height < MinHeight) ctrl.Height = MinHeight;
                     // After each left-button move, the control's new geometry is copied into its
                     // property object, ProBase.CurCtrl records the selection, and the property
                     // window is pointed at that object.

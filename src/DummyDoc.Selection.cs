@@ -504,13 +504,13 @@ namespace DockSample
         //判断光标在图形中的位置,并返回该类型
         private EnumMousePointPosition MousePointPosition(Size size,MouseEventArgs e)
         {
-            if (e.X >= -5 | e.X <= size.Width | e.Y >= -5 | e.Y <= size.Height)
+            if (e.X >= -Band | e.X <= size.Width | e.Y >= -Band | e.Y <= size.Height)
             {
                 // Each edge has a 5-pixel band, and corners take precedence over the sides. For a
                 // 100×50 control, (2, 48) is bottom-left, (2, 20) is left, and (50, 20) is a drag.
-                if (e.X < 5)
+                if (e.X < Band)
                 {
-                    if (e.Y < 5)
+                    if (e.Y < Band)
                     {
                         return EnumMousePointPosition.MouseSizeTopLeft;
                     }
@@ -518,7 +518,7 @@ namespace DockSample
                     {
                         // The bottom band starts just past Height − 5. For a height of 50, Y = 46
                         // and above counts as bottom, and Y = 45 does not.
-                        if (e.Y > -5 + size.Height)
+                        if (e.Y > -Band + size.Height)
                         {
                             return EnumMousePointPosition.MouseSizeBottomLeft;
                         }
@@ -532,15 +532,15 @@ namespace DockSample
                 {
                     // The right band works the same way. For a width of 100, X = 96 and above is
                     // right, and X = 95 falls to the middle column.
-                    if (e.X > -5 + size.Width)
+                    if (e.X > -Band + size.Width)
                     {
-                        if (e.Y < 5)
+                        if (e.Y < Band)
                         {
                             return EnumMousePointPosition.MouseSizeTopRight;
                         }
                         else
                         {
-                            if (e.Y > -5 + size.Height)
+                            if (e.Y > -Band + size.Height)
                             {
                                 return EnumMousePointPosition.MouseSizeBottomRight;
                             }
@@ -552,13 +552,13 @@ namespace DockSample
                     }
                     else
                     {
-                        if (e.Y < 5)
+                        if (e.Y < Band)
                         {
                             return EnumMousePointPosition.MouseSizeTop;
                         }
                         else
                         {
-                            if (e.Y > -5 + size.Height)
+                            if (e.Y > -Band + size.Height)
                             {
                                 return EnumMousePointPosition.MouseSizeBottom;
                             }
