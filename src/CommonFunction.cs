@@ -643,10 +643,10 @@ namespace DockSample
             for (int i = y * bmp_data.Stride; i < y * bmp_data.Stride + bm1.Width * 3; i += 3)
             {
                 //BGR。索引0是蓝色，索引1是绿色    
-                byte HDYD = (byte)(nodes_value[i + 2] * 0.299 + nodes_value[i] * 0.114 + nodes_value[i + 1] * 0.587);
-                nodes_value[i] = HDYD;
-                nodes_value[i + 1] = HDYD;
-                nodes_value[i + 2] = HDYD;
+                byte gray = (byte)(nodes_value[i + 2] * 0.299 + nodes_value[i] * 0.114 + nodes_value[i + 1] * 0.587);
+                nodes_value[i] = gray;
+                nodes_value[i + 1] = gray;
+                nodes_value[i + 2] = gray;
             }
             Marshal.Copy(nodes_value, 0, nodes0, nodes_len);
             bm1.UnlockBits(bmp_data);
@@ -915,7 +915,7 @@ namespace DockSample
         /// <param name="readOnly">是否只读,true只读,false不是</param>
         public static void SetPropertyReadOnly(object obj, string propertyName, bool readOnly)
         {
-            //获取指定对象的类型  
+            //ReadOnlyAttribute 的类型
             Type type = typeof(ReadOnlyAttribute);
             //使用PropertyDescriptor类得到一个指定对象的属性集合  
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
@@ -934,10 +934,10 @@ namespace DockSample
         /// </summary>
         /// <param name="obj">表</param>
         /// <param name="propertyName">属性名</param>
-        /// <param name="visible">是否不可见</param>
+        /// <param name="visible">是否可见</param>
         public static void SetPropertyVisibility(object obj, string propertyName, bool visible)
         {
-            //获取指定对象的类型  
+            //BrowsableAttribute 的类型
             Type type = typeof(BrowsableAttribute);
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(obj);
             AttributeCollection attributeCollection = properties[propertyName].Attributes;

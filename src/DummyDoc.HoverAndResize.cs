@@ -54,7 +54,7 @@ namespace DockSample {
                 MainForm.m_toolbox.btButton.Enabled = true;
                 MainForm.m_toolbox.btSwf.Enabled = true;
                 MainForm.m_toolbox.btVideo.Enabled = true;
-                MainForm.m_toolbox.btshiping.Enabled=false;
+                MainForm.m_toolbox.btShiPingQiang.Enabled=false;
                 MainForm.m_toolbox.btPicWall.Enabled = false;
             }
             else if (this.Text == "设计热点")
@@ -73,12 +73,12 @@ namespace DockSample {
                 // Video and picture wall are offered only for panorama type 1.
                 if (ProBase.CurPanoType == 1)
                 {
-                    MainForm.m_toolbox.btshiping.Enabled = true;
+                    MainForm.m_toolbox.btShiPingQiang.Enabled = true;
                     MainForm.m_toolbox.btPicWall.Enabled = true;
                 }
                 else
                 {
-                    MainForm.m_toolbox.btshiping.Enabled = false;
+                    MainForm.m_toolbox.btShiPingQiang.Enabled = false;
                     MainForm.m_toolbox.btPicWall.Enabled = false;
                 }
             }
@@ -95,7 +95,7 @@ namespace DockSample {
                 MainForm.m_toolbox.btSou.Enabled = false;
                 MainForm.m_toolbox.btSwf.Enabled = false;
                 MainForm.m_toolbox.btVideo.Enabled = false;
-                MainForm.m_toolbox.btshiping.Enabled = false;
+                MainForm.m_toolbox.btShiPingQiang.Enabled = false;
                 MainForm.m_toolbox.btPicWall.Enabled = false;
             }
         }

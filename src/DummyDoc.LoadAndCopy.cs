@@ -25,14 +25,14 @@ namespace DockSample
     {
       try
       {
-        int indexOf = int.Parse(m_seletedCtrl.Name.Replace("RTextBox", ""));
-        MainForm.ProText[indexOf].文字内容 = MainForm.RTextBox[indexOf].Text;
+        int index = int.Parse(m_seletedCtrl.Name.Replace("RTextBox", ""));
+        MainForm.ProText[index].文字内容 = MainForm.RTextBox[index].Text;
       }
       catch { }
     }
     public Control m_seletedCtrl = null;
     int down=0;
-    private void initProperty()
+    private void AttachMouseHandlers()
     {
         for (int i = 0; i < panel2.Controls.Count; i++) {
             panel2.Controls[i].MouseDown  +=  this.MyMouseDown;
@@ -42,7 +42,7 @@ namespace DockSample
     }
     private void DummyDoc_Load(object sender, EventArgs e)
     {
-        initProperty();
+        AttachMouseHandlers();
       if (this.Text == "主界面设计")
       {
         MainForm.picView.Location = new System.Drawing.Point(0, 0);

@@ -85,13 +85,13 @@ namespace DockSample
 
                 MainForm.ProHotspot1[MainForm.HotID].PanoIndex = ProBase.CurPanoIndex;
                 MainForm.ProHotspot1[MainForm.HotID].PanoDirect = "Back";
-                double x1 = 0;
-                double y1 = 0;
+                double x = 0;
+                double y = 0;
                 // Maps the horizontal centre of the hotspot onto 135 to 225 degrees across the
                 // back face. It uses the 16-pixel 宽 set above rather than the 24-pixel control
                 // size, so 宽 must be assigned before this line. Example: panel width 900 and e.X
                 // 442 give centre 450, and 135 + 450 * 90 / 900 = 180.
-                y1 = 135 + (((double)e.X + (double)(MainForm.ProHotspot[MainForm.HotID].宽) / 2)) * 90 / MainForm.PPanel[5].Width;
+                x = 135 + (((double)e.X + (double)(MainForm.ProHotspot[MainForm.HotID].宽) / 2)) * 90 / MainForm.PPanel[5].Width;
 
 
                 // The vertical centre is compared with Height / 2, which is integer division, so
@@ -101,24 +101,23 @@ namespace DockSample
                     // Above the midpoint the vertical angle is negative, reaching -45 at the top
                     // edge. Example: height 600, e.Y 142 and 高 16 give centre 150, and -(300 -
                     // 150) * 45 / 300 = -22.5.
-                    x1 = 0 - ((MainForm.PPanel[5].Height / 2) - ((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
+                    y = 0 - ((MainForm.PPanel[5].Height / 2) - ((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                 }
                 else if (((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2) > MainForm.PPanel[5].Height / 2)
                 {
                     // Below the midpoint the angle is positive, reaching 45 at the bottom edge.
-                    x1 = ((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                    y = ((double)e.Y + (double)(MainForm.ProHotspot[MainForm.HotID].高) / 2 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
                 }
                 else
                 {
                     // A centre exactly on the midpoint gives 0.
-                    x1 = 0;
+                    y = 0;
                 }
 
 
-                // The horizontal angle y1 is stored in X and the vertical angle x1 in Y.
-                MainForm.ProHotspot1[MainForm.HotID].X = y1;
-                MainForm.ProHotspot1[MainForm.HotID].Y = x1;
+                MainForm.ProHotspot1[MainForm.HotID].X = x;
+                MainForm.ProHotspot1[MainForm.HotID].Y = y;
 
                 // The cursor and the toolbox button are reset along with intCursor so the tool no
                 // longer looks active.
@@ -185,29 +184,29 @@ namespace DockSample
                 MainForm.ProLabel[MainForm.LabID].所在全景图 = "Back - " + ProBase.CurPano;
                 MainForm.ProLabel[MainForm.LabID].PanoDirect = "Back";
                 MainForm.ProLabel[MainForm.LabID].全景图顺序 = ProBase.CurPanoIndex; 
-                double x1 = 0;
-                double y1 = 0;
+                double x = 0;
+                double y = 0;
                 // 14 is half of the 28-pixel label size, so the angles are taken from the label's
                 // centre. The mapping is the same one used for hotspots.
-                y1 = 135 + (((double)e.X + 14)) * 90 / MainForm.PPanel[5].Width;
+                x = 135 + (((double)e.X + 14)) * 90 / MainForm.PPanel[5].Width;
                  
 
                 if (((double)e.Y + 14) < MainForm.PPanel[5].Height / 2)
                 {
-                    x1 = 0 - ((MainForm.PPanel[5].Height / 2) - ((double)e.Y + 14)) * 45 / (MainForm.PPanel[5].Height / 2);
+                    y = 0 - ((MainForm.PPanel[5].Height / 2) - ((double)e.Y + 14)) * 45 / (MainForm.PPanel[5].Height / 2);
 
                 }
                 else if (((double)e.Y + 14) > MainForm.PPanel[5].Height / 2)
                 {
-                    x1 = ((double)e.Y + 14 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
+                    y = ((double)e.Y + 14 - MainForm.PPanel[5].Height / 2) * 45 / (MainForm.PPanel[5].Height / 2);
                 }
                 else
                 {
-                    x1 = 0;
+                    y = 0;
                 }            
                
-                MainForm.ProLabel[MainForm.LabID].X = y1;
-                MainForm.ProLabel[MainForm.LabID].Y = x1;
+                MainForm.ProLabel[MainForm.LabID].X = x;
+                MainForm.ProLabel[MainForm.LabID].Y = y;
 
                 this.Cursor = Cursors.Default;
                 MainForm.m_toolbox.Cursor = Cursors.Default;
@@ -275,7 +274,7 @@ namespace DockSample
 
                 this.Cursor = Cursors.Default;
                 MainForm.m_toolbox.Cursor = Cursors.Default;
-                MainForm.m_toolbox.btshiping.BackColor = Color.Black;
+                MainForm.m_toolbox.btShiPingQiang.BackColor = Color.Black;
 
                 ProBase.intCursor = 0;
                 ProBase.CurCtrl = "ShiPingQiang" + MainForm.QiangID.ToString();

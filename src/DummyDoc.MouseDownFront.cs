@@ -197,7 +197,7 @@ namespace DockSample
                 //新建视频墙
                 MainForm.ShiPingQiang[MainForm.QiangID] = new PictureBox();
                 MainForm.ShiPingQiang[MainForm.QiangID].Location = new Point(e.X, e.Y);
-                // CenterImage at line 177 leaves the picture unscaled inside this 124-pixel box,
+                // CenterImage (set below) leaves the picture unscaled inside this 124-pixel box,
                 // unlike the stretched hotspot icon.
                 MainForm.ShiPingQiang[MainForm.QiangID].Size = new Size(124, 124);
                 MainForm.ShiPingQiang[MainForm.QiangID].BackColor = System.Drawing.Color.Transparent;
@@ -237,7 +237,7 @@ namespace DockSample
                 //恢复鼠标指针
                 this.Cursor = Cursors.Default;
                 MainForm.m_toolbox.Cursor = Cursors.Default;
-                MainForm.m_toolbox.btshiping.BackColor = Color.Black;
+                MainForm.m_toolbox.btShiPingQiang.BackColor = Color.Black;
                 ProBase.intCursor = 0;
                 ProBase.CurCtrl = "ShiPingQiang" + MainForm.QiangID.ToString();
                 CtrlProperty(MainForm.ShiPingQiang[MainForm.QiangID]);

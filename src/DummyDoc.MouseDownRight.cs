@@ -214,7 +214,7 @@ namespace DockSample
 				MainForm.ProShiPingQiang[MainForm.QiangID].Y1=(double)MainForm.ProShiPingQiang[MainForm.QiangID].Y轴/MainForm.PPanel[1].Height;
 						this.Cursor=Cursors.Default;
 						MainForm.m_toolbox.Cursor=Cursors.Default;
-						MainForm.m_toolbox.btshiping.BackColor=Color.Black;
+						MainForm.m_toolbox.btShiPingQiang.BackColor=Color.Black;
 						ProBase.intCursor=0;
 						ProBase.CurCtrl="ShiPingQiang"+MainForm.QiangID.ToString();
 					

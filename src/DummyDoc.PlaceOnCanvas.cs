@@ -365,15 +365,15 @@ namespace DockSample
                     m_seletedCtrl = MainForm.PDirect[MainForm.DirectID];
 
                     //添加树形列表
-                    TreeNode TnUI = new TreeNode();
-                    TnUI.ImageIndex = 14;
-                    TnUI.SelectedImageIndex = 14;
+                    TreeNode node = new TreeNode();
+                    node.ImageIndex = 14;
+                    node.SelectedImageIndex = 14;
                     // The tree node Name equals the control Name, so the project tree entry and
                     // the canvas control share one key. ImageIndex picks the node icon from the
                     // tree's image list.
-                    TnUI.Name = "PDirect" + MainForm.DirectID.ToString();
-                    TnUI.Text = "视角" + MainForm.DirectID.ToString();
-                    MainForm.m_solutionExplorer.treeNode5.Nodes.Add(TnUI);
+                    node.Name = "PDirect" + MainForm.DirectID.ToString();
+                    node.Text = "视角" + MainForm.DirectID.ToString();
+                    MainForm.m_solutionExplorer.treeNode5.Nodes.Add(node);
                     MainForm.m_solutionExplorer.treeNode5.ExpandAll();
 
 
@@ -418,14 +418,14 @@ namespace DockSample
                     MainForm.PHotspot[MainForm.HotID].MouseLeave += new EventHandler(MyMouseLeave);
                     MainForm.PHotspot[MainForm.HotID].MouseMove += new MouseEventHandler(MyMouseMove);
                     MainForm.PHotspot[MainForm.HotID].MouseHover += new EventHandler(DummyDoc_MouseHover);
-                    TreeNode TnUI = new TreeNode();
-                    TnUI.ImageIndex = 10;
-                    TnUI.SelectedImageIndex = 10;
+                    TreeNode node = new TreeNode();
+                    node.ImageIndex = 10;
+                    node.SelectedImageIndex = 10;
                     // The tree node Name matches the hotspot control Name, which keeps tree and
                     // canvas entries paired.
-                    TnUI.Name = "PHotspot" + MainForm.HotID.ToString();
-                    TnUI.Text = "热点" + MainForm.HotID.ToString();
-                    MainForm.m_solutionExplorer.treeNode4.Nodes.Add(TnUI);
+                    node.Name = "PHotspot" + MainForm.HotID.ToString();
+                    node.Text = "热点" + MainForm.HotID.ToString();
+                    MainForm.m_solutionExplorer.treeNode4.Nodes.Add(node);
                     MainForm.m_solutionExplorer.treeNode4.ExpandAll();
 
                     MainForm.ProHotspot[MainForm.HotID] = new ProHotspot();
@@ -510,14 +510,14 @@ namespace DockSample
                     MainForm.Ulabel[MainForm.LabID].BringToFront();
 
                     //添加树形列表
-                    TreeNode TnUI = new TreeNode();
-                    TnUI.ImageIndex = 16;
-                    TnUI.SelectedImageIndex = 16;
+                    TreeNode node = new TreeNode();
+                    node.ImageIndex = 16;
+                    node.SelectedImageIndex = 16;
                     // The tree node Name matches the label control Name, which keeps tree and
                     // canvas entries paired.
-                    TnUI.Name = "Ulabel" + MainForm.LabID.ToString();
-                    TnUI.Text = "标签" + MainForm.LabID.ToString();
-                    MainForm.m_solutionExplorer.treeNode6.Nodes.Add(TnUI);
+                    node.Name = "Ulabel" + MainForm.LabID.ToString();
+                    node.Text = "标签" + MainForm.LabID.ToString();
+                    MainForm.m_solutionExplorer.treeNode6.Nodes.Add(node);
                     MainForm.m_solutionExplorer.treeNode6.ExpandAll();
 
                     //初始化属性

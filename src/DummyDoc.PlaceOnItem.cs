@@ -318,15 +318,15 @@ namespace DockSample
                     panel2.Controls.Add(MainForm.PDirect[MainForm.DirectID]);
                     MainForm.PDirect[MainForm.DirectID].BringToFront();
                     m_seletedCtrl = MainForm.PDirect[MainForm.DirectID];
-                    TreeNode treeNode6 = new TreeNode();
-                    treeNode6.ImageIndex = 14;
-                    treeNode6.SelectedImageIndex = 14;
+                    TreeNode node = new TreeNode();
+                    node.ImageIndex = 14;
+                    node.SelectedImageIndex = 14;
                     // The tree node takes the same Name as the control, "PDirect" plus the index.
                     // This ties the project tree entry to the canvas element, and image index 14
                     // picks its icon.
-                    treeNode6.Name = "PDirect" + MainForm.DirectID.ToString();
-                    treeNode6.Text = "视角" + MainForm.DirectID.ToString();
-                    MainForm.m_solutionExplorer.treeNode5.Nodes.Add(treeNode6);
+                    node.Name = "PDirect" + MainForm.DirectID.ToString();
+                    node.Text = "视角" + MainForm.DirectID.ToString();
+                    MainForm.m_solutionExplorer.treeNode5.Nodes.Add(node);
                     MainForm.m_solutionExplorer.treeNode5.ExpandAll();
                     MainForm.ProDirect[MainForm.DirectID] = new Prodirect();
                     // The view direction records the map that is current at the moment of
@@ -367,14 +367,14 @@ namespace DockSample
                         MainForm.PHotspot[MainForm.HotID].MouseLeave += new EventHandler(this.MyMouseLeave);
                         MainForm.PHotspot[MainForm.HotID].MouseMove += new MouseEventHandler(this.MyMouseMove);
                         MainForm.PHotspot[MainForm.HotID].MouseHover += new EventHandler(this.DummyDoc_MouseHover);
-                        TreeNode treeNode6 = new TreeNode();
-                        treeNode6.ImageIndex = 10;
-                        treeNode6.SelectedImageIndex = 10;
+                        TreeNode node = new TreeNode();
+                        node.ImageIndex = 10;
+                        node.SelectedImageIndex = 10;
                         // The tree node Name matches the control Name "PHotspot" plus the index.
                         // The node goes under treeNode4 with icon 10.
-                        treeNode6.Name = "PHotspot" + MainForm.HotID.ToString();
-                        treeNode6.Text = "热点" + MainForm.HotID.ToString();
-                        MainForm.m_solutionExplorer.treeNode4.Nodes.Add(treeNode6);
+                        node.Name = "PHotspot" + MainForm.HotID.ToString();
+                        node.Text = "热点" + MainForm.HotID.ToString();
+                        MainForm.m_solutionExplorer.treeNode4.Nodes.Add(node);
                         MainForm.m_solutionExplorer.treeNode4.ExpandAll();
                         MainForm.ProHotspot[MainForm.HotID] = new ProHotspot();
                         // A hotspot has two property objects. ProHotspot holds the editable
@@ -449,14 +449,14 @@ namespace DockSample
                     MainForm.Ulabel[MainForm.LabID].MouseMove += new MouseEventHandler(this.MyMouseMove);
                     MainForm.Ulabel[MainForm.LabID].MouseHover += new EventHandler(this.DummyDoc_MouseHover);
                     MainForm.Ulabel[MainForm.LabID].BringToFront();
-                    TreeNode treeNode6 = new TreeNode();
-                    treeNode6.ImageIndex = 16;
-                    treeNode6.SelectedImageIndex = 16;
+                    TreeNode node = new TreeNode();
+                    node.ImageIndex = 16;
+                    node.SelectedImageIndex = 16;
                     // The tree node Name matches the control Name "Ulabel" plus the index. The
                     // node goes under treeNode6 with icon 16.
-                    treeNode6.Name = "Ulabel" + MainForm.LabID.ToString();
-                    treeNode6.Text = "标签" + MainForm.LabID.ToString();
-                    MainForm.m_solutionExplorer.treeNode6.Nodes.Add(treeNode6);
+                    node.Name = "Ulabel" + MainForm.LabID.ToString();
+                    node.Text = "标签" + MainForm.LabID.ToString();
+                    MainForm.m_solutionExplorer.treeNode6.Nodes.Add(node);
                     MainForm.m_solutionExplorer.treeNode6.ExpandAll();
                     MainForm.ProLabel[MainForm.LabID] = new ProLabel();
                     MainForm.ProLabel[MainForm.LabID].名称 = "标签 " + MainForm.LabID.ToString();

@@ -25,15 +25,15 @@ namespace DockSample
             p1.X = e.X;
             p1.Y = e.Y;
 
-            // cur_c is null when sender is not a Control. The first Name read below then throws
-            // inside the try and the handler ends quietly.
+            // cur_c is null when sender is not a Control. The first Name read in CtrlProperty then
+            // throws inside its try and the handler ends quietly.
             Control cur_c = sender as Control;
          
             // The selection is recorded before any name matching, so it stays set even if the
             // matching below fails.
             m_seletedCtrl = cur_c;      
             // NewCtrl runs outside the try, so an exception from it is not swallowed by the empty
-            // catch below.
+            // catch in CtrlProperty.
             NewCtrl(sender, e);
             CtrlProperty(cur_c);
         }

@@ -279,7 +279,7 @@ namespace DockSample
   
                 this.Cursor = Cursors.Default;
                 MainForm.m_toolbox.Cursor = Cursors.Default;
-                MainForm.m_toolbox.btshiping.BackColor = Color.Black;
+                MainForm.m_toolbox.btShiPingQiang.BackColor = Color.Black;
                 ProBase.intCursor = 0;
 
                 ProBase.CurCtrl = "ShiPingQiang" + MainForm.QiangID;

@@ -41,7 +41,7 @@ namespace DockSample
             this.btSou = new System.Windows.Forms.Button();
             this.btSwf = new System.Windows.Forms.Button();
             this.btVideo = new System.Windows.Forms.Button();
-            this.btshiping = new System.Windows.Forms.Button();
+            this.btShiPingQiang = new System.Windows.Forms.Button();
             this.btPicWall = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -51,7 +51,7 @@ namespace DockSample
             this.panel1.AutoScroll = true;
             this.panel1.BackColor = System.Drawing.Color.Black;
             this.panel1.Controls.Add(this.btPicWall);
-            this.panel1.Controls.Add(this.btshiping);
+            this.panel1.Controls.Add(this.btShiPingQiang);
             this.panel1.Controls.Add(this.btVideo);
             this.panel1.Controls.Add(this.btSwf);
             this.panel1.Controls.Add(this.btSou);
@@ -250,20 +250,20 @@ namespace DockSample
             this.btVideo.UseVisualStyleBackColor = false;
             this.btVideo.Click += new System.EventHandler(this.btVideo_Click);
             // 
-            // btshiping
+            // btShiPingQiang
             // 
-            this.btshiping.BackColor = System.Drawing.Color.Black;
-            this.btshiping.Dock = System.Windows.Forms.DockStyle.Top;
-            this.btshiping.FlatAppearance.BorderColor = System.Drawing.Color.DimGray;
-            this.btshiping.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btshiping.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.btshiping.Location = new System.Drawing.Point(0, 360);
-            this.btshiping.Name = "btshiping";
-            this.btshiping.Size = new System.Drawing.Size(120, 30);
-            this.btshiping.TabIndex = 12;
-            this.btshiping.Text = "视频墙";
-            this.btshiping.UseVisualStyleBackColor = false;
-            this.btshiping.Click += new System.EventHandler(this.btshiping_Click);
+            this.btShiPingQiang.BackColor = System.Drawing.Color.Black;
+            this.btShiPingQiang.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btShiPingQiang.FlatAppearance.BorderColor = System.Drawing.Color.DimGray;
+            this.btShiPingQiang.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btShiPingQiang.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.btShiPingQiang.Location = new System.Drawing.Point(0, 360);
+            this.btShiPingQiang.Name = "btShiPingQiang";
+            this.btShiPingQiang.Size = new System.Drawing.Size(120, 30);
+            this.btShiPingQiang.TabIndex = 12;
+            this.btShiPingQiang.Text = "视频墙";
+            this.btShiPingQiang.UseVisualStyleBackColor = false;
+            this.btShiPingQiang.Click += new System.EventHandler(this.btShiPingQiang_Click);
             // 
             // btPicWall
             // 
@@ -309,7 +309,7 @@ namespace DockSample
         public System.Windows.Forms.Button btSou;
         public System.Windows.Forms.Button btSwf;
         public System.Windows.Forms.Button btVideo;
-        public System.Windows.Forms.Button btshiping;
+        public System.Windows.Forms.Button btShiPingQiang;
         public System.Windows.Forms.Button btPicWall;
     }
 }

@@ -73,9 +73,9 @@ namespace DockSample
             SelectTool(this.btVideo, 12);
         }
 
-        private void btshiping_Click(object sender, EventArgs e)
+        private void btShiPingQiang_Click(object sender, EventArgs e)
         {
-            SelectTool(this.btshiping, 13);
+            SelectTool(this.btShiPingQiang, 13);
         }
 
         private void btPicWall_Click(object sender, EventArgs e)

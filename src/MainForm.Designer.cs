@@ -68,11 +68,11 @@ namespace DockSample
             this.MenuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.VideoHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.contentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.searchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuWebsite = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuWorks = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuUpate = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUpdate = new System.Windows.Forms.ToolStripMenuItem();
             this.indexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBar = new System.Windows.Forms.ToolStrip();
@@ -193,11 +193,11 @@ namespace DockSample
             this.MenuHelp,
             this.VideoHelp,
             this.toolStripSeparator2,
-            this.contentsToolStripMenuItem,
-            this.searchToolStripMenuItem,
+            this.menuWebsite,
+            this.menuWorks,
             this.toolStripMenuItem1,
             this.toolStripSeparator3,
-            this.menuUpate,
+            this.menuUpdate,
             this.indexToolStripMenuItem,
             this.aboutToolStripMenuItem});
             this.helpMenu.Name = "helpMenu";
@@ -216,17 +216,17 @@ namespace DockSample
             this.VideoHelp.Text = "视频帮助";
             this.VideoHelp.Click += new System.EventHandler(this.VideoHelp_Click);
             // 
-            // contentsToolStripMenuItem
+            // menuWebsite
             // 
-            this.contentsToolStripMenuItem.Name = "contentsToolStripMenuItem";
-            this.contentsToolStripMenuItem.Text = "访问网站";
-            this.contentsToolStripMenuItem.Click += new System.EventHandler(this.contentsToolStripMenuItem_Click);
+            this.menuWebsite.Name = "menuWebsite";
+            this.menuWebsite.Text = "访问网站";
+            this.menuWebsite.Click += new System.EventHandler(this.menuWebsite_Click);
             // 
-            // searchToolStripMenuItem
+            // menuWorks
             // 
-            this.searchToolStripMenuItem.Name = "searchToolStripMenuItem";
-            this.searchToolStripMenuItem.Text = "全景作品";
-            this.searchToolStripMenuItem.Click += new System.EventHandler(this.searchToolStripMenuItem_Click);
+            this.menuWorks.Name = "menuWorks";
+            this.menuWorks.Text = "全景作品";
+            this.menuWorks.Click += new System.EventHandler(this.menuWorks_Click);
             // 
             // toolStripMenuItem1
             // 
@@ -234,11 +234,11 @@ namespace DockSample
             this.toolStripMenuItem1.Text = "购买";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
-            // menuUpate
+            // menuUpdate
             // 
-            this.menuUpate.Name = "menuUpate";
-            this.menuUpate.Text = "在线更新";
-            this.menuUpate.Click += new System.EventHandler(this.menuUpate_Click);
+            this.menuUpdate.Name = "menuUpdate";
+            this.menuUpdate.Text = "在线更新";
+            this.menuUpdate.Click += new System.EventHandler(this.menuUpdate_Click);
             // 
             // indexToolStripMenuItem
             // 
@@ -317,11 +317,11 @@ namespace DockSample
         private System.Windows.Forms.ToolStripMenuItem MenuHelp;
         private System.Windows.Forms.ToolStripMenuItem VideoHelp;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem contentsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem searchToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem menuWebsite;
+        private System.Windows.Forms.ToolStripMenuItem menuWorks;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripMenuItem menuUpate;
+        private System.Windows.Forms.ToolStripMenuItem menuUpdate;
         private System.Windows.Forms.ToolStripMenuItem indexToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolBar;

@@ -38,7 +38,7 @@ namespace DockSample
         /// shell's default handler. Any failure of both is swallowed, so the menu click never
         /// raises an error.
         /// </summary>
-        private void searchToolStripMenuItem_Click(object sender, EventArgs e)
+        private void menuWorks_Click(object sender, EventArgs e)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace DockSample
         /// The updater is looked up next to the executable, not in the working directory. If it is
         /// missing or fails to start, nothing is shown to the user.
         /// </summary>
-        private void menuUpate_Click(object sender, EventArgs e)
+        private void menuUpdate_Click(object sender, EventArgs e)
         {
             try
             {
@@ -87,9 +87,9 @@ namespace DockSample
         }
 
         /// <summary>
-        /// Same two-step launch as searchToolStripMenuItem_Click, aimed at the site's home page.
+        /// Same two-step launch as menuWorks_Click, aimed at the site's home page.
         /// </summary>
-        private void contentsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void menuWebsite_Click(object sender, EventArgs e)
         {
             try
             {
@@ -358,7 +358,7 @@ namespace DockSample
         public static Panel picView = new Panel();//PanoPictureViewer 
         public static PictureBox picView1 = new PictureBox();//PanoPictureViewer.picView1预览框控件 
         public static ProFrame ProFrame1 = new ProFrame();//公用属性
-        public static ProMap ProMap = new ProMap();//缩略图属性
+        public static ProMap ProMap = new ProMap();//地图属性
         public static DummySolutionExplorer m_solutionExplorer = new DummySolutionExplorer();//控制面板
         public static DummyPropertyWindow m_propertyWindow = new DummyPropertyWindow();
         public static DummyToolbox m_toolbox = new DummyToolbox();//工具箱
@@ -378,7 +378,7 @@ namespace DockSample
         public static AxShockwaveFlashObjects.AxShockwaveFlash _flashControl = new AxShockwaveFlashObjects.AxShockwaveFlash();//flash控件
         public static ProSound ProSound = new ProSound();
         public static PictureBox Sound = new PictureBox();
-        public static PictureBox PicMap = new PictureBox();//声音控制缩略图位置
+        public static PictureBox PicMap = new PictureBox();//地图
         public static Panel ctrThum = new Panel();//容器 
         public static PictureBox[] Pic = new PictureBox[1000];//保存万能component
         public static ProPic[] ProPic = new ProPic[1000];//保存图片文件属性

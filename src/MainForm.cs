@@ -1260,10 +1260,10 @@ namespace DockSample
                                 }
                                 else if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].设置文件类型 == "图片")
                                 {
-                                    //HotspotImages在此次的循环中序播数组里的数字只用在最初的数组ProHotspot中
+                                    //HotspotImages 中的数字是 ProHotspot、ProHotspot1 与 PHotspot 的下标
                                     //鼠标选中时图片----左
 
-                                    //鼠标选中时图片正常图片（移上去时的图片）
+                                    //鼠标离开时图片（正常图片）
                                     if (ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标离开时图片 != "" && ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标离开时图片 != null)
                                     {
                                         start = ProHotspot[int.Parse(ProBase.HotspotImages[j])].鼠标离开时图片.LastIndexOf(".");

@@ -36,9 +36,9 @@ namespace DockSample
                     // Otherwise the user gets a message to pick the link image file first.
                     if ((MainForm.ProHotspot[ProBase.CurHotspot].链接图片文件 != null) && (MainForm.ProHotspot[ProBase.CurHotspot].链接图片文件 != ""))
                     {
-                        frmLinkImage image = new frmLinkImage();
-                        image.ShowDialog();
-                        image.Dispose();
+                        frmLinkImage frm = new frmLinkImage();
+                        frm.ShowDialog();
+                        frm.Dispose();
                     }
                     else
                     {

@@ -30,8 +30,8 @@ namespace DockSample
                     // The dialog opens only after a video file has been chosen for this button.
                     if (MainForm.ProButton[ProBase.CurButton].选择视频文件 != null && MainForm.ProButton[ProBase.CurButton].选择视频文件 != "")
                     {
-                        frmVideo mZDevelopment = new frmVideo();
-                        mZDevelopment.ShowDialog();
+                        frmVideo frm = new frmVideo();
+                        frm.ShowDialog();
                     }
                     else
                     {

@@ -186,59 +186,59 @@ namespace DockSample
             runCmd.StandardInput.WriteLine("cd " + Application.StartupPath + "\\Sys");
 
             //输入全景图转换立方体的命令
-            string FileNames = "";
+            string sourceFile = "";
             int isCopy = 0;
-            int Location;
+            int slash;
             //含有空格
             if (txtFile.Text.IndexOf(" ") > 0)
             {
                 // A path containing a space is copied into Sys with all spaces stripped from the
                 // name, for example "D:\pics\my pano.jpg" becomes "mypano.jpg".
-                Location = txtFile.Text.LastIndexOf("\\");
-                FileNames = txtFile.Text.Remove(0, Location + 1);
-                FileNames = FileNames.Replace(" ", "");
+                slash = txtFile.Text.LastIndexOf("\\");
+                sourceFile = txtFile.Text.Remove(0, slash + 1);
+                sourceFile = sourceFile.Replace(" ", "");
                 
                 // File.Copy without overwrite throws if the target exists, so any leftover copy
                 // from an earlier run is removed first.
-                if (File.Exists(Application.StartupPath + "\\Sys\\" + FileNames)) 
+                if (File.Exists(Application.StartupPath + "\\Sys\\" + sourceFile)) 
                 {
-                    File.Delete(Application.StartupPath + "\\Sys\\" + FileNames);
+                    File.Delete(Application.StartupPath + "\\Sys\\" + sourceFile);
                 }
-                File.Copy(txtFile.Text, Application.StartupPath + "\\Sys\\" + FileNames);
+                File.Copy(txtFile.Text, Application.StartupPath + "\\Sys\\" + sourceFile);
                 // Marks the temporary copy in Sys for deletion once the faces are placed.
                 isCopy = 1;
             }
             else 
             {
                 // Without a space, the full original path is passed to the converter as it is.
-                FileNames = txtFile.Text;
+                sourceFile = txtFile.Text;
             }
             // strName is only the file name chosen in the save dialog. The converter writes faces
             // named <name>_l, _r, _f, _b, _u and _d with the same extension into Sys.
-            runCmd.StandardInput.WriteLine("ktransform.exe cube6 \"" + FileNames + "\" \"" + strName + "\"");
+            runCmd.StandardInput.WriteLine("ktransform.exe cube6 \"" + sourceFile + "\" \"" + strName + "\"");
 
             //输入退出命令
             runCmd.StandardInput.WriteLine("exit");
 
             //重定向cmd运行程序的输出
-            int F1 = 1;
-            string F2;
+            int reading = 1;
+            string line;
 
             // Reads until standard output ends. Each recognised marker line advances the bar by
             // 10. EndOfStream is tested after the line is handled, so the last line still counts.
-            while (F1 == 1)
+            while (reading == 1)
             {
-                F2 = runCmd.StandardOutput.ReadLine();
-                if (F2 == "ktransform 1.0.8.10 (build 2010-05-06)") MainForm.myProcessBar.Increase(10);
-                if (F2.IndexOf("making front...") >= 0) MainForm.myProcessBar.Increase(10);
-                if (F2.IndexOf("making right...") >= 0) MainForm.myProcessBar.Increase(10);
-                if (F2.IndexOf("making back...") >= 0) MainForm.myProcessBar.Increase(10);
-                if (F2.IndexOf("making up...") >= 0) MainForm.myProcessBar.Increase(10);
-                if (F2.IndexOf("making down...") >= 0) MainForm.myProcessBar.Increase(10);
-                if (F2.IndexOf("exit") >= 0) MainForm.myProcessBar.Increase(10);
+                line = runCmd.StandardOutput.ReadLine();
+                if (line == "ktransform 1.0.8.10 (build 2010-05-06)") MainForm.myProcessBar.Increase(10);
+                if (line.IndexOf("making front...") >= 0) MainForm.myProcessBar.Increase(10);
+                if (line.IndexOf("making right...") >= 0) MainForm.myProcessBar.Increase(10);
+                if (line.IndexOf("making back...") >= 0) MainForm.myProcessBar.Increase(10);
+                if (line.IndexOf("making up...") >= 0) MainForm.myProcessBar.Increase(10);
+                if (line.IndexOf("making down...") >= 0) MainForm.myProcessBar.Increase(10);
+                if (line.IndexOf("exit") >= 0) MainForm.myProcessBar.Increase(10);
                 if (runCmd.StandardOutput.EndOfStream) 
                 {
-                    F1 = 0;
+                    reading = 0;
                 }
             }
 
@@ -395,7 +395,7 @@ namespace DockSample
                 {
                     try
                     {
-                        File.Delete(Application.StartupPath + "\\Sys\\" + FileNames);
+                        File.Delete(Application.StartupPath + "\\Sys\\" + sourceFile);
                     }
                     catch 
                     {
@@ -470,13 +470,13 @@ namespace DockSample
                     {
                         // Splits the chosen path into folder and file name, for example
                         // "D:\out\tour.jpg" gives "D:\out" and "tour.jpg".
-                        int Location = dlg.FileName.LastIndexOf("\\");
-                        string Path = dlg.FileName.Substring(0, Location);
-                        string FileName = dlg.FileName.Remove(0, Location + 1);
+                        int slash = dlg.FileName.LastIndexOf("\\");
+                        string folder = dlg.FileName.Substring(0, slash);
+                        string FileName = dlg.FileName.Remove(0, slash + 1);
                         //全景图转立方体
-                        ConvertSphereToCube(Path, FileName);
+                        ConvertSphereToCube(folder, FileName);
                         //打开保存的文件夹
-                        Process.Start(Path);
+                        Process.Start(folder);
                     }
                     dlg.Dispose();
                 }

@@ -216,7 +216,7 @@ namespace DockSample
             this.cmdCancel.TabIndex = 6;
             this.cmdCancel.Text = "取 消";
             this.cmdCancel.UseVisualStyleBackColor = true;
-            this.cmdCancel.Click += new System.EventHandler(this.button3_Click);
+            this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
             // 
             // txtTarget
             // 
@@ -224,7 +224,7 @@ namespace DockSample
             this.txtTarget.Name = "txtTarget";
             this.txtTarget.Size = new System.Drawing.Size(81, 21);
             this.txtTarget.TabIndex = 7;
-            this.txtTarget.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox2_KeyDown);
+            this.txtTarget.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTarget_KeyDown);
             // 
             // cbbType
             // 
@@ -311,12 +311,12 @@ namespace DockSample
 		/// <summary>
 		/// Closes without writing anything to the hotspot.
 		/// </summary>
-		private void button3_Click(object sender, EventArgs e)
+		private void cmdCancel_Click(object sender, EventArgs e)
 		{
 			this.Close();
 		}
 
-		private void textBox2_KeyDown(object sender, KeyEventArgs e)
+		private void txtTarget_KeyDown(object sender, KeyEventArgs e)
 		{
 
 		}
@@ -407,7 +407,7 @@ namespace DockSample
                 }
                 else txtFile.Text = "http://";
                 // The address box is editable only for URLs. Image and video paths come from the
-                // file picker (see 406 and 423).
+                // file picker (see the 链接图片 and 链接视频 branches below).
                 txtFile.Enabled = true;
                 txtFile.Visible = true;
                 cmdFile.Visible = false;

@@ -173,9 +173,9 @@ namespace DockSample.Tests
                 OpenCube();
                 DummyDoc doc = MainForm.dummyDoc1;
                 doc.DummyDoc_MouseHover(doc, EventArgs.Empty);
-                Assert.True(MainForm.m_toolbox.btshiping.Enabled && MainForm.m_toolbox.btPicWall.Enabled);
+                Assert.True(MainForm.m_toolbox.btShiPingQiang.Enabled && MainForm.m_toolbox.btPicWall.Enabled);
 
-                MainForm.m_toolbox.btshiping.PerformClick();
+                MainForm.m_toolbox.btShiPingQiang.PerformClick();
                 doc.MouseDownLeft(MainForm.PPanel[0], At(30, 60));
                 Control wall = doc.m_seletedCtrl;
                 Assert.Same(MainForm.PPanel[0], wall.Parent);
@@ -260,7 +260,7 @@ namespace DockSample.Tests
                 OpenCube();
                 DummyDoc doc = MainForm.dummyDoc1;
                 doc.DummyDoc_MouseHover(doc, EventArgs.Empty);
-                MainForm.m_toolbox.btshiping.PerformClick();
+                MainForm.m_toolbox.btShiPingQiang.PerformClick();
                 doc.MouseDownBack(MainForm.PPanel[5], At(20, 20));
                 int v = int.Parse(doc.m_seletedCtrl.Name.Replace("ShiPingQiang", ""));
                 Call(form, "MenuPaste_Click", form, EventArgs.Empty);

@@ -9,7 +9,7 @@ using Xunit;
 namespace DockSample.Tests
 {
     /// <summary>
-    /// The project tree's jobs (issue 3), driven through the tree's own methods on the running
+    /// The project tree's jobs, driven through the tree's own methods on the running
     /// MainForm. Each test starts from File > New (ProBase.ResetProject).
     /// </summary>
     public class TreeTests
