@@ -190,13 +190,13 @@ namespace DockSample
         public void OpenPano(TreeNode node)
         {
             Panel panel2 = MainForm.dummyDoc1.panel2;
-            int f = node.Name.LastIndexOf("|");
-            ProBase.CurPanoIndex = int.Parse(node.Name.Remove(0, f + 1));
+            int bar = node.Name.LastIndexOf("|");
+            ProBase.CurPanoIndex = int.Parse(node.Name.Remove(0, bar + 1));
             ProBase.CurPano = node.Text;
 
-            if (f >= 0)
+            if (bar >= 0)
             {
-                string FileName = node.Name.Substring(0, f);
+                string FileName = node.Name.Substring(0, bar);
                 MainForm.ProPano.图片名称 = FileName;
                 for (int i = 0; i < 6; i++)
                 {
@@ -233,7 +233,7 @@ namespace DockSample
                 ShowCube(MainForm.ProCube[ProBase.CurPanoIndex]);
             }
 
-            ShowPanoCtrls(f >= 0);
+            ShowPanoCtrls(bar >= 0);
 
             MainForm.ProPano.宽 = panel2.Width;
             MainForm.ProPano.高 = panel2.Height;

@@ -67,8 +67,8 @@ namespace DockSample
         /// </summary>
         public static void UpdatePano(string OldImage, string FileName)
         {
-            int f = OldImage.LastIndexOf("|");
-            int index = int.Parse(OldImage.Remove(0, f + 1));
+            int bar = OldImage.LastIndexOf("|");
+            int index = int.Parse(OldImage.Remove(0, bar + 1));
             string NewImage = FileName + "|" + index.ToString();
             string name = Path.GetFileName(FileName);
 
@@ -111,7 +111,7 @@ namespace DockSample
                 nodes[0].Name = NewImage;
                 nodes[0].Text = name;
                 // 正在“设计热点”中打开的就是它：重新打开，显示新图片
-                if (ProBase.CurPanoType == 0 && ProBase.CurPanoIndex == index && MainForm.ProPano.图片名称 == OldImage.Substring(0, f))
+                if (ProBase.CurPanoType == 0 && ProBase.CurPanoIndex == index && MainForm.ProPano.图片名称 == OldImage.Substring(0, bar))
                 {
                     MainForm.m_solutionExplorer.OpenPano(nodes[0]);
                 }
