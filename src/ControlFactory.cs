@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 namespace DockSample
 {
-
     /// <summary>
     /// 复制控件：把控件名称放到剪贴板。粘贴按当前选中的控件复制（menuItemPaste_Click）。
     /// </summary>
