@@ -9,8 +9,8 @@ namespace DockSample
     /// <summary>
     /// Joins six cube faces into one spherical panorama by driving kcube2sphere.exe from the Sys
     /// folder under the startup path. The converter is installed there by frmSphere2Cube's Load on
-    /// a 64-bit system, the license file by either Load. Status 1 means one of them is missing, and conversion is
-    /// then refused.
+    /// a 64-bit system, the license file by either Load. Status 1 means one of them is missing,
+    /// and conversion is then refused.
     /// </summary>
     public partial class frmCube2Sphere : Form
     {
