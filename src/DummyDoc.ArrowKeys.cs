@@ -9,8 +9,8 @@ namespace DockSample
 		/// <summary>
 		/// Moves the selected design-canvas element one pixel per arrow-key event and keeps its
 		/// stored property object, the on-canvas control and the property panel in step.
-		/// PreviewKeyDown is raised for arrow keys even when the form would otherwise use them for
-		/// focus navigation, in which case they would not reach KeyDown. m_seletedCtrl must be
+		/// PreviewKeyDown is raised for arrow keys before the form could use them for focus
+		/// navigation; they are marked as input keys, so the focus stays here. m_seletedCtrl must be
 		/// non-null whenever an arrow key arrives, because every branch reads its Name. Keys other
 		/// than the four arrows, and names that match no branch, change nothing. No bounds are
 		/// applied, so repeated presses can take a coordinate below zero or past the canvas edge.
@@ -19,6 +19,7 @@ namespace DockSample
 		{
             int i;
             double xx;
+            e.IsInputKey = e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down;
             // A locked element (锁) stays where it is, as it does under the mouse.
             if (CtrlLock(m_seletedCtrl))
             {

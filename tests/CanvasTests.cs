@@ -344,6 +344,22 @@ namespace DockSample.Tests
             });
         }
 
+        /// <summary>The control under c that has the focus.</summary>
+        static Control Focused(Control c)
+        {
+            foreach (Control k in c.Controls)
+                if (k.ContainsFocus) return Focused(k);
+            return c;
+        }
+
+        /// <summary>A key press as the message loop hands it on: the control that has the focus pre-processes it.</summary>
+        static void Press(Keys key)
+        {
+            Control c = Focused(Ui.Form);
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            c.PreProcessControlMessage(ref m);
+        }
+
         [Fact]
         public void ArrowKeysMoveTheSelectedItemUnlessLocked()
         {
@@ -356,10 +372,15 @@ namespace DockSample.Tests
                 Call(doc, "DummyDoc_PreviewKeyDown", doc, new PreviewKeyDownEventArgs(Keys.Down));
                 Assert.Equal(new Point(201, 401), pic.Location);
                 Assert.Equal(new[] { 201, 401 }, new[] { pro.X轴, pro.Y轴 });
+                // As the program receives them, the presses stay with the document and its selection.
+                Press(Keys.Left);
+                Press(Keys.Left);
+                Assert.Equal(new Point(199, 401), pic.Location);
+                Assert.True(doc.ContainsFocus);
                 pro.锁 = true;
                 Call(doc, "DummyDoc_PreviewKeyDown", doc, new PreviewKeyDownEventArgs(Keys.Left));
-                Assert.Equal(new Point(201, 401), pic.Location);
-                Assert.Equal(201, pro.X轴);
+                Assert.Equal(new Point(199, 401), pic.Location);
+                Assert.Equal(199, pro.X轴);
             });
         }
 
